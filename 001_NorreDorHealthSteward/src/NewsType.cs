@@ -1,0 +1,13 @@
+namespace NorreDor.HealthSteward
+{
+    /// <summary>
+    /// Gap before 11 and 12 keeps room for more non-embedded types.
+    /// </summary>
+    public enum NewsType
+    {
+        Undefined = 0,
+        Normal = 1,
+        Youtube = 11,
+        Facebook = 12
+    }
+}

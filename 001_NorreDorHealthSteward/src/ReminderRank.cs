@@ -1,0 +1,12 @@
+namespace NorreDor.HealthSteward
+{
+    /// <summary>
+    /// Severity of a reminder; None is the default.
+    /// </summary>
+    public enum ReminderRank
+    {
+        None = 0,
+        YellowLight = 1,
+        RedLight = 2
+    }
+}

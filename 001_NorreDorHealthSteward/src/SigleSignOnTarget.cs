@@ -1,0 +1,16 @@
+namespace NorreDor.HealthSteward
+{
+	/// <summary>
+	/// Single sign-on targets use bit values 1, 2, 4, so targets can be combined.
+	/// </summary>
+	public enum SigleSignOnTarget
+	{
+		None = 0,
+
+		MentalHealth = 1,
+
+		Dementia = 2,
+
+		LongCare = 4
+	}
+}

@@ -1,0 +1,18 @@
+using NorreDor.HealthSteward.Converters;
+using System.Runtime.Serialization;
+using DralaTix.Converter;
+using DralaTix.Helper;
+
+namespace NorreDor.HealthSteward.ViewModels
+{
+    /// <summary>
+    /// Inherits every field of the request and adds the cloud-save text.
+    /// </summary>
+    public class CloudDataAuthResponseViewModel : CloudDataAuthRequestViewModel
+    {
+        [DataMember]
+        public string SaveInCloudContent { get; set; }        
+    }
+
+    
+}

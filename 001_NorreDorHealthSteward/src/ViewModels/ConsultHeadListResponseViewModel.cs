@@ -1,0 +1,20 @@
+using NorreDor.HealthSteward.Converters;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using DralaTix.Converter;
+using DralaTix.Helper;
+
+namespace NorreDor.HealthSteward.ViewModels
+{
+    /// <summary>
+    /// One page of consultation heads. TotalPageCount lets the caller stop paging.
+    /// </summary>
+    public class ConsultHeadListResponseViewModel : ViewModelBase
+    {
+        [DataMember]
+        public List<ConsultHeadResponseViewModel> List { get; set; }
+
+        [DataMember]
+        public int TotalPageCount { get; set; }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace NorreDor.HealthSteward.ViewModels
+{
+    /// <summary>
+    /// 【測量】-【BMI】檢視模型基底
+    /// </summary>
+    public class MeasureBmiViewModelBase : ViewModelBase
+    {
+        /// <summary>
+        /// 測量日期
+        /// </summary>
+        [DataMember]
+        public virtual System.DateTime MeasureDate { get; set; }
+        /// <summary>
+        /// 測量日期時間
+        /// </summary>
+        [DataMember]
+        public virtual System.DateTime MeasureDatetime { get; set; }
+        /// <summary>
+        /// 身高
+        /// </summary>
+        [DataMember]
+        public virtual string Height { get; set; }
+        /// <summary>
+        /// 體重
+        /// </summary>
+        [DataMember]
+        public virtual string Weight { get; set; }
+        /// <summary>
+        /// 資料識別碼
+        /// </summary>
+        [DataMember]
+        public virtual string RowId { get; set; }
+        /// <summary>
+        /// 檢測來源類型
+        /// </summary>
+        [DataMember]
+        public virtual ExamineSourceType SourceType { get; set; }
+        /// <summary>
+        /// 檢測資料識別碼
+        /// </summary>
+        [DataMember]
+        public virtual string ExamineRowId { get; set; }
+    }
+}

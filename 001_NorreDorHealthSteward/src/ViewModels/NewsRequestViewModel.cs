@@ -1,0 +1,19 @@
+namespace NorreDor.HealthSteward.ViewModels
+{
+    /// <summary>
+    /// This class represents related news request view model.
+    /// </summary>
+    public class NewsRequestViewModel : ViewModelBase, INewsRequestViewModel
+    {
+        #region Public Properties
+
+        /// <summary>
+        /// Gets or sets the row identifier.
+        /// </summary>
+        /// <value>
+        /// The row identifier.
+        /// </value>
+        public string RowId { get; set; }
+        #endregion
+    }
+}

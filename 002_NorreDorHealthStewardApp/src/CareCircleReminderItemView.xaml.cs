@@ -1,0 +1,20 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using Com.NorreDor.HealthSteward;
+using Com.DralaTix.Xamarin.Ext;
+
+using NorreDor.HealthStewardApp.Control;
+
+namespace NorreDor.HealthStewardApp
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CareCircleReminderItemView : MemberPromptItemInfoContentView
+    {
+        public CareCircleReminderItemView()
+        {
+            // Builds the XAML grid and assigns it to the base view's MainContent.
+            InitializeComponent();
+        }
+    }
+}

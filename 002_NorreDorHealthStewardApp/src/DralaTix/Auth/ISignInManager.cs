@@ -1,0 +1,15 @@
+namespace DralaTix.Auth
+{
+    /// <summary>
+    /// Login result arrives through Completed rather than from Login itself.
+    /// </summary>
+    public interface ISignInManager
+    {
+        bool IsLoggedIn { get; }
+
+        event SignInCompletedEventHandler Completed;
+
+        void Login();
+        void Logout();
+    }
+}

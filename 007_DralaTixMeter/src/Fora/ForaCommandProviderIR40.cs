@@ -1,0 +1,9 @@
+namespace DralaTix.Meter.Fora
+{
+    /// <summary>
+    /// Adds nothing yet and uses every command frame as the base provider builds it.
+    /// </summary>
+    public class ForaCommandProviderIR40 : ForaCommandProvider
+    {
+    }
+}
