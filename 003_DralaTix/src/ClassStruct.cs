@@ -262,6 +262,24 @@ namespace DralaTix
 
         [DateTimeFormat("MM/dd HH:mm")] MMddHHmm1 = 32,  // 月日時分格式一
 
+        /// <summary>
+        /// Date with the units 年, 月 and 日 (c), the Val forms led by the era name, and a weekday
+        /// that Format appends: "(五)" after the ddc forms, "(星期五)" after the dd forms. The yy and
+        /// yyy forms write the Taiwan-calendar year of the date: 2024 gives 113.
+        /// </summary>
+        [TaiwanCalendarDateTimeFormat("yy年MM月dd日")] yycMMcddc = 33,
+        [TaiwanCalendarDateTimeFormat("民國yy年MM月dd日")] yyValcMMcddc = 34,
+        [TaiwanCalendarDateTimeFormat("yyy年MM月dd日")] yyycMMcddc = 35,
+        [TaiwanCalendarDateTimeFormat("民國yyy年MM月dd日")] yyyValcMMcddc = 36,
+        [DateTimeFormat("yyyy年MM月dd日")] yyyycMMcddc = 37,
+        [DateTimeFormat("西元yyyy年MM月dd日")] yyyyValcMMcddc = 38,
+        [TaiwanCalendarDateTimeFormat("yy年MM月dd")] yycMMcdd = 39,
+        [TaiwanCalendarDateTimeFormat("民國yy年MM月dd")] yyValcMMcdd = 40,
+        [TaiwanCalendarDateTimeFormat("yyy年MM月dd")] yyycMMcdd = 41,
+        [TaiwanCalendarDateTimeFormat("民國yyy年MM月dd")] yyyValcMMcdd = 42,
+        [DateTimeFormat("yyyy年MM月dd")] yyyycMMcdd = 43,
+        [DateTimeFormat("西元yyyy年MM月dd")] yyyyValcMMcdd = 44,
+
         [DateTimeFormat("yyyyMMddHHmmss")] YYYYMMDDHH24MISS1 = 50, // 西元年月日時分秒格式一
         [DateTimeFormat("yyyy/MM/dd HH:mm:ss")] YYYYMMDDHH24MISS2 = 51, // 西元年月日時分秒格式二
         [DateTimeFormat("yyyy-MM-dd HH:mm:ss")] YYYYMMDDHH24MISS3 = 52, // 西元年月日時分秒格式三
@@ -973,5 +991,24 @@ namespace DralaTix
         /// added to All as well, or All will no longer cover every flag.
         /// </summary>
         All = 0xF,
+    }
+
+    /// <summary>
+    /// A UTF-16 code unit, compared by value; Chars.ValidateCategoryOrChars matches a char against
+    /// a list of these.
+    /// </summary>
+    public enum UnicodeChar : ushort
+    {
+    }
+
+    /// <summary>
+    /// How DateTimes.WeekFormat writes the weekday: "五", "週五" or "星期五".
+    /// </summary>
+    public enum WeekFormatType
+    {
+        None = 0,
+        Short = 1,
+        Medium = 2,
+        Long = 3,
     }
 }

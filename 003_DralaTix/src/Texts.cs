@@ -989,7 +989,7 @@ namespace DralaTix
                                     }
                                 case 3:
                                 case 4: {
-                                        if (Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order) {
+                                        if (Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order) {
                                             // With 3 or 4 digits, the last two are minutes and the
                                             // rest is the hour, so "930" gives 09:30.
                                             M = ByExpression.Substring(L - 2,2);
@@ -1002,13 +1002,13 @@ namespace DralaTix
                                     }
                                 case 5:
                                 case 6: {
-                                        if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                                        if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Specifier != DateSystem.SecondSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                             // Five digits give only one seconds digit, so the
                                             // first digit of the current second is put in front of
                                             // it. Example: "12345" gives 12:34 and a second of
                                             // (current tens digit) followed by 5.
                                             S = (D.ToString("ss").Substring(0,2 - (L - 4))) + ByExpression.Substring(4);
-                                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                                 H = ByExpression.Substring(2,2);
                                                 M = ByExpression.Substring(0,2);
                                             } else {
@@ -1017,7 +1017,7 @@ namespace DralaTix
                                             }
                                         } else {
                                             S = (D.ToString("ss").Substring(0,2 - (L - 4))) + ByExpression.Substring(0,L - 4);
-                                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                                 M = ByExpression.Substring(L - 4,2);
                                                 H = ByExpression.Substring(L - 2,2);
                                             } else {
@@ -1038,7 +1038,7 @@ namespace DralaTix
                             break;
                         }
                     case 1: {
-                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order) {
+                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order) {
                                 H = Pars[0];
                                 M = Pars[1];
                             } else {
@@ -1048,9 +1048,9 @@ namespace DralaTix
                             break;
                         }
                     case 2: {
-                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                            if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Specifier != DateSystem.SecondSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order && Formatters.TimeSpanFormatter.TimeSpanPattern.SecondPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                 S = Pars[2];
-                                if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                                if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                     M = Pars[0];
                                     H = Pars[1];
                                 } else {
@@ -1059,7 +1059,7 @@ namespace DralaTix
                                 }
                             } else {
                                 S = Pars[0];
-                                if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != Formatters.TimeSpanFormatter.TimeSpanPattern.TimeSpanSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
+                                if (Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Specifier != DateSystem.HourSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Specifier != DateSystem.MinuteSpecifier.None && Formatters.TimeSpanFormatter.TimeSpanPattern.HourPattern.Order > Formatters.TimeSpanFormatter.TimeSpanPattern.MinutePattern.Order) {
                                     M = Pars[1];
                                     H = Pars[2];
                                 } else {
@@ -1223,7 +1223,7 @@ namespace DralaTix
                                     }
                                 case 3:
                                 case 4: {
-                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                             d = ByExpression.Substring(L - 2,2);
                                             M = ByExpression.Substring(0,L - 2).PadLeft(2,'0');
                                         } else {
@@ -1234,12 +1234,12 @@ namespace DralaTix
                                     }
                                 case 5:
                                 case 6: {
-                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != DateSystem.YearSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                             // With 5 or 6 digits the year has only 1 or 2 digits,
                                             // so the leading digits of the current year are put in
                                             // front of them.
                                             Y = (D.ToString("yyyy").Substring(0,4 - (L - 4))) + ByExpression.Substring(4);
-                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                                 d = ByExpression.Substring(2,2);
                                                 M = ByExpression.Substring(0,2);
                                             } else {
@@ -1248,7 +1248,7 @@ namespace DralaTix
                                             }
                                         } else {
                                             Y = (D.ToString("yyyy").Substring(0,4 - (L - 4))) + ByExpression.Substring(0,L - 4);
-                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                                 M = ByExpression.Substring(L - 4,2);
                                                 d = ByExpression.Substring(L - 2,2);
                                             } else {
@@ -1260,9 +1260,9 @@ namespace DralaTix
                                     }
                                 case 7:
                                 case 8: {
-                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                        if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != DateSystem.YearSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                             Y = ByExpression.Substring(4).PadLeft(4,'0');
-                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                                 M = ByExpression.Substring(2,2);
                                                 d = ByExpression.Substring(0,2);
                                             } else {
@@ -1271,7 +1271,7 @@ namespace DralaTix
                                             }
                                         } else {
                                             Y = ByExpression.Substring(0,L - 4).PadLeft(4,'0');
-                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                                 M = ByExpression.Substring(L - 4,2);
                                                 d = ByExpression.Substring(L - 2,2);
                                             } else {
@@ -1292,7 +1292,7 @@ namespace DralaTix
                             break;
                         }
                     case 1: {
-                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                 M = Pars[0];
                                 d = Pars[1];
                             } else {
@@ -1302,9 +1302,9 @@ namespace DralaTix
                             break;
                         }
                     case 2: {
-                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                            if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Specifier != DateSystem.YearSpecifier.None && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.DayPattern.Order && Formatters.DateFormatter.DateTimePattern.YearPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                 Y = Pars[2];
-                                if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                     M = Pars[0];
                                     d = Pars[1];
                                 } else {
@@ -1313,7 +1313,7 @@ namespace DralaTix
                                 }
                             } else {
                                 Y = Pars[0];
-                                if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != Formatters.DateFormatter.DateTimePattern.DateTimeSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
+                                if (Formatters.DateFormatter.DateTimePattern.DayPattern.Specifier != DateSystem.DaySpecifier.None && Formatters.DateFormatter.DateTimePattern.MonthPattern.Specifier != DateSystem.MonthSpecifier.None && Formatters.DateFormatter.DateTimePattern.DayPattern.Order > Formatters.DateFormatter.DateTimePattern.MonthPattern.Order) {
                                     M = Pars[1];
                                     d = Pars[2];
                                 } else {

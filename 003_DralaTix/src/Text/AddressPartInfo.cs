@@ -17,7 +17,7 @@ namespace DralaTix.Text
 
         private AddressPart _Part = AddressPart.None;
         private AddressInfo _AddressInfo = null;
-        private AddressResolveResult _ResolveResult = null;
+        private AddressResolveResult _ResolveResult = AddressResolveResult.None;
 
         #endregion
 
