@@ -124,6 +124,7 @@ namespace DralaTix.DateSystem
             _MonthPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
             _DayPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
             _HourPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
+            _MinutePattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
             _SecondPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
             _MillisecondPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
             _DayOfWeekPattern.OrderChanged += new PatternOrderChangedEventHandler(OnPatternOrderChanged);
@@ -133,6 +134,7 @@ namespace DralaTix.DateSystem
             _MonthPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
             _DayPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
             _HourPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
+            _MinutePattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
             _SecondPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
             _MillisecondPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
             _DayOfWeekPattern.SeparatorChanged += new PatternSeparatorChangedEventHandler(OnPatternSeparatorChanged);
@@ -142,6 +144,7 @@ namespace DralaTix.DateSystem
             _MonthPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<MonthSpecifier>(OnPatternSpecifierChanged<MonthSpecifier>);
             _DayPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<DaySpecifier>(OnPatternSpecifierChanged<DaySpecifier>);
             _HourPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<HourSpecifier>(OnPatternSpecifierChanged<HourSpecifier>);
+            _MinutePattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<MinuteSpecifier>(OnPatternSpecifierChanged<MinuteSpecifier>);
             _SecondPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<SecondSpecifier>(OnPatternSpecifierChanged<SecondSpecifier>);
             _MillisecondPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<MillisecondSpecifier>(OnPatternSpecifierChanged<MillisecondSpecifier>);
             _DayOfWeekPattern.SpecifierChanged += new PatternSpecifierChangedEventHandler<DayOfWeekSpecifier>(OnPatternSpecifierChanged<DayOfWeekSpecifier>);

@@ -59,6 +59,20 @@ namespace HealthSteward.Tests.Utilities
         }
 
         [Fact]
+        public void MinuteMovesLikeTheOtherParts()
+        {
+            var pattern = new DateTimePattern();
+            pattern.HourPattern.Specifier = HourSpecifier.HH24Hours;
+            pattern.MinutePattern.Specifier = MinuteSpecifier.mm;
+            pattern.MinutePattern.Separator = ":";
+            var formatter = new DateTimeFormatter(pattern);
+
+            pattern.MinutePattern.Order = pattern.HourPattern.Order;
+            Assert.Equal("mm:HH", formatter.FormatString);
+            Assert.Equal("05:14", formatter.Format(Friday));
+        }
+
+        [Fact]
         public void TimeSpanPatternFormats()
         {
             Assert.Equal("02:05:09", Formatters.TimeSpanFormatter.Format(new TimeSpan(2, 5, 9)));
