@@ -109,23 +109,7 @@ namespace DralaTix.Text
         /// </summary>
         public static string ParseToNumber(string ByText)
         {
-            if (string.IsNullOrEmpty(ByText)) return ByText;
-
-            StringBuilder result = new StringBuilder();
-            StringBuilder run = new StringBuilder();
-            foreach (char word in ByText)
-            {
-                if (IsNumeral(word))
-                {
-                    run.Append(word);
-                    continue;
-                }
-                result.Append(RunToNumber(run.ToString()));
-                run.Clear();
-                result.Append(word);
-            }
-            result.Append(RunToNumber(run.ToString()));
-            return result.ToString();
+            return ConvertRuns(ByText, IsNumeral, RunToNumber);
         }
 
         /// <summary>
@@ -148,23 +132,26 @@ namespace DralaTix.Text
         /// </summary>
         public static string ParseToChineseNumber(string ByText)
         {
+            return ConvertRuns(ByText, x => GetArabicDigit(x) != -1, DigitsToChinese);
+        }
+
+        /// <summary>
+        /// Replaces every run of characters that IsPart accepts by what ByConvert makes of it.
+        /// </summary>
+        private static string ConvertRuns(string ByText, Func<char, bool> IsPart, Func<string, string> ByConvert)
+        {
             if (string.IsNullOrEmpty(ByText)) return ByText;
 
             StringBuilder result = new StringBuilder();
-            StringBuilder run = new StringBuilder();
-            foreach (char word in ByText)
+            int start = 0;
+            for (int i = 0; i <= ByText.Length; i++)
             {
-                int digit = GetArabicDigit(word);
-                if (digit != -1)
-                {
-                    run.Append(digit);
-                    continue;
-                }
-                result.Append(DigitsToChinese(run.ToString()));
-                run.Clear();
-                result.Append(word);
+                if (i < ByText.Length && IsPart(ByText[i])) continue;
+
+                if (i > start) result.Append(ByConvert(ByText.Substring(start, i - start)));
+                if (i < ByText.Length) result.Append(ByText[i]);
+                start = i + 1;
             }
-            result.Append(DigitsToChinese(run.ToString()));
             return result.ToString();
         }
 
@@ -192,8 +179,6 @@ namespace DralaTix.Text
         /// </summary>
         private static string RunToNumber(string ByRun)
         {
-            if (ByRun.Length == 0) return ByRun;
-
             if (ByRun.IndexOfAny("十百千萬".ToCharArray()) == -1)
             {
                 return string.Concat(ByRun.Select(x => GetDigit(x).ToString()));
@@ -223,16 +208,14 @@ namespace DralaTix.Text
             return (total + section + digit).ToString();
         }
 
-        private static string DigitsToChinese(string ByDigits)
+        private static string DigitsToChinese(string ByRun)
         {
-            if (ByDigits.Length == 0) return ByDigits;
-
-            if (ByDigits.Length > 4)
+            if (ByRun.Length > 4)
             {
-                return string.Concat(ByDigits.Select(x => ChineseNumbers[x - '0']));
+                return string.Concat(ByRun.Select(x => ChineseNumbers[GetArabicDigit(x)]));
             }
 
-            string digits = int.Parse(ByDigits).ToString();
+            string digits = int.Parse(string.Concat(ByRun.Select(x => GetArabicDigit(x)))).ToString();
             if (digits == "0") return "零";
 
             string[] units = { "", "十", "百", "千" };
