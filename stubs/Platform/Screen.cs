@@ -231,9 +231,9 @@ namespace HealthSteward.Platform
             }
         }
 
-        // A list item: the texts it shows on one line (a tap on it selects it, or taps the gesture
-        // on its view), then what in it takes a finger.
-        void Item(int depth, Element content, string fallback, Action select)
+        // A list item or group header: the texts it shows on one line (a tap on it selects it, or
+        // taps the gesture on its view), then what in it takes a finger.
+        void Item(int depth, string mark, Element content, string fallback, Action select)
         {
             var view = content is ViewCell cell ? cell.View : content as View;
             var texts = new List<string>();
@@ -244,7 +244,7 @@ namespace HealthSteward.Platform
             else
                 texts.Add(fallback);
             bool tappable = view != null && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
-            Add(depth, "* " + string.Join(" | ", texts.Where(text => !string.IsNullOrEmpty(text))), content,
+            Add(depth, mark + string.Join(" | ", texts.Where(text => !string.IsNullOrEmpty(text))), content,
                 tappable ? () => PlatformStandIn.Tap(view) : select);
             if (view != null)
                 foreach (var child in ((IElementController)view).LogicalChildren)
@@ -269,16 +269,16 @@ namespace HealthSteward.Platform
                 if (!list.IsGroupingEnabled)
                 {
                     var cell = cells[at];
-                    Item(depth, cell, null, () => PlatformStandIn.Run(() => list.NotifyRowTapped(at, cell)));
+                    Item(depth, "* ", cell, null, () => PlatformStandIn.Run(() => list.NotifyRowTapped(at, cell)));
                     continue;
                 }
                 var group = cells.GetGroup(at);
-                screen.AppendLine("     " + new string(' ', 2 * depth) + "— " + (list.GroupDisplayBinding != null ? list.GetDisplayTextFromGroup(group) : group.BindingContext?.ToString()));
+                Item(depth, "— ", group.HeaderContent, group.BindingContext?.ToString(), () => { });
                 for (int row = 0; row < group.Count; row++)
                 {
                     int inGroup = row;
                     var cell = group[inGroup];
-                    Item(depth, cell, null, () => PlatformStandIn.Run(() => list.NotifyRowTapped(at, inGroup, cell)));
+                    Item(depth, "* ", cell, null, () => PlatformStandIn.Run(() => list.NotifyRowTapped(at, inGroup, cell)));
                 }
             }
         }
@@ -292,7 +292,7 @@ namespace HealthSteward.Platform
                 for (int row = 0; row < model.GetRowCount(section); row++)
                 {
                     int inSection = section, at = row;
-                    Item(depth, model.GetCell(section, row), null, () => PlatformStandIn.Run(() => model.RowSelected(inSection, at)));
+                    Item(depth, "* ", model.GetCell(section, row), null, () => PlatformStandIn.Run(() => model.RowSelected(inSection, at)));
                 }
             }
         }
@@ -313,7 +313,7 @@ namespace HealthSteward.Platform
                 }
                 if (view != null)
                     kept[item] = view;
-                Item(depth, view, item?.ToString(), () => PlatformStandIn.Run(() => Select(items, item)));
+                Item(depth, "* ", view, item?.ToString(), () => PlatformStandIn.Run(() => Select(items, item)));
             }
             foreach (var item in items.ItemsSource?.Cast<object>().ToList() ?? new List<object>())
             {
