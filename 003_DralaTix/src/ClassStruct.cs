@@ -324,6 +324,10 @@ namespace DralaTix
         Px = 0,
         Dp = 1,
         Sp = 2,
+        /// <summary>
+        /// The long name of Sp: the same unit, so it converts as Sp does.
+        /// </summary>
+        ScaleIndependentPixels = Sp,
         Mm = 3,
         In = 4,
         Pt = 5,
@@ -890,6 +894,11 @@ namespace DralaTix
         /// | NoScale is 5.
         /// </summary>
         NoScale = 1 << 2,
+        /// <summary>
+        /// Small follows the screen width like Relative, but only where the screen is narrower
+        /// than the standard width: text shrinks on a small screen and never grows on a wide one.
+        /// </summary>
+        Small = 1 << 3,
     }
 
     public enum Sex

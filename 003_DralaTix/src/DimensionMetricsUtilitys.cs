@@ -504,6 +504,11 @@ namespace DralaTix
                 // 1.3. This keeps small width differences from changing font sizes.
                 RealDpiConvert *= Math.Round(Math.Floor(ByDpScaleRatio * 10) / 10, 1);
             }
+            // To be scaled down on a screen narrower than the standard width
+            else if ((ByMode & ScaleIndependentPixelMode.Small) == ScaleIndependentPixelMode.Small && ByDpScaleRatio < 1)
+            {
+                RealDpiConvert *= Math.Round(Math.Floor(ByDpScaleRatio * 10) / 10, 1);
+            }
 
             return RealDpiConvert;
         }

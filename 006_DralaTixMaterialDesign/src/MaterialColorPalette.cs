@@ -528,8 +528,8 @@ namespace DralaTix.MaterialDesign {
 		/// <param name="BySerial">顏色編號</param>
 		/// <returns>顯示輸入顏色編號的深章節套件</returns>
 		public MaterialColor GetDarkVariantColor(MaterialColorSerial BySerial) {
-			// The serial is stepped first and then looked up in this same palette. At the ends the
-			// step is clamped: asking for the dark variant of No900 returns No900 itself.
+			// The serial is stepped first and then looked up in this same palette. At the ends there
+			// is no step: the dark variant of No900 is None, which gives an empty color.
 			MaterialColorSerial lDarkSerial = MaterialColors.GetDarkVariantColorSerial(BySerial);
 
 			return GetColor(lDarkSerial);
@@ -540,8 +540,8 @@ namespace DralaTix.MaterialDesign {
 		/// <param name="BySerial">顏色編號</param>
 		/// <returns>顯示輸入顏色編號的淺章節套件</returns>
 		public MaterialColor GetLightVariantColor(MaterialColorSerial BySerial) {
-			// Stepping lighter from No50 returns No50 itself, because the serial does not move
-			// below it.
+			// Stepping lighter from No50 gives None, and so an empty color, because there is no
+			// shade below it.
 			MaterialColorSerial lLightSerial = MaterialColors.GetLightVariantColorSerial(BySerial);
 
 			return GetColor(lLightSerial);
@@ -552,12 +552,12 @@ namespace DralaTix.MaterialDesign {
 		/// <param name="BySerial">顏色編號</param>
 		/// <returns>顯示輸入顏色編號的色彩套件</returns>
 		public MaterialColor GetColor(MaterialColorSerial BySerial) {
-			// No0 and Custom do not name a stored shade, so they give an empty color instead of
+			// None and Custom do not name a stored shade, so they give an empty color instead of
 			// throwing. Any value that matches none of the cases, such as a combination of flags,
 			// reaches the default branch and throws InvalidOperationException.
 			MaterialColor retVal;
 
-			if (BySerial == MaterialColorSerial.No0 || BySerial == MaterialColorSerial.Custom)
+			if (BySerial == MaterialColorSerial.None || BySerial == MaterialColorSerial.Custom)
 				retVal = MaterialColor.Empty;
 			else if ((BySerial & MaterialColorSerial.Additional) == MaterialColorSerial.Additional)
 				retVal = MaterialColor.Empty;

@@ -5,7 +5,7 @@ namespace DralaTix.MaterialDesign {
 	/// <para>代表 Material Design 中定義的顏色</para>
 	/// <para>資料預設為 Material Design 譜系</para>
 	/// </summary>
-	public static class MaterialColors {
+	public static partial class MaterialColors {
 		/// <summary>
 		/// 取得指定顏色類型的顏色配置
 		/// </summary>
@@ -93,6 +93,9 @@ namespace DralaTix.MaterialDesign {
 
 			return lPalette.GetColor(lLightSerial);
 		}
+		// Left out of the build: these steps shift the [Flags] numbering of MaterialColorSerial.cs,
+		// which is left out too; MaterialColors.cs steps the numbering that is built.
+#if FLAG_COLOR_SERIALS
 		/// <summary>
 		/// 取得參數指定的顏色編號的深章節顏色編號
 		/// </summary>
@@ -142,5 +145,6 @@ namespace DralaTix.MaterialDesign {
 
 			return retVal;
 		}
+#endif
 	}
 }

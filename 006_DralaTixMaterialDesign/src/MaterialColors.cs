@@ -3,7 +3,7 @@ namespace DralaTix.MaterialDesign
     /// <summary>
     /// 提供色彩相關操作方法與屬性
     /// </summary>
-    public static class MaterialColors
+    public static partial class MaterialColors
     {
         /// <summary>
         /// 取得依據指定色彩編號的深色版本色彩編號

@@ -36,6 +36,17 @@ namespace HealthSteward.Tests.Utilities
         }
 
         [Fact]
+        public void SmallModeShrinksOnANarrowScreenOnly()
+        {
+            // 20 sp on screens 288 and 432 dp wide, the standard being 360.
+            Func<int, DimensionMetrics> Font = (WidthDp) => new DimensionMetrics(20, DimensionMetricsUnit.ScaleIndependentPixels, 2, 320, 2, 320, 320, WidthDp, 360);
+
+            Assert.Equal(16, Font(288).ToSp(ScaleIndependentPixelMode.Small));
+            Assert.Equal(20, Font(432).ToSp(ScaleIndependentPixelMode.Small));
+            Assert.Equal(24, Font(432).ToSp(ScaleIndependentPixelMode.Relative | ScaleIndependentPixelMode.Small));
+        }
+
+        [Fact]
         public void UnitWithoutConversionIsRefused()
         {
             Assert.Throws<InvalidOperationException>(() => new DimensionMetrics(1, DimensionMetricsUnit.Mm));
