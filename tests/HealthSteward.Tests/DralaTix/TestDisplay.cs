@@ -7,14 +7,15 @@ using DralaTix;
 namespace HealthSteward.Tests.Utilities
 {
     /// <summary>
-    /// Stand-in of the phone's display: density 2 (320 dpi), fonts scaled 2.5, 360 dp wide.
+    /// Stand-in of the phone's display: density 2 (320 dpi), fonts scaled 2.5, 432 dp wide: 1.2 times the
+    /// standard 360, so the Relative modes show.
     /// </summary>
     [Implementation(typeof(IDisplay))]
     public class TestDisplay : IDisplay
     {
         public int Precision => 2;
         public int Ppi => 160;
-        public int WidthPixels => 720;
+        public int WidthPixels => 864;
         public int HeightPixels => 1280;
         public double Density => 2;
         public int DensityDpi => 320;
@@ -22,7 +23,7 @@ namespace HealthSteward.Tests.Utilities
         public double HorizontalDpi => 320;
         public double VerticalDpi => 320;
         public bool Landscape => false;
-        public int WidthDp => 360;
+        public int WidthDp => 432;
         public int HeightDp => 640;
         public int StatusBarHeightPixel => 48;
         public int StandardWidthDp => 360;
