@@ -8,13 +8,8 @@ namespace DralaTix
     /// <summary>
     /// 提供關於列舉型別的支援。
     /// </summary>
-    public sealed class Enums
+    public static class Enums
     {
-        /// <summary>
-        /// 初始化 DralaTix.Enums 類別的實例。
-        /// </summary>
-        private Enums() { }
-
         /// <summary>
         /// 初始化 DralaTix.Enums 類別的類別建構式。
         /// </summary>
@@ -22,7 +17,7 @@ namespace DralaTix
         {
         }
 
-        private void Initialize() { }
+        private static void Initialize() { }
 
         /// <summary>
         /// 指定指定型別的屬性成員
@@ -32,6 +27,15 @@ namespace DralaTix
             object attribute = GetAttribute(ByEnumMember, typeof(TAttribute));
             // This cast reuses the non-generic lookup, so a missing attribute comes back as null.
             return (TAttribute)attribute;
+        }
+
+        /// <summary>
+        /// The same lookup as GetAttribute&lt;TAttribute&gt;(object), called on the member itself:
+        /// ByEnumMember.GetAttribute&lt;TAttribute&gt;().
+        /// </summary>
+        public static TAttribute GetAttribute<TAttribute>(this Enum ByEnumMember)
+        {
+            return GetAttribute<TAttribute>((object)ByEnumMember);
         }
 
         /// <summary>
