@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using DralaTix.Converter;
-using NorreDor.HealthSteward.Converters;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using DralaTix.Converter;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {
     /// <summary>
     /// One care-circle authorization linking a source member to the viewer's own member.
-    /// AuthFunctoin is a bit set of AuthorizationFuncType flags read by the properties below.
+    /// AuthFunctoin is a bit set of CareCircleAuthorizationType flags read by the properties below.
     /// </summary>
     public class CareCircleMasterResponseViewModel : ViewModelBase
     {
@@ -112,7 +110,7 @@ namespace NorreDor.HealthSteward.ViewModels
                 // Tests one bit and ignores the others. If AuthFunctoin holds NewMeasureRecord
                 // plus NewReminder, both CanAddMeasure and CanAddReminder return true. If it holds
                 // neither, both are false.
-                if ((AuthFunctoin & (int)AuthorizationFuncType.NewMeasureRecord) == (int)AuthorizationFuncType.NewMeasureRecord)
+                if ((AuthFunctoin & (int)CareCircleAuthorizationType.AllowAddMeasureData) == (int)CareCircleAuthorizationType.AllowAddMeasureData)
                 {
                     allow = true;
                 }
@@ -124,7 +122,7 @@ namespace NorreDor.HealthSteward.ViewModels
             get
             {
                 var allow = false;
-                if ((AuthFunctoin & (int)AuthorizationFuncType.NewReminder) == (int)AuthorizationFuncType.NewReminder)
+                if ((AuthFunctoin & (int)CareCircleAuthorizationType.AllowAddRemindrData) == (int)CareCircleAuthorizationType.AllowAddRemindrData)
                 {
                     allow = true;
                 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

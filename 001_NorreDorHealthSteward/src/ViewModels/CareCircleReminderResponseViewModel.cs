@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.Serialization;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {
@@ -98,20 +97,20 @@ namespace NorreDor.HealthSteward.ViewModels
                 get
                 {
                     // Black is used when the rank is null or matches none of the three
-                    // ExamineRankType values.
+                    // ExamineStandardRankType values.
                     Color color = Color.Black;
                     if (SystolicBloodPressureRank.HasValue)
                     {
                         switch (SystolicBloodPressureRank)
                         {
-                            case (int)ExamineRankType.Normal:
+                            case (int)ExamineStandardRankType.Normal:
                                 color = Color.Green;
                                 break;
-                            case (int)ExamineRankType.Attention:
+                            case (int)ExamineStandardRankType.YellowLight:
                                 // The Attention yellow here is given as an explicit RGB value.
                                 color = Color.FromArgb(240, 233, 46);
                                 break;                           
-                            case (int)ExamineRankType.Dangerous:
+                            case (int)ExamineStandardRankType.RedLight:
                                 color = Color.Red;
                                 break;
                         }
@@ -134,13 +133,13 @@ namespace NorreDor.HealthSteward.ViewModels
                     {
                         switch (DiastolicBloodPressureRank)
                         {
-                            case (int)ExamineRankType.Normal:
+                            case (int)ExamineStandardRankType.Normal:
                                 color = Color.Green;
                                 break;
-                            case (int)ExamineRankType.Attention:
+                            case (int)ExamineStandardRankType.YellowLight:
                                 color = Color.Yellow;
                                 break;                           
-                            case (int)ExamineRankType.Dangerous:
+                            case (int)ExamineStandardRankType.RedLight:
                                 color = Color.Red;
                                 break;
                         }

@@ -1,7 +1,4 @@
-using NorreDor.HealthSteward.Converters;
 using System;
-using DralaTix.Converter;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -1,8 +1,5 @@
-using NorreDor.HealthSteward.Converters;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using DralaTix.Converter;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

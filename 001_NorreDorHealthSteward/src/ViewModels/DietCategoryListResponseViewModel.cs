@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using DralaTix.Converter;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -1,6 +1,4 @@
-using NorreDor.HealthSteward.Converters;
 using System.Runtime.Serialization;
-using DralaTix.Converter;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

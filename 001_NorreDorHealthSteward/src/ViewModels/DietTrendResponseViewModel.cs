@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using DralaTix.Helper;
-using NorreDor.HealthSteward.Converters;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -48,25 +48,25 @@ namespace NorreDor.HealthSteward.ViewModels
                     //1·如果上下界限都有資料，並且使用者都有連接
                     if (this.UpperLimit.HasValue && this.LowerLimit.HasValue)
                     {
-                        if (this.UpperOperator == (int)ExamineStandardOperator.IequalInquality && this.LowerOperator == (int)ExamineStandardOperator.IequalInquality)
+                        if (this.UpperOperator == (int)ExamineStandardUpperOperatorType.LessThanOrEqualTo && this.LowerOperator == (int)ExamineStandardLowerOperatorType.GreaterThanOrEqualTo)
                         {
                             //當上下界限有連結的時候須以LowerLimitt ~ UpperLimit 這樣顯示
                             text = this.LowerLimit.Value.ToString(this.ValueFormat) + "~" + this.UpperLimit.Value.ToString(this.ValueFormat);
                         }
                         //如果使用者有設定自定義大於等於並且小於
-                        if (this.UpperOperator == (int)ExamineStandardOperator.Inequality && this.LowerOperator == (int)ExamineStandardOperator.IequalInquality)
+                        if (this.UpperOperator == (int)ExamineStandardUpperOperatorType.LessThan && this.LowerOperator == (int)ExamineStandardLowerOperatorType.GreaterThanOrEqualTo)
                         {
                             // The three mixed forms end with a trailing space and the range form
                             // does not, so keep that when comparing text.
                             text = ">= " + this.LowerLimit.Value.ToString(this.ValueFormat) + " < " + this.UpperLimit.Value.ToString(this.ValueFormat) + " ";
                         }
                         //如果使用者有設定自定義大於並且小於等於
-                        if (this.UpperOperator == (int)ExamineStandardOperator.IequalInquality && this.LowerOperator == (int)ExamineStandardOperator.Inequality)
+                        if (this.UpperOperator == (int)ExamineStandardUpperOperatorType.LessThanOrEqualTo && this.LowerOperator == (int)ExamineStandardLowerOperatorType.GreaterThan)
                         {
                             text = "> " + this.LowerLimit.Value.ToString(this.ValueFormat) + " <= " + this.UpperLimit.Value.ToString(this.ValueFormat) + " ";
                         }
                         //如果使用者有設定自定義大於並且小於
-                        if (this.UpperOperator == (int)ExamineStandardOperator.Inequality && this.LowerOperator == (int)ExamineStandardOperator.Inequality)
+                        if (this.UpperOperator == (int)ExamineStandardUpperOperatorType.LessThan && this.LowerOperator == (int)ExamineStandardLowerOperatorType.GreaterThan)
                         {
                             text = "> " + this.LowerLimit.Value.ToString(this.ValueFormat) + " < " + this.UpperLimit.Value.ToString(this.ValueFormat) + " ";
                         }
@@ -79,11 +79,11 @@ namespace NorreDor.HealthSteward.ViewModels
                             switch (this.LowerOperator)
                             {
                                 //如果小於，則寫「> XXX」
-                                case (int)ExamineStandardOperator.Inequality:
+                                case (int)ExamineStandardLowerOperatorType.GreaterThan:
                                     text = "> " + this.LowerLimit.Value.ToString(this.ValueFormat);
                                     break;
                                 //如果小於等於，則寫「>= XXX」
-                                case (int)ExamineStandardOperator.IequalInquality:
+                                case (int)ExamineStandardLowerOperatorType.GreaterThanOrEqualTo:
                                     text = ">= " + this.LowerLimit.Value.ToString(this.ValueFormat);
                                     break;
                                 default:
@@ -97,11 +97,11 @@ namespace NorreDor.HealthSteward.ViewModels
                             switch (this.UpperOperator)
                             {
                                 //如果大於，則寫「< XXX」
-                                case (int)ExamineStandardOperator.Inequality:
+                                case (int)ExamineStandardUpperOperatorType.LessThan:
                                     text = "< " + this.UpperLimit.Value.ToString(this.ValueFormat);
                                     break;
                                 //如果大於等於，則寫「<= XXX」
-                                case (int)ExamineStandardOperator.IequalInquality:
+                                case (int)ExamineStandardUpperOperatorType.LessThanOrEqualTo:
                                     text = "<= " + this.UpperLimit.Value.ToString(this.ValueFormat);
                                     break;
                                 default:

@@ -1,4 +1,3 @@
-using NorreDor.HealthSteward.Domain.Models;
 using System.Runtime.Serialization;
 
 namespace NorreDor.HealthSteward.ViewModels

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using DralaTix;
+using Validation = DralaTix.Validation;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

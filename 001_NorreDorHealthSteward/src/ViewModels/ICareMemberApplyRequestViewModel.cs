@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using DralaTix;
+using Validation = DralaTix.Validation;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

@@ -1,5 +1,4 @@
 using System;
-using DralaTix.BaseViewModel;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using DralaTix.Validation;

@@ -1,5 +1,4 @@
 using DralaTix;
-using DralaTix.BaseViewModel;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using DralaTix.Validation;
@@ -33,7 +32,7 @@ namespace NorreDor.HealthSteward.ViewModels
         [DataMember]
         [DisplayName("確認密碼")]
         [RequiredValidation]
-        [CompareValidation("NewPasscode", Operator.EqualTo, ErrorMessage = "密碼與{0}不符合")]
+        [CompareValidation("NewPasscode", Operator.Equals, ErrorMessage = "密碼與{0}不符合")]
         string ConfirmPasscode { get; set; }
     }
 }

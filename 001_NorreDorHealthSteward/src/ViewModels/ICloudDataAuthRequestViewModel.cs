@@ -1,4 +1,3 @@
-using DralaTix.BaseViewModel;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,4 @@
 using System;
-using DralaTix.BaseViewModel;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using DralaTix.Validation;

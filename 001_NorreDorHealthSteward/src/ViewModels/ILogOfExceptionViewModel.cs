@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DralaTix.BaseViewModel;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 

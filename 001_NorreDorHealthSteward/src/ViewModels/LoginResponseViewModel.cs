@@ -1,5 +1,3 @@
-using NorreDor.HealthSteward.Domain.Enums;
-using NorreDor.HealthSteward.Domain.Security;
 using NorreDor.HealthSteward.ViewModels;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

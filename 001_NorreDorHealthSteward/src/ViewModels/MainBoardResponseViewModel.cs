@@ -1,4 +1,3 @@
-using NorreDor.HealthSteward.Domain.Enums;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
@@ -14,7 +13,7 @@ namespace NorreDor.HealthSteward.ViewModels
         public MemberCareApplyStatus? ApplyCareMemberStatus { get; set; }
 
         [DataMember]
-        public WeatherAqiResponseViewModel WeatherAqi { get; set; }
+        public AirQuantityResponseViewModel WeatherAqi { get; set; }
 
         [DataMember]
         public List<MainBoardBlockViewModel> MainBoardBlocks { get; set; }

@@ -1,4 +1,3 @@
-using NorreDor.HealthSteward.Domain.Models;
 using System;
 using System.Runtime.Serialization;
 
@@ -57,7 +56,7 @@ namespace NorreDor.HealthSteward.ViewModels
         [DataMember]
         public TimeSpan? Night { get; set; }
         [DataMember]
-        public Domain.Models.MedicineTakerType TakerType { get; set; }
+        public MedicineTakerType TakerType { get; set; }
         [DataMember]
         public string TakerName { get; set; }
         [DataMember]

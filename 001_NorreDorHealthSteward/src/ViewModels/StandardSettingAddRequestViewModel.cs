@@ -1,8 +1,5 @@
-using NorreDor.HealthSteward.Converters;
 using System.Runtime.Serialization;
 using DralaTix;
-using DralaTix.Converter;
-using DralaTix.Helper;
 
 namespace NorreDor.HealthSteward.ViewModels
 {

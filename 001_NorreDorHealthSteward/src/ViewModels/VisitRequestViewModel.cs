@@ -1,4 +1,3 @@
-using NorreDor.HealthSteward.Converters;
 using System;
 
 namespace NorreDor.HealthSteward.ViewModels

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace NorreDor.HealthSteward.ViewModels
+{
+    /// <summary>
+    /// The steps of one hour of the day.
+    /// </summary>
+    public class WalkBodyResponseViewModel : ViewModelBase
+    {
+        [DataMember]
+        public int Hour { get; set; }
+        [DataMember]
+        public long TotalSteps { get; set; }
+    }
+}
