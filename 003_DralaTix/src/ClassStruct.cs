@@ -283,6 +283,7 @@ namespace DralaTix
         [DateTimeFormat("yyyyMMddHHmmss")] YYYYMMDDHH24MISS1 = 50, // 西元年月日時分秒格式一
         [DateTimeFormat("yyyy/MM/dd HH:mm:ss")] YYYYMMDDHH24MISS2 = 51, // 西元年月日時分秒格式二
         [DateTimeFormat("yyyy-MM-dd HH:mm:ss")] YYYYMMDDHH24MISS3 = 52, // 西元年月日時分秒格式三
+        [DateTimeFormat("yyyyMMddHHmm")] YyyyMMddHHmm = 53, // 西元年月日時分
 
         [DateTimeFormat("HHmm")] HH24MI1 = 70, // 時分格式一
         [DateTimeFormat("HH:mm")] HH24MI2 = 71, // 時分格式二

@@ -74,7 +74,7 @@ namespace DralaTix.Meter.Fora
                             // Copying starts at the byte just before the first 0x71, so a leading
                             // header byte is kept; if 0x71 is the very first byte, nothing is
                             // copied until a later 0x71.
-                            if (Byte == 0x71 && i > 0)
+                            if (Byte == 0x71 && i > 0 && !Start)
                             {
                                 List.Add(ByData[i - 1]);
                                 Start = true;

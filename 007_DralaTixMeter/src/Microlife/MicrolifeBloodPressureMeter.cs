@@ -329,7 +329,7 @@ namespace DralaTix.Meter.Microlife
             }
 
             //將Id以ASCII進制轉為HexString
-            var IdHex = ToAsciiStringFromHex(Id);
+            var IdHex = ToHexString(Encoding.ASCII.GetBytes(Id));
 
             //不足11字會補空白(20HEX)為11個字
             if (Id.Length < 11)
@@ -468,7 +468,7 @@ namespace DralaTix.Meter.Microlife
                         var OldChecksum = TargetItem.Substring((CorrectLength - 2), CorrectLength - (CorrectLength - 2));
 
                         //以operator DataType指令帶入計算:
-                        var ReceiveCommandValue = Response.Substring(8, 2);
+                        var ReceiveCommandValue = TargetItem.Substring(8, 2);
                         string NewChecksum;
                         // Status frames 91 and 81 are checksummed with a zero command byte and the
                         // status as data.
@@ -501,7 +501,7 @@ namespace DralaTix.Meter.Microlife
                             if (ReceiveCommand == 0X91)
                             {
                                 // 如果回應指令在判斷流程時丟棄,確定不影響後續流程
-                                StringBuilder.Remove(0, GetCorrectLength);
+                                StringBuilder.Remove(0, CorrectLength);
                                 continue;
                             }
                             // 如果回應指令與指傳送指令相同(正確回應)
@@ -515,7 +515,7 @@ namespace DralaTix.Meter.Microlife
                                     case 0X0A:
                                         {
                                             // 如果回應指令在判斷流程時丟棄,確定不影響後續流程
-                                            StringBuilder.Remove(0, GetCorrectLength);
+                                            StringBuilder.Remove(0, CorrectLength);
 
                                             // 在回應資料中補上傳送指令編號
                                             var Response_2 = new StringBuilder(TargetItem);
@@ -538,7 +538,7 @@ namespace DralaTix.Meter.Microlife
                             else if (SendCommandValue == ReceiveCommand)
                             {
                                 //如果回應指令在判斷流程時丟棄,確定不影響後續流程
-                                StringBuilder.Remove(0, GetCorrectLength);
+                                StringBuilder.Remove(0, CorrectLength);
                                 ResloveData(TargetItem, ByTaskCompletionSource);
                             }
                             else

@@ -21,7 +21,7 @@ namespace DralaTix.Bluetooth.Le.Droid
         {
             // The adapter is bound to whatever activity is current at construction, so Initailize
             // must run before any connector is created.
-            _Adapter = BluetoothLowEnergyAdapter.ObtainDefaultAdapter(Environments.CurrentActivity);
+            _Adapter = BluetoothLowEnergyAdapter.ObtainDefaultAdapter(DralaTix.Droid.Environments.CurrentActivity);
         }
 
         public override Task OpenAsync()
