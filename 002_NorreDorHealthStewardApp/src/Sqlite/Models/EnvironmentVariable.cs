@@ -1,0 +1,14 @@
+using SQLite;
+
+namespace NorreDor.HealthStewardApp.Sqlite.Models
+{
+    /// <summary>
+    /// A table of the common database that Globals creates; no caller reads or writes its rows
+    /// yet, so it holds only its key.
+    /// </summary>
+    public class EnvironmentVariable
+    {
+        [PrimaryKey, AutoIncrement]
+        public int Id { get; set; }
+    }
+}
