@@ -23,6 +23,11 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 任何未知錯誤
         /// </summary>
-        Error = 99
+        Error = 99,
+
+        /// <summary>
+        /// 已被綁定 (the app's name for Exists)
+        /// </summary>
+        Binded = Exists
     }
 }

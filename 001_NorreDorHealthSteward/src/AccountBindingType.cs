@@ -38,6 +38,19 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 成功卡證號碼
         /// </summary>
-        EvrivexCard = 6
+        EvrivexCard = 6,
+
+        /// <summary>
+        /// The app's names for the members above: Null and Unknown stand for no binding and for the
+        /// e-mail/password sign-up (Signin), Line, GoogleAccount, Evrivex and EvrivexMember for the
+        /// providers and the citizen card.
+        /// </summary>
+        Null = None,
+        Unknown = Email,
+        Signin = Email,
+        GoogleAccount = Google,
+        Line = LINE,
+        Evrivex = EvrivexCard,
+        EvrivexMember = EvrivexCard
     }
 }

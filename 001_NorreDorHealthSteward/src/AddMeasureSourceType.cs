@@ -18,6 +18,23 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 照護圈
         /// </summary>
-        CareCircle = 2
+        CareCircle = 2,
+
+        /// <summary>
+        /// 表單
+        /// </summary>
+        ByForm = 3,
+        /// <summary>
+        /// 藍牙裝置
+        /// </summary>
+        Bluetooth = 4,
+        /// <summary>
+        /// 門診
+        /// </summary>
+        Outpatient = 5,
+        /// <summary>
+        /// 代為量測 (照護圈替親友新增)
+        /// </summary>
+        Replace = 6
     }
 }

@@ -37,6 +37,12 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 其他裝置登入
         /// </summary>
-        LoginOnOtherDevice = 7
+        LoginOnOtherDevice = 7,
+
+        /// <summary>
+        /// The app's names for Undefined and Medcine.
+        /// </summary>
+        None = Undefined,
+        MedicineAlarm = Medcine
     }
 }

@@ -47,6 +47,12 @@ namespace NorreDor.HealthSteward
         /// 發生未知錯誤
         /// </summary>
         [Description("發生未知錯誤")]
-        UnknowError = 99
+        UnknowError = 99,
+
+        /// <summary>
+        /// 成功 (the app's name for Success)
+        /// </summary>
+        [Description("成功")]
+        Successful = Success
     }
 }

@@ -76,6 +76,18 @@ namespace NorreDor.HealthSteward
         /// 睡眠
         /// </summary>
         [Category("HealthRecord")]
-        Sleep = 11
+        Sleep = 11,
+
+        /// <summary>
+        /// The app's names for BP, BG and Walk.
+        /// </summary>
+        [Category("HealthRecord")]
+        BloodPressure = BP,
+        [Category("HealthRecord")]
+        BloodGlucose = BG,
+        [Category("HealthRecord")]
+        Steps = Walk,
+        [Category("HealthRecord")]
+        StepData = Walk
     }
 }

@@ -26,6 +26,15 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 允許資料異動
         /// </summary>
-        AllowDataChanged = 4
+        AllowDataChanged = 4,
+
+        /// <summary>
+        /// 醫療人員可檢視
+        /// </summary>
+        Clinician = 8,
+        /// <summary>
+        /// 寫入 (the app's name for AllowSaveInCloud)
+        /// </summary>
+        Write = AllowSaveInCloud
     }
 }

@@ -42,5 +42,10 @@ namespace NorreDor.HealthSteward
         [Description("前1天提醒")]
         OneDay = 1440, 
 
+        /// <summary>
+        /// 發生時間提醒 (the app's name for Now)
+        /// </summary>
+        [Description("行程的發生時間")]
+        AtEventTime = Now
     }
 }

@@ -21,6 +21,11 @@ namespace NorreDor.HealthSteward
         /// 高
         /// </summary>
         [Description("高")]
-        High = 3
+        High = 3,
+
+        /// <summary>
+        /// 無結果; no Description, so it shows no text.
+        /// </summary>
+        None = 0
     }
 }

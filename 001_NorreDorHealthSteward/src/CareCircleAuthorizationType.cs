@@ -21,7 +21,13 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 允許新增提醒
         /// </summary>
-        AllowAddRemindrData = 2
+        AllowAddRemindrData = 2,
 
+        /// <summary>
+        /// The app's names for AllowView, AllowAddMeasureData and AllowAddRemindrData.
+        /// </summary>
+        None = AllowView,
+        AddMeasure = AllowAddMeasureData,
+        AddReminder = AllowAddRemindrData
     }
 }

@@ -26,6 +26,22 @@ namespace NorreDor.HealthSteward
         /// Used for "all categories" in searches.
         /// </summary>
         [Description("全部")]
-        All = 9999
+        All = 9999,
+
+        /// <summary>
+        /// 其他 (the app's name for Other)
+        /// </summary>
+        [Description("其他")]
+        其他 = Other,
+        /// <summary>
+        /// 自我檢測
+        /// </summary>
+        [Description("自我檢測")]
+        自我檢測 = 4,
+        /// <summary>
+        /// 據點活動
+        /// </summary>
+        [Description("據點活動")]
+        據點活動 = 5
     }
 }

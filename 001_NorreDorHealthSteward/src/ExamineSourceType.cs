@@ -38,6 +38,29 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 量測儀器
         /// </summary>
-        Meter = 6
+        Meter = 6,
+
+        /// <summary>
+        /// The app's names for a reading added by hand (MemberInput) and read from a Bluetooth meter
+        /// (MemberMeter).
+        /// </summary>
+        Manual = MemberInput,
+        Create = MemberInput,
+        RecordManuallyAdd = MemberInput,
+        Bluetooth = MemberMeter,
+        /// <summary>
+        /// 會員手動修改
+        /// </summary>
+        ManualModify = 7,
+        Update = ManualModify,
+        RecordManuallyModify = ManualModify,
+        /// <summary>
+        /// 門診
+        /// </summary>
+        Outpatient = 8,
+        /// <summary>
+        /// 表單手動輸入
+        /// </summary>
+        FormDetail_Manual = 9
     }
 }

@@ -21,6 +21,12 @@ namespace NorreDor.HealthSteward
         /// 其他
         /// </summary>
         [Description("其他")]
-        Other = 9
+        Other = 9,
+
+        /// <summary>
+        /// 未選擇; hidden from pickers.
+        /// </summary>
+        [Browsable(false)]
+        None = 0
     }
 }

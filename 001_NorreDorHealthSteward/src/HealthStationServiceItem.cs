@@ -47,6 +47,12 @@ namespace NorreDor.HealthSteward
         /// 諮詢服務
         /// </summary>
         [Description("諮詢服務")]
-        ConsultService = 6
+        ConsultService = 6,
+
+        /// <summary>
+        /// 全部 (the app's name for None)
+        /// </summary>
+        [Description("全部")]
+        全部 = None
     }
 }

@@ -70,6 +70,16 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 合併會員數量
         /// </summary>
-        MargeMemberCount = 12
+        MargeMemberCount = 12,
+
+        /// <summary>
+        /// The app's names for the tiles NewMemberCount and AdditionalMemberCount.
+        /// </summary>
+        NewCareMemberCount = NewMemberCount,
+        MemberNeedComplete = AdditionalMemberCount,
+        /// <summary>
+        /// 醫師追蹤會員數量
+        /// </summary>
+        FollowByDoctor = 13
     }
 }

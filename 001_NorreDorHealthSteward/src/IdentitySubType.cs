@@ -33,6 +33,28 @@ namespace NorreDor.HealthSteward
         /// </summary>
         [IdentityAttached(IdentityType.NormalMember)]
         [Description("照護")]
-        CareMember = 3
+        CareMember = 3,
+
+        /// <summary>
+        /// 照護 (the app's name for CareMember)
+        /// </summary>
+        [IdentityAttached(IdentityType.NormalMember)]
+        [Description("照護")]
+        Care = CareMember,
+        /// <summary>
+        /// 長照會員
+        /// </summary>
+        [Description("長照")]
+        LongTermCare = 4,
+        /// <summary>
+        /// 二級照護
+        /// </summary>
+        [Description("二級")]
+        SecondLevel = 5,
+        /// <summary>
+        /// 系統管理者
+        /// </summary>
+        [Description("系統管理者")]
+        SysAdmin = 6
     }
 }

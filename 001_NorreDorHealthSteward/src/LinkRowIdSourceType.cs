@@ -19,6 +19,11 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 機構帳戶主檔
         /// </summary>
-        AccountMaster = 2
+        AccountMaster = 2,
+
+        /// <summary>
+        /// 照護圈: the care circle links by the account's row id (the app's name for AccountMaster).
+        /// </summary>
+        CareCircle = AccountMaster
     }
 }

@@ -48,6 +48,20 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 任何未知錯誤
         /// </summary>
-        UnknowError = 99
+        UnknowError = 99,
+
+        /// <summary>
+        /// The app's names for Success and UnknowError.
+        /// </summary>
+        Succeed = Success,
+        Unknown = UnknowError,
+        /// <summary>
+        /// 免密碼登入
+        /// </summary>
+        Passwordless = 8,
+        /// <summary>
+        /// 密碼已過期
+        /// </summary>
+        LoginPasswordExpired = 9
     }
 }

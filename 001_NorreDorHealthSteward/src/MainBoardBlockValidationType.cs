@@ -18,6 +18,15 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 照護會員申請中
         /// </summary>
-        CareMemberApplying
+        CareMemberApplying,
+
+        /// <summary>
+        /// 依照護會員狀態決定是否顯示
+        /// </summary>
+        CareMemberStatus = 3,
+        /// <summary>
+        /// 僅照護會員的緊急狀態顯示
+        /// </summary>
+        CareMemberStatusIsTemplateMember = 4
     }
 }

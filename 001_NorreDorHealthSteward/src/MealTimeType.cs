@@ -39,6 +39,17 @@ namespace NorreDor.HealthSteward
         /// 點心
         /// </summary>
         [Description("點心")]
-        Dessert = 6
+        Dessert = 6,
+
+        /// <summary>
+        /// 其他
+        /// </summary>
+        [Description("其他")]
+        Other = 7,
+        /// <summary>
+        /// 營養品; left out of the daily meal groups.
+        /// </summary>
+        [Description("營養品")]
+        Nutrition = 8
     }
 }

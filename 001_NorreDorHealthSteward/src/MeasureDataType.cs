@@ -40,6 +40,24 @@ namespace NorreDor.HealthSteward
         /// 體溫
         /// </summary>
         [Description("體溫")]
-        BodyTemperature = 5
+        BodyTemperature = 5,
+
+        /// <summary>
+        /// The app's names for BloodGlucose and Bmi.
+        /// </summary>
+        [Description("血糖")]
+        Glycemic = BloodGlucose,
+        [Description("BMI")]
+        BMI = Bmi,
+        /// <summary>
+        /// 一氧化碳
+        /// </summary>
+        [Description("一氧化碳")]
+        Monoxide = 6,
+        /// <summary>
+        /// 肺活量
+        /// </summary>
+        [Description("肺活量")]
+        Spirometer = 7
     }
 }

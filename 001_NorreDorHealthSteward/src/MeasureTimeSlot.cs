@@ -23,6 +23,12 @@ namespace NorreDor.HealthSteward
         /// 飯後
         /// </summary>
         [Description("飯後")]
-        AfterMeal = 2
+        AfterMeal = 2,
+
+        /// <summary>
+        /// 飯後 (the app's name for AfterMeal)
+        /// </summary>
+        [Description("飯後")]
+        AfterEat = AfterMeal
     }
 }

@@ -23,6 +23,12 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 延後吃藥(暫時主機板首頁通知區塊10分鐘提醒，app最新消息頭跳出通知區塊10分鐘提醒使用到)
         /// </summary>
-        Delay = 3
+        Delay = 3,
+
+        /// <summary>
+        /// The app's names for Take (all taken) and Cancel (not needed).
+        /// </summary>
+        All = Take,
+        Unnecessary = Cancel
     }
 }

@@ -22,5 +22,13 @@ namespace NorreDor.HealthSteward
         /// 通訊錄 2022/1/19
         /// </summary>
         AddressBook = 3,
+
+        /// <summary>
+        /// The app's names for Undefined, Relative (picked from the relatives list, by id) and
+        /// AddressBook (by name only).
+        /// </summary>
+        None = Undefined,
+        Family = Relative,
+        Other = AddressBook
     }
 }

@@ -8,6 +8,12 @@ namespace NorreDor.HealthSteward
         Undefined = 0,
         Normal = 1,
         Youtube = 11,
-        Facebook = 12
+        Facebook = 12,
+
+        /// <summary>
+        /// The app's names for the two types that open outside the app.
+        /// </summary>
+        影音 = Youtube,
+        連結 = Facebook
     }
 }

@@ -12,6 +12,15 @@ namespace NorreDor.HealthSteward
 		DeviceLogin = 1,
 		MedicineAlarm = 2,
 		ComNews = 3,
-		ConsultNew = 4
+		ConsultNew = 4,
+
+		/// <summary>
+		/// The app's names for MedicineAlarm and ComNews.
+		/// </summary>
+		TakeMeds = MedicineAlarm,
+		News = ComNews,
+		Link = 5,
+		QRCode = 6,
+		TakeMeds2 = 7
 	}
 }

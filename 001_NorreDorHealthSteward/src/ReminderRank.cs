@@ -7,6 +7,12 @@ namespace NorreDor.HealthSteward
     {
         None = 0,
         YellowLight = 1,
-        RedLight = 2
+        RedLight = 2,
+
+        /// <summary>
+        /// The app's names for YellowLight and RedLight.
+        /// </summary>
+        One = YellowLight,
+        Two = RedLight
     }
 }

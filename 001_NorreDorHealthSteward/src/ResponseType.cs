@@ -10,6 +10,9 @@ namespace NorreDor.HealthSteward
         /// </summary>
         Member = 1, // 會員
         Admin = 2, // 管理者
-        All = 3 // 均可回應
+        All = 3, // 均可回應
+
+        Doctor = 4, // 醫師
+        Pharmacy = 8 // 藥師
     }
 }

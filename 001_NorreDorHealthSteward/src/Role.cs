@@ -33,5 +33,39 @@ namespace NorreDor.HealthSteward
 		, DementiaCareCenter = 8
 		, DementiaServiceLocation = 9
 
+		/// <summary>
+		/// The app's names: None is Undefined (no role chosen), Personal is People.
+		/// </summary>
+		, None = Undefined
+		, Personal = People
+
+		/// <summary>
+		/// The app's other roles continue at 10.
+		/// </summary>
+		, Member = 10
+		, Family = 11
+		, LongTermCarer = 12
+		, EvrivexLongTermCare = 13
+		, HospitalNurse = 14
+		, HospitalNurseHead = 15
+		, Favorer = 16
+		, HealthPromotionOfficer = 17
+		, Guardian = 18
+		, Nurse = 19
+		, Caregiver = 20
+		, Informant = 21
+		, MedicalInstitution = 22
+		, HealthcareOrganization = 23
+		, Manufacturer = 24
+		, UTSystem = 25
+		, Pharmacy = 26
+		, Doctor = 27
+		, Institution = 28
+		, Wellness = 29
+		, Health = 30
+		, QA = 31
+		, Device = 32
+		, App = 33
+
 	}
 }

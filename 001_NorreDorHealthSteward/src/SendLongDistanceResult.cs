@@ -16,6 +16,12 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// Set apart at 99 from the ordinary result codes.
         /// </summary>
-        UnknownError = 99
+        UnknownError = 99,
+
+        /// <summary>
+        /// The app's names for Success and IdNoExists (the id number is already applied for).
+        /// </summary>
+        Normal = Success,
+        LongDistanceExisting = IdNoExists
     }
 }

@@ -25,6 +25,35 @@ namespace NorreDor.HealthSteward
         AuthFail = 5 // 授權失敗
         ,
         [Description("身份證不相符")]
-        DifferentIdNo = 6
+        DifferentIdNo = 6,
+
+        /// <summary>
+        /// The app's names for the results above.
+        /// </summary>
+        [Description("驗証成功")]
+        Success = OK,
+        [Description("查無此帳號")]
+        NoFoundAccount = NoAccount,
+        [Description("查無此帳號")]
+        AccountNotFound = NoAccount,
+        [Description("查無此帳號資料")]
+        NoFoundMemberData = NoAccountData,
+        [Description("查無此帳號資料")]
+        ProfileNotFound = NoAccountData,
+        [Description("該身份證已綁定")]
+        IdNoExisting = HasBinding,
+        [Description("該身份證已綁定")]
+        CardAlreadySet = HasBinding,
+        [Description("授權失敗")]
+        ConfirmedFailed = AuthFail,
+        [Description("授權失敗")]
+        VerificationCodeNotFound = AuthFail,
+        /// <summary>
+        /// 認證碼已過期
+        /// </summary>
+        [Description("認證碼已過期")]
+        Expired = 7,
+        [Description("認證碼已過期")]
+        VerificationCodeNotVaild = Expired
     }
 }

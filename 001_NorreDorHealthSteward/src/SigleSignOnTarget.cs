@@ -11,6 +11,14 @@ namespace NorreDor.HealthSteward
 
 		Dementia = 2,
 
-		LongCare = 4
+		LongCare = 4,
+
+		/// <summary>
+		/// The app's names: GDS is the mental-health screening, AD8 the dementia screening and Survey
+		/// the long-care evaluation.
+		/// </summary>
+		GDS = MentalHealth,
+		AD8 = Dementia,
+		Survey = LongCare
 	}
 }

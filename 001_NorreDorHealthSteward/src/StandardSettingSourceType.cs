@@ -18,5 +18,10 @@ namespace NorreDor.HealthSteward
 		/// </summary>
 		ExamineNoticeItem = 2,
 
+		/// <summary>
+		/// The app's names for ExamineStandard and ExamineNoticeItem.
+		/// </summary>
+		LimitValue = ExamineStandard,
+		DayAfterNotice = ExamineNoticeItem
 	}
 }

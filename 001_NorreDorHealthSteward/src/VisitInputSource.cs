@@ -11,6 +11,13 @@ namespace NorreDor.HealthSteward
 		/// </summary>
 		None = 0,
 		Normal = 1, // 先輸入VisitMaster, 再輸入VisitRecord
-		AfterInput = 2 // 先輸入VisitRecord, 再輸入VisitMaster
+		AfterInput = 2, // 先輸入VisitRecord, 再輸入VisitMaster
+
+		/// <summary>
+		/// The app's names: Me is Normal, Device and 訪視後記錄 are AfterInput.
+		/// </summary>
+		Me = Normal,
+		Device = AfterInput,
+		訪視後記錄 = AfterInput
 	}
 }

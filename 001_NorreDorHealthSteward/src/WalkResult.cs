@@ -14,7 +14,10 @@ namespace NorreDor.HealthSteward
 		/// v1.8.0
 		/// </summary>
 		[Description("不足")]
-		Insufficient = 2
+		Insufficient = 2,
+
+		[Description("不足")]
+		InSufficient = Insufficient
 	}
 
 }

@@ -78,7 +78,7 @@ namespace NorreDor.HealthStewardApp
 					// reading type; a missing entry counts as not authorized.
 					if (ViewModel.AccountAuthTypes.ContainsKey(AuthorizationItemType.BloodPressure) &&
 						(ViewModel.AccountAuthTypes[AuthorizationItemType.BloodPressure] &
-						 AccountAuthorizationSettingType.Add) == AccountAuthorizationSettingType.Add)
+						 AuthorizationType.AllowDataChanged) == AuthorizationType.AllowDataChanged)
 					{
 						// The add pages raise Completed, which reloads everything so the new
 						// reading appears.
@@ -94,7 +94,7 @@ namespace NorreDor.HealthStewardApp
 				case "血糖":
 					if (ViewModel.AccountAuthTypes.ContainsKey(AuthorizationItemType.BloodGlucose) &&
 						(ViewModel.AccountAuthTypes[AuthorizationItemType.BloodGlucose] &
-						 AccountAuthorizationSettingType.Add) == AccountAuthorizationSettingType.Add)
+						 AuthorizationType.AllowDataChanged) == AuthorizationType.AllowDataChanged)
 					{
 						var page = new BloodGlucoseAddPage(_RequestData.AccountMasterRowId, AddMeasureSourceType.Replace);
 						page.Completed += AddPage_Completed;
@@ -108,7 +108,7 @@ namespace NorreDor.HealthStewardApp
 				case "BMI":
 					if (ViewModel.AccountAuthTypes.ContainsKey(AuthorizationItemType.BMI) &&
 						(ViewModel.AccountAuthTypes[AuthorizationItemType.BMI] &
-						 AccountAuthorizationSettingType.Add) == AccountAuthorizationSettingType.Add)
+						 AuthorizationType.AllowDataChanged) == AuthorizationType.AllowDataChanged)
 					{
 						var page = new BmiAddPage(_RequestData.AccountMasterRowId, AddMeasureSourceType.Replace);
 						page.Completed += AddPage_Completed;

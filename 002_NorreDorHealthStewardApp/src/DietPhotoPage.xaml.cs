@@ -105,7 +105,7 @@ namespace NorreDor.HealthStewardApp
             {
                 Msg += "請選擇日期\n";
             }
-            if (MealDateTimeView.MealTime == 測量時段.空白)
+            if (MealDateTimeView.MealTime == MealTimeType.Unknown)
             {
                 Msg += "請選擇時段\n";
             }

@@ -41,21 +41,21 @@ namespace NorreDor.HealthStewardApp
         private void EnumPicker_MealTime_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (!(sender is Control.EnumPicker)) return;
-            // An unset picker or the NULL member is replaced with a suggestion. Assigning
+            // An unset picker or the Unknown member is replaced with a suggestion. Assigning
             // SelectedValue raises PropertyChanged again, so this handler runs once more and then
             // takes the non-empty branch.
-            if (EnumPicker_MealTime.SelectedValue == null || (MealTimeType)EnumPicker_MealTime.SelectedValue == MealTimeType.NULL)
+            if (EnumPicker_MealTime.SelectedValue == null || (MealTimeType)EnumPicker_MealTime.SelectedValue == MealTimeType.Unknown)
             {
                 var now = DateTime.Now;
                 int hour = now.Hour;
-                // Hours 5–10 map to breakfast, 11–13 to lunch, 14–16 to the snack slot, 17–19 to
-                // dinner and 20–23 to before bed; 0–4 fall through to Other. For example, 15:30
-                // gives Nacks.
+                // Hours 5–10 map to breakfast, 11–13 to lunch, 14–16 to the snack slot (Dessert), 17–19 to
+                // dinner and 20–23 to the night meal; 0–4 fall through to Other. For example, 15:30
+                // gives Dessert (點心).
                 EnumPicker_MealTime.SelectedValue = hour >= 5 && hour <= 10 ? MealTimeType.Breakfast :
                     (hour >= 11 && hour <= 13 ? MealTimeType.Lunch :
-                    (hour >= 14 && hour <= 16 ? MealTimeType.Nacks :
+                    (hour >= 14 && hour <= 16 ? MealTimeType.Dessert :
                     (hour >= 17 && hour <= 19 ? MealTimeType.Dinner :
-                    (hour >= 20 && hour <= 23 ? MealTimeType.BeforeBed :
+                    (hour >= 20 && hour <= 23 ? MealTimeType.MidnightMeal :
                     MealTimeType.Other))));
             }
             MealTime = (MealTimeType)EnumPicker_MealTime.SelectedValue;

@@ -79,7 +79,7 @@ namespace NorreDor.HealthStewardApp
             switch (this.FrequencyType)
             {
                 //一日四次
-                case MedicineFrequencyType.OneDay4Times:
+                case MedicineFrequencyType.FourTimes:
                     {
                         Grid_ThreeTimes.IsVisible = false;
                         Grid_TwoTimes.IsVisible = false;
@@ -89,7 +89,7 @@ namespace NorreDor.HealthStewardApp
                     }
                     break;
                 //一日三次
-                case MedicineFrequencyType.OneDay3Times:
+                case MedicineFrequencyType.ThreeTimes:
                     {
                         Grid_FourTimes.IsVisible = false;
                         Grid_TwoTimes.IsVisible = false;
@@ -99,7 +99,7 @@ namespace NorreDor.HealthStewardApp
                     }
                     break;
                 //一日兩次
-                case MedicineFrequencyType.OneDay2Times:
+                case MedicineFrequencyType.TwoTimes:
                     {
                         Grid_FourTimes.IsVisible = false;
                         Grid_ThreeTimes.IsVisible = false;
@@ -109,7 +109,7 @@ namespace NorreDor.HealthStewardApp
                     }
                     break;
                 //一日一次
-                case MedicineFrequencyType.OneDay1Times:
+                case MedicineFrequencyType.OneTimes:
                     {
                         Grid_FourTimes.IsVisible = false;
                         Grid_ThreeTimes.IsVisible = false;

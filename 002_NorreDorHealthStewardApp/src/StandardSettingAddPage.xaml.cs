@@ -143,7 +143,7 @@ namespace NorreDor.HealthStewardApp
                 }
                 // An operator and its limit must come together. An operator with no value fails
                 // here, and a value with no operator fails in the checks below.
-                if (ByModel.LowerOperator != ExamineStandardLowerOperatorType.None)
+                if (ByModel.LowerOperator != (int)ExamineStandardLowerOperatorType.None)
                 {
                     if (ByModel.LowerLimit == null)
                     {
@@ -151,7 +151,7 @@ namespace NorreDor.HealthStewardApp
                         Result = false;
                     }
                 }
-                if (ByModel.UpperOperator != ExamineStandardUpperOperatorType.None)
+                if (ByModel.UpperOperator != (int)ExamineStandardUpperOperatorType.None)
                 {
                     if (ByModel.UpperLimit == null)
                     {
@@ -161,7 +161,7 @@ namespace NorreDor.HealthStewardApp
                 }
                 // This is the reverse of the pairing rule: a limit typed without an operator is
                 // rejected.
-                if (ByModel.LowerOperator == ExamineStandardLowerOperatorType.None)
+                if (ByModel.LowerOperator == (int)ExamineStandardLowerOperatorType.None)
                 {
                     if (ByModel.LowerLimit != null)
                     {
@@ -169,7 +169,7 @@ namespace NorreDor.HealthStewardApp
                         Result = false;
                     }
                 }
-                if (ByModel.UpperOperator == ExamineStandardUpperOperatorType.None)
+                if (ByModel.UpperOperator == (int)ExamineStandardUpperOperatorType.None)
                 {
                     if (ByModel.UpperLimit != null)
                     {

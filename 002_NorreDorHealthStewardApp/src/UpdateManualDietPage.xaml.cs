@@ -103,7 +103,7 @@ namespace NorreDor.HealthStewardApp
 			{
 				Msg += "請選擇日期\n";
 			}
-			if (this.MealDateTimeView.MealTime == NorreDor.HealthSteward.MealTimes.Unknown)
+			if (this.MealDateTimeView.MealTime == NorreDor.HealthSteward.MealTimeType.Unknown)
 			{
 				Msg += "請選擇時段\n";
 			}

@@ -217,8 +217,8 @@ namespace DralaTix
         HHmm2 = 48,
     }
     /// <summary>
-    /// Values are grouped in blocks: 1–9 for date and month, 20–32 for weekday and month-time,
-    /// 50–52 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
+    /// Values are grouped in blocks: 1–14 for date and month, 20–46 for weekday and month-time,
+    /// 50–54 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
     /// </summary>
     public enum DateTimeFormatType
     {
@@ -235,6 +235,16 @@ namespace DralaTix
         [DateTimeFormat("yyyyMM")] YYYYMM1 = 7,   // 西元年月格式一
         [DateTimeFormat("yyyy/MM")] YYYYMM2 = 8,  // 西元年月格式二
         [DateTimeFormat("yyyy-MM")] YYYYMM3 = 9,  // 西元年月格式三
+
+        /// <summary>
+        /// The app's date forms, each written in the order its name gives: West is the Gregorian
+        /// year, Japanese_YMD the Japanese short date, and the Chinese forms carry 月 and 日.
+        /// </summary>
+        [DateTimeFormat("yyyy/MM/dd")] WestDate = 10, // 西元年月日
+        [DateTimeFormat("yyyy/MM/dd")] Japanese_YMD = 11, // 日式年月日
+        [DateTimeFormat("MM/yyyy")] MonthAndYear = 12, // 月年
+        [DateTimeFormat("MM/dd")] MonthDay = 13, // 月日
+        [DateTimeFormat("MM月dd日")] ChineseMonth_Day = 14, // 中文月日
 
         /// <summary>
         /// The weekday variants carry the same pattern as the plain date members. The weekday text
@@ -280,9 +290,17 @@ namespace DralaTix
         [DateTimeFormat("yyyy年MM月dd")] yyyycMMcdd = 43,
         [DateTimeFormat("西元yyyy年MM月dd")] yyyyValcMMcdd = 44,
 
+        /// <summary>
+        /// Month and day with the short weekday that Format appends: "05/17(五)".
+        /// </summary>
+        [DateTimeFormat("MM/dd")] MonthDateWeek = 45, // 月日星期
+        [DateTimeFormat("MM月dd日 HH:mm")] Chinese_MDHM = 46, // 中文月日時分
+
         [DateTimeFormat("yyyyMMddHHmmss")] YYYYMMDDHH24MISS1 = 50, // 西元年月日時分秒格式一
         [DateTimeFormat("yyyy/MM/dd HH:mm:ss")] YYYYMMDDHH24MISS2 = 51, // 西元年月日時分秒格式二
         [DateTimeFormat("yyyy-MM-dd HH:mm:ss")] YYYYMMDDHH24MISS3 = 52, // 西元年月日時分秒格式三
+        [DateTimeFormat("MM/dd/yyyy HH:mm")] TW_MMddYYYYHHmm = 53, // 月日西元年時分
+        [DateTimeFormat("MM/dd/yyyy HH:mm:ss")] TW_MMddYYYYHHmmss = 54, // 月日西元年時分秒
 
         [DateTimeFormat("HHmm")] HH24MI1 = 70, // 時分格式一
         [DateTimeFormat("HH:mm")] HH24MI2 = 71, // 時分格式二
@@ -313,6 +331,10 @@ namespace DralaTix
         Default = 0,
         Explicit = 1,
         Relative = 1 << 1,
+        /// <summary>
+        /// The platform's own device-independent unit takes priority: no rescaling of ours.
+        /// </summary>
+        PlatformPriority = Default,
     }
 
     /// <summary>
@@ -880,7 +902,13 @@ namespace DralaTix
 
         WPF = 8,
 
-        watchOS = 9
+        watchOS = 9,
+
+        /// <summary>
+        /// The app's names for Unknown: a platform name that matches no member.
+        /// </summary>
+        UNKNOWN = Unknown,
+        None = Unknown
     }
 
     [Flags]
@@ -899,6 +927,16 @@ namespace DralaTix
         /// than the standard width: text shrinks on a small screen and never grows on a wide one.
         /// </summary>
         Small = 1 << 3,
+        /// <summary>
+        /// Forms sizes are device-independent already, so no dpi step: the size follows the screen
+        /// width and leaves the user's font scale out, as Displays.GetScaleSize does by default.
+        /// </summary>
+        Forms = Relative | NoScale,
+        /// <summary>
+        /// A drawn size that sits behind text: it follows the screen width in the floored steps
+        /// that Relative takes and keeps the user's font scale, so it grows with the text.
+        /// </summary>
+        ScaleDictionary = Relative,
     }
 
     public enum Sex

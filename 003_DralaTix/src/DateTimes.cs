@@ -48,7 +48,7 @@ namespace DralaTix
                 default: DayOfWeek = string.Empty; break;
             }
 
-            // Only the twelve weekday formats get a suffix. All other format types return the
+            // Only the weekday formats below get a suffix. All other format types return the
             // plain formatted text.
             switch (ByFormatType)
             {
@@ -58,6 +58,7 @@ namespace DralaTix
                 case DateTimeFormatType.yyyValcMMcddc:
                 case DateTimeFormatType.yyyycMMcddc:
                 case DateTimeFormatType.yyyyValcMMcddc:
+                case DateTimeFormatType.MonthDateWeek:
                     // Short suffix, for example a Friday gives "(五)".
                     Result += "(" + DayOfWeek + ")";
                     break;

@@ -26,7 +26,14 @@ namespace DralaTix.OAuth.Login {
         Success = 1,
         Error = 2,
         Cancel = 3,
-        Unauthorized = 4
+        Unauthorized = 4,
+        /// <summary>
+        /// The app's names for the same outcomes: one value each.
+        /// </summary>
+        Unknown = Unknow,
+        Successful = Success,
+        Failure = Error,
+        Canceled = Cancel
     }
 
     public interface ILoginManager {
