@@ -11,5 +11,9 @@ namespace NorreDor.HealthSteward.ViewModels
         public int Hour { get; set; }
         [DataMember]
         public long TotalSteps { get; set; }
+        /// <summary>
+        /// The walk page's name for TotalSteps.
+        /// </summary>
+        public long Steps { get { return TotalSteps; } }
     }
 }
