@@ -1,0 +1,134 @@
+// Part of the stand-in web API (see StewardServer.cs): its records, held in memory.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using Newtonsoft.Json.Linq;
+using NorreDor.HealthSteward;
+
+namespace HealthSteward.Server
+{
+    /// <summary>
+    /// Collections of JSON records keyed by name, started from the data file: a JSON object whose
+    /// every property is a collection, an array of records ("Accounts", "PrivacyPolicies", …);
+    /// and the signed-in sessions, keyed by the token handed out at login.
+    /// </summary>
+    public class Store
+    {
+        private readonly object _Gate = new object();
+        private readonly Dictionary<string, List<JObject>> _Collections = new Dictionary<string, List<JObject>>();
+        private readonly Dictionary<string, Session> _Sessions = new Dictionary<string, Session>();
+
+        /// <summary>
+        /// The server's own public key (RSA, XML form), made at start.
+        /// </summary>
+        public string PublicKey { get; }
+
+        private Store()
+        {
+            using (var Rsa = RSA.Create(2048))
+            {
+                PublicKey = Rsa.ToXmlString(false);
+            }
+        }
+
+        public static Store Load(string ByDataFile)
+        {
+            var Result = new Store();
+            foreach (var LoopProperty in JObject.Parse(File.ReadAllText(ByDataFile)).Properties())
+            {
+                Result._Collections[LoopProperty.Name] = LoopProperty.Value.Children<JObject>().ToList();
+            }
+            return Result;
+        }
+
+        /// <summary>
+        /// The records of the collection that match, copied.
+        /// </summary>
+        public List<JObject> Find(string ByCollection, Func<JObject, bool> ByPredicate = null)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                if (!_Collections.TryGetValue(ByCollection, out Records))
+                {
+                    return new List<JObject>();
+                }
+                return Records.Where(ByPredicate ?? (x => true)).Select(x => (JObject)x.DeepClone()).ToList();
+            }
+        }
+
+        public void Add(string ByCollection, JObject ByRecord)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                if (!_Collections.TryGetValue(ByCollection, out Records))
+                {
+                    _Collections[ByCollection] = Records = new List<JObject>();
+                }
+                Records.Add((JObject)ByRecord.DeepClone());
+            }
+        }
+
+        /// <summary>
+        /// Signs the account in: a new token, the account's first role current.
+        /// </summary>
+        public string OpenSession(JObject ByAccount)
+        {
+            string Token = Guid.NewGuid().ToString("N");
+            var Roles = ByAccount["Roles"] as JObject;
+            var Role = Roles == null || !Roles.HasValues ? default(Role) : Roles.Properties().First().Name.ToEnum();
+            lock (_Gate)
+            {
+                _Sessions[Token] = new Session(ByAccount, Role);
+            }
+            return Token;
+        }
+
+        /// <summary>
+        /// The session of the token, or null when it is unknown or signed out.
+        /// </summary>
+        public Session Session(string ByToken)
+        {
+            lock (_Gate)
+            {
+                Session Result;
+                return ByToken != null && _Sessions.TryGetValue(ByToken, out Result) ? Result : null;
+            }
+        }
+
+        public void CloseSession(string ByToken)
+        {
+            lock (_Gate)
+            {
+                _Sessions.Remove(ByToken);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A signed-in account and the role it acts in.
+    /// </summary>
+    public class Session
+    {
+        public Session(JObject ByAccount, Role ByRole)
+        {
+            Account = ByAccount;
+            CurrentRole = ByRole;
+        }
+
+        public JObject Account { get; }
+
+        public Role CurrentRole { get; set; }
+    }
+
+    static class RoleNames
+    {
+        public static Role ToEnum(this string ByName)
+        {
+            return (Role)Enum.Parse(typeof(Role), ByName);
+        }
+    }
+}
