@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
-using System.Web.Services;
 using Xamarin.Forms;
 
 namespace NorreDor.HealthStewardApp

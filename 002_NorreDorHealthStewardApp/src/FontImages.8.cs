@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using FFImageLoading.Forms;
 using Xamarin.Forms;
 
 namespace NorreDor.HealthStewardApp

@@ -5,14 +5,6 @@ namespace NorreDor.HealthStewardApp
 {
     public static partial class FontImages
     {
-        /// <summary>
-        /// Unlike every other member here, this one is an initialized auto-property, so one
-        /// instance is created when the class is first used and every read returns that same
-        /// object. Its glyph sits outside the f001 run below and has no Description, so a lookup
-        /// that scans Description values will never find it.
-        /// </summary>
-        public static FontImageSource Xamarin { get; } = CreateImageSource("\ue6ba");
-
         #region Digits
 
         /// <summary>

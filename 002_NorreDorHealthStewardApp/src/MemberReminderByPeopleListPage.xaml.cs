@@ -82,7 +82,7 @@ namespace NorreDor.HealthStewardApp
 				_CurrentPage = 1;
 				RequestData.PageIndex = 1;
 				var Response = await HospitalService.GetReminderListDataWithPeople(RequestData);
-				if (!await this.CheckAuthorization(Response, alert: true))
+				if (!await this.CheckAuthorization(Response, showAlert: true))
 					return;
 
 				_SearchData = new ObservableCollection<HealthReminderPeopleViewModel>();
@@ -147,7 +147,7 @@ namespace NorreDor.HealthStewardApp
 				});
 				// Returning here still runs the finally block, so _Loading and the loading UI are
 				// always reset.
-				if (!await this.CheckAuthorization(Response, alert: true))
+				if (!await this.CheckAuthorization(Response, showAlert: true))
 					return;
 
 				var Data = Response.Data;

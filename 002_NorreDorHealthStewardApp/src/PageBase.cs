@@ -170,7 +170,7 @@ namespace NorreDor.HealthStewardApp
             {
                 // Models starting with "iPhone10" or "iPhone11" get 30 on top and 20 on the
                 // bottom; other iOS devices get 20 on top only.
-                if (DeviceInfo.Model.StartsWith("iPhone10") || DeviceInfo.Model.StartsWith("iPhone11"))
+                if (DeviceInfo.DeviceModel.StartsWith("iPhone10") || DeviceInfo.DeviceModel.StartsWith("iPhone11"))
                 {
                     this.Padding = new Thickness(0, 30, 0, 20);
                 }

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace NorreDor.HealthStewardApp.Control
+{
+    /// <summary>
+    /// The app's text label.
+    /// </summary>
+    public class StandardLabel : Label
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace NorreDor.HealthStewardApp.Control
+{
+    /// <summary>
+    /// An entry for plain text.
+    /// </summary>
+    public class StandardTextFilledEntry : StandardFilledEntry
+    {
+    }
+}
