@@ -123,7 +123,7 @@ namespace NorreDor.HealthSteward
         /// Example: with Read=1 and Write=2 and no name for 3, an input of 3 gives [Read, Write].
         /// Values outside the int range make Convert.ToInt32 throw OverflowException.
         /// </summary>
-        public static T[] ParseFlagsEnum<T>(T ByEnum)
+        public static T[] ParseFlagsEnum<T>(this T ByEnum)
             where T : struct
         {
             string[] Names = Enum.GetNames(typeof(T));

@@ -10,11 +10,13 @@ namespace NorreDor.HealthSteward
         /// </summary>
         public static ILogger Logger { get; set; }
 
-        public static void LogOfExceptionAsync(Exception ByError, bool Handled = false)
+        /// <summary>
+        /// Also called on the exception itself (ex.LogOfExceptionAsync()). Callers that do not await
+        /// the task do not observe the write or its failure.
+        /// </summary>
+        public static System.Threading.Tasks.Task LogOfExceptionAsync(this Exception ByError, bool Handled = false)
         {
-            // The task from Logger is discarded, so callers cannot await the write or observe its
-            // failure.
-            Logger.LogOfExceptionAsync(ByError, Handled);
+            return Logger.LogOfExceptionAsync(ByError, Handled);
         }
 
         public static void LogOfTraceAsync(string ByTarget, string ByAction, string ByStep, object ByItem)

@@ -1,6 +1,6 @@
 using FFImageLoading.Svg.Forms;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.Logs;
+using static NorreDor.HealthSteward.Logs;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;

@@ -217,6 +217,13 @@ namespace NorreDor.HealthStewardApp
             }
             return String.Empty;
         }
+        /// <summary>
+        /// 將時間轉換成指定的時間格式，同 DralaTix.DateTimes.Format
+        /// </summary>
+        public static string Format(this DateTime ByValue, DateTimeFormatType ByFormatType)
+        {
+            return DateTimes.Format(ByValue, ByFormatType);
+        }
         public static void SetDeviceInfo(IAppRegisterRequestViewModel ByViewModel)
         {
             ByViewModel.AppBuildVersion = DeviceInfo.AppBuildVersion;
@@ -269,7 +276,7 @@ namespace NorreDor.HealthStewardApp
         /// Returns null for a null or empty path. When UseUriImageSource is false, the image is
         /// downloaded synchronously each time the stream factory runs.
         /// </summary>
-        public static ImageSource GetImageFromUrl2(string ByUrl, bool UseUriImageSource)
+        public static ImageSource GetImageFromUrl2(this string ByUrl, bool UseUriImageSource = false)
         {
             if (string.IsNullOrEmpty(ByUrl))
             {
@@ -319,7 +326,7 @@ namespace NorreDor.HealthStewardApp
             }
             return Result;
         }
-        public static ObservableCollection<TModel> ToCollection<TModel>(IEnumerable<TModel> ByModel)
+        public static ObservableCollection<TModel> ToCollection<TModel>(this IEnumerable<TModel> ByModel)
         {
             ObservableCollection<TModel> Result = new ObservableCollection<TModel>();
             ToCollection<TModel>(Result, ByModel);
@@ -567,6 +574,43 @@ namespace NorreDor.HealthStewardApp
 			else
 			{
 				return CameraPermissionCheckResult.Unsupport;
+			}
+		}
+		/// <summary>
+		/// As CheckCameraPerimission, for taking a photo or picking one: the camera and the photo
+		/// library (Photos on iOS, Storage elsewhere) are each asked for when not yet granted, and
+		/// both must end up granted.
+		/// </summary>
+		public static async Task<PhotoPermissionCheckResult> CheckTakeAndPickPhotoPerimission()
+		{
+			if (Plugin.Media.CrossMedia.IsSupported && Plugin.Media.CrossMedia.Current.IsCameraAvailable)
+			{
+				var Permissions = new[]
+				{
+					Plugin.Permissions.Abstractions.Permission.Camera,
+					Device.RuntimePlatform == Device.iOS ? Plugin.Permissions.Abstractions.Permission.Photos : Plugin.Permissions.Abstractions.Permission.Storage
+				};
+				foreach (var Permission in Permissions)
+				{
+					var Status = await Plugin.Permissions.CrossPermissions.Current.CheckPermissionStatusAsync(Permission);
+					if (Status != Plugin.Permissions.Abstractions.PermissionStatus.Granted)
+					{
+						var PermissionRequest = await Plugin.Permissions.CrossPermissions.Current.RequestPermissionsAsync(Permission);
+						if (PermissionRequest != null && PermissionRequest.ContainsKey(Permission))
+						{
+							Status = PermissionRequest[Permission];
+						}
+					}
+					if (Status != Plugin.Permissions.Abstractions.PermissionStatus.Granted)
+					{
+						return PhotoPermissionCheckResult.Deny;
+					}
+				}
+				return PhotoPermissionCheckResult.Allow;
+			}
+			else
+			{
+				return PhotoPermissionCheckResult.Unsupport;
 			}
 		}
         /// <summary>

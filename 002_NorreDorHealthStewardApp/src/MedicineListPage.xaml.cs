@@ -201,9 +201,9 @@ namespace NorreDor.HealthStewardApp
             {
                 ShowLoadingUI = true;
                 var StandardRaisedButton = sender as StandardRaisedButton;
-                // RowId is cast to int; the Edit and Delete buttons are shown only for items where
-                // IsCustomMedicine is true.
-                var Page = new MedicineAddUpdatePage((int)((MedicineViewModel)StandardRaisedButton.BindingContext).RowId);
+                // The Edit and Delete buttons are shown only for items where IsCustomMedicine is
+                // true.
+                var Page = new MedicineAddUpdatePage(((MedicineViewModel)StandardRaisedButton.BindingContext).RowId);
                 Page.UpdateCompleted += MedicineAddUpdatePage_UpdateCompleted;
                 await Navigation.PushAsync(Page);
 
@@ -226,7 +226,7 @@ namespace NorreDor.HealthStewardApp
                 ShowLoadingUI = true;
                 DralaTix.Net.DataResponse<string> Response;
                 var StandardRaisedButton = sender as StandardRaisedButton;
-                Response = await MedicineAlarmServices.DeleteMedicine((int)((MedicineViewModel)StandardRaisedButton.BindingContext).RowId);
+                Response = await MedicineAlarmServices.DeleteMedicine(((MedicineViewModel)StandardRaisedButton.BindingContext).RowId);
                 if (!await CheckAuthorization(Response, true))
                 {
                     return;

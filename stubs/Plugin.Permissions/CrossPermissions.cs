@@ -31,7 +31,9 @@ namespace Plugin.Permissions.Abstractions
     public enum Permission
     {
         Camera,
-        LocationWhenInUse
+        LocationWhenInUse,
+        Photos,
+        Storage
     }
 
     /// <summary>
