@@ -218,7 +218,7 @@ namespace DralaTix
     }
     /// <summary>
     /// Values are grouped in blocks: 1–14 for date and month, 20–46 for weekday and month-time,
-    /// 50–54 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
+    /// 50–55 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
     /// </summary>
     public enum DateTimeFormatType
     {
@@ -299,8 +299,9 @@ namespace DralaTix
         [DateTimeFormat("yyyyMMddHHmmss")] YYYYMMDDHH24MISS1 = 50, // 西元年月日時分秒格式一
         [DateTimeFormat("yyyy/MM/dd HH:mm:ss")] YYYYMMDDHH24MISS2 = 51, // 西元年月日時分秒格式二
         [DateTimeFormat("yyyy-MM-dd HH:mm:ss")] YYYYMMDDHH24MISS3 = 52, // 西元年月日時分秒格式三
-        [DateTimeFormat("MM/dd/yyyy HH:mm")] TW_MMddYYYYHHmm = 53, // 月日西元年時分
-        [DateTimeFormat("MM/dd/yyyy HH:mm:ss")] TW_MMddYYYYHHmmss = 54, // 月日西元年時分秒
+        [DateTimeFormat("yyyyMMddHHmm")] YyyyMMddHHmm = 53, // 西元年月日時分
+        [DateTimeFormat("MM/dd/yyyy HH:mm")] TW_MMddYYYYHHmm = 54, // 月日西元年時分
+        [DateTimeFormat("MM/dd/yyyy HH:mm:ss")] TW_MMddYYYYHHmmss = 55, // 月日西元年時分秒
 
         [DateTimeFormat("HHmm")] HH24MI1 = 70, // 時分格式一
         [DateTimeFormat("HH:mm")] HH24MI2 = 71, // 時分格式二
