@@ -218,7 +218,7 @@ namespace DralaTix
     }
     /// <summary>
     /// Values are grouped in blocks: 1–14 for date and month, 20–46 for weekday and month-time,
-    /// 50–54 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
+    /// 50–55 for full timestamps and 70–71 for time only. The gaps leave room inside each block.
     /// </summary>
     public enum DateTimeFormatType
     {
