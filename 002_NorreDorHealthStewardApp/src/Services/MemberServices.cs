@@ -277,9 +277,8 @@ namespace NorreDor.HealthStewardApp.Services
             // unauthorized reply only shows up as whatever response.Data holds.
             var response = await client.PostAsync<List<CareCircleMeasureResponseViewModel>>(ApiLocation.MemberExamineMeasure, request);
 
-            // The conversion is delegated to CareCircleServices.ToMeasureViewModel, so the private
-            // ToMeasureViewModel extension in this class is not the one applied here; icon mapping
-            // changes must be made where the called method lives.
+            // The conversion goes through CareCircleServices.ToMeasureViewModel, which the
+            // care-circle pages call too; it hands on to the ToMeasureViewModel extension below.
             return CareCircleServices.ToMeasureViewModel(response.Data);
         }
 
@@ -287,7 +286,7 @@ namespace NorreDor.HealthStewardApp.Services
         /// Copies each response row into a view model and picks an icon from MeasureType; returns
         /// null, not an empty list, when the input list is null.
         /// </summary>
-        private static List<CareCircleMeasureViewModel> ToMeasureViewModel(this List<CareCircleMeasureResponseViewModel> ByModel)
+        internal static List<CareCircleMeasureViewModel> ToMeasureViewModel(this List<CareCircleMeasureResponseViewModel> ByModel)
         {
             if (ByModel == null)
             {

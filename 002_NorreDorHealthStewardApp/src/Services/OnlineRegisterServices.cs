@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 using Newtonsoft.Json;
 
-using DralaTix.Xamarin;
 using DralaTix.Net;
 using DralaTix.Barcode;
 
