@@ -1,14 +1,6 @@
 using System;
-using Com.DralaTix.Barcode.Runtime;
-using Com.DralaTix.Vault;
-using Com.DralaTix.Net;
-using Com.DralaTix.MaterialDesign;
-using Com.DralaTix;
 using Xamarin.Essentials;
-using Com.DralaTix.UI.Controls;
-using Com.DralaTix.UI;
 using ZXing;
-using ZXing.Net.Mobile.Core;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Plugin.Permissions;
@@ -16,12 +8,9 @@ using Plugin.Permissions.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Runtime.CompilerServices;
-using System.Web.Services.Protocols;
 using ZXing.Mobile;
 using ZXing.Common;
-using Com.NorreDor.HealthStewardApp.Views._開發時期;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.API;
 
 
 namespace NorreDor.HealthStewardApp
