@@ -17,6 +17,6 @@ namespace NorreDor.HealthStewardApp
         /// <summary>
         /// Display colour for the entry; this is System.Drawing.Color, not a Xamarin.Forms colour.
         /// </summary>
-        public Color BackGroundColor { get; set; }
+        public System.Drawing.Color BackGroundColor { get; set; }
     }
 }

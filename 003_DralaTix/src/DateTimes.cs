@@ -14,7 +14,7 @@ namespace DralaTix
         /// <param name="ByValue">時間結構</param>
         /// <param name="ByFormatType">時間格式型態</param>
         /// <returns>格式化後的時間文字</returns>
-        public static string Format(DateTime ByValue, DateTimeFormatType ByFormatType)
+        public static string Format(DateTime ByValue, DateTimeFormatType ByFormatType = DateTimeFormatType.YYYYMMDDHH24MISS2)
         {
             if (ByFormatType == DateTimeFormatType.None)
             {
