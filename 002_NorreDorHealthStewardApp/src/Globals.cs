@@ -12,11 +12,10 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
-using DralaTix.Xamarin.Net;
+using DralaTix.Net;
 using DralaTix;
 using Xamarin.Forms;
 
-using SkiaSharpFormsDemos;
 
 namespace NorreDor.HealthStewardApp
 {
