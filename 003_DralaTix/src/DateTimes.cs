@@ -14,7 +14,7 @@ namespace DralaTix
         /// <param name="ByValue">時間結構</param>
         /// <param name="ByFormatType">時間格式型態</param>
         /// <returns>格式化後的時間文字</returns>
-        public static string Format(DateTime ByValue, DateTimeFormatType ByFormatType)
+        public static string Format(DateTime ByValue, DateTimeFormatType ByFormatType = DateTimeFormatType.YYYYMMDDHH24MISS2)
         {
             if (ByFormatType == DateTimeFormatType.None)
             {
@@ -48,7 +48,7 @@ namespace DralaTix
                 default: DayOfWeek = string.Empty; break;
             }
 
-            // Only the twelve weekday formats get a suffix. All other format types return the
+            // Only the weekday formats below get a suffix. All other format types return the
             // plain formatted text.
             switch (ByFormatType)
             {
@@ -58,6 +58,7 @@ namespace DralaTix
                 case DateTimeFormatType.yyyValcMMcddc:
                 case DateTimeFormatType.yyyycMMcddc:
                 case DateTimeFormatType.yyyyValcMMcddc:
+                case DateTimeFormatType.MonthDateWeek:
                     // Short suffix, for example a Friday gives "(五)".
                     Result += "(" + DayOfWeek + ")";
                     break;
