@@ -16,7 +16,7 @@ using Xamarin.Forms.Internals;
 
 namespace HealthSteward.Platform
 {
-    public static class PlatformStandIn
+    public static partial class PlatformStandIn
     {
         static readonly MainThread mainThread = new MainThread();
         static readonly object dialogSubscriber = new object();
@@ -34,6 +34,8 @@ namespace HealthSteward.Platform
         // The dialogs waiting for an answer, the one on top last.
         public static IReadOnlyList<PendingDialog> Dialogs => dialogs;
 
+        static partial void RegisterAppServices();
+
         public static void Init()
         {
             if (initialized)
@@ -44,8 +46,8 @@ namespace HealthSteward.Platform
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResources>();
             // The platform head's own services for the app's interfaces (IFileManager,
-            // IDeviceInfoManager, IFirebaseCrashlytics, the pedometers, …) are registered here once
-            // this project references the app.
+            // IDeviceInfoManager, IFirebaseCrashlytics, the pedometers, …): AppServices.cs.
+            RegisterAppServices();
             MessagingCenter.Subscribe<Page, AlertArguments>(dialogSubscriber, Page.AlertSignalName, (page, alert) => dialogs.Add(PendingDialog.For(alert)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(dialogSubscriber, Page.ActionSheetSignalName, (page, sheet) => dialogs.Add(PendingDialog.For(sheet)));
             MessagingCenter.Subscribe<Page, PromptArguments>(dialogSubscriber, Page.PromptSignalName, (page, prompt) => dialogs.Add(PendingDialog.For(prompt)));
