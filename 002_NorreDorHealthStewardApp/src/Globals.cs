@@ -12,7 +12,7 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
-using DralaTix.Xamarin.Net;
+using DralaTix.Net;
 using DralaTix;
 using Xamarin.Forms;
 

@@ -4,6 +4,7 @@ using NorreDor.HealthStewardApp.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using DralaTix.Net;
 
 namespace NorreDor.HealthStewardApp.Services
 {

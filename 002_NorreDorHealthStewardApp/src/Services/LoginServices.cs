@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using NorreDor.HealthStewardApp.Services;
 using System.Net;
+using DralaTix.Net;
 
 namespace NorreDor.HealthStewardApp.Services
 {
