@@ -1,13 +1,14 @@
+using System.Formats.Asn1;
 using System.Security.Cryptography;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace NorreDor.HealthStewardApp
 {
     /// <summary>
-    /// The device's keys: an RSA key pair (its public and private halves as the UTF-8 bytes of
-    /// their XML form) and an AES key, made on the first start, kept in TempPropertyManager and
-    /// loaded into Globals.DevicePublicKey, DevicePrivateKey and AesKey on every start.
+    /// The device's keys: an RSA key pair (its halves as the DER of PKCS#1 RSAPublicKey and
+    /// RSAPrivateKey, the form DralaTix.Security.RSA reads) and an AES key, made on the first
+    /// start, kept in TempPropertyManager and loaded into Globals.DevicePublicKey,
+    /// DevicePrivateKey and AesKey on every start.
     /// </summary>
     public static class KeyStore
     {
@@ -20,8 +21,9 @@ namespace NorreDor.HealthStewardApp
                 using (RSA Rsa = RSA.Create())
                 {
                     Rsa.KeySize = 2048;
-                    PublicKey = Encoding.UTF8.GetBytes(Rsa.ToXmlString(false));
-                    PrivateKey = Encoding.UTF8.GetBytes(Rsa.ToXmlString(true));
+                    RSAParameters Key = Rsa.ExportParameters(true);
+                    PublicKey = Encode(Key.Modulus, Key.Exponent);
+                    PrivateKey = Encode(0, Key.Modulus, Key.Exponent, Key.D, Key.P, Key.Q, Key.DP, Key.DQ, Key.InverseQ);
                 }
                 TempPropertyManager.Set("DevicePublicKey", PublicKey);
                 TempPropertyManager.Set("DevicePrivateKey", PrivateKey);
@@ -44,6 +46,24 @@ namespace NorreDor.HealthStewardApp
             }
             Globals.AesKey = Key;
             return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// A DER SEQUENCE of the integers: an int as itself (the private key's version), bytes as
+        /// an unsigned big-endian number.
+        /// </summary>
+        private static byte[] Encode(params object[] ByIntegers)
+        {
+            var Writer = new AsnWriter(AsnEncodingRules.DER);
+            using (Writer.PushSequence())
+            {
+                foreach (object LoopInteger in ByIntegers)
+                {
+                    if (LoopInteger is int Small) { Writer.WriteInteger(Small); }
+                    else { Writer.WriteIntegerUnsigned((byte[])LoopInteger); }
+                }
+            }
+            return Writer.Encode();
         }
     }
 }

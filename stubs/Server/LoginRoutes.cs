@@ -1,8 +1,13 @@
 // Part of the stand-in web API (see StewardServer.cs): the routes of the app's start, sign-in and
 // sign-out: api/Device, api/Register/GetPrivacyPolicyContent, api/Login/Enter, api/Login/Role,
 // api/Login/Validation, api/Login/Exit.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
@@ -12,14 +17,27 @@ namespace HealthSteward.Server
     public static class LoginRoutes
     {
         /// <summary>
-        /// Keeps the device's public key (Data) under its id (header X-EVRIVEX-DID) and answers
-        /// with the server's public key.
+        /// Keeps the device's public key (Data: base64 of PKCS#1 RSAPublicKey) under its id
+        /// (header X-EVRIVEX-DID) and answers with the server's public key, the whole envelope
+        /// encrypted for the device: RSA with PKCS#1 v1.5 padding, block by block.
         /// </summary>
         [ApiRoute("api/Device", Open = true)]
         public static Reply Device(Call ByCall)
         {
-            ByCall.Store.Add("Devices", new JObject { ["DeviceId"] = ByCall.Headers["X-EVRIVEX-DID"].ToString(), ["PublicKey"] = ByCall.DataAs<string>() });
-            return Reply.Ok(ByCall.Store.PublicKey);
+            string DeviceKey = ByCall.DataAs<string>();
+            ByCall.Store.Add("Devices", new JObject { ["DeviceId"] = ByCall.Headers["X-EVRIVEX-DID"].ToString(), ["PublicKey"] = DeviceKey });
+            byte[] Envelope = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { Code = 0, Message = (string)null, Data = ByCall.Store.PublicKey }));
+            using (var Rsa = RSA.Create())
+            {
+                Rsa.ImportRSAPublicKey(Convert.FromBase64String(DeviceKey), out _);
+                int BlockSize = Rsa.KeySize / 8 - 11;
+                var Body = new List<byte>();
+                for (int i = 0; i < Envelope.Length; i += BlockSize)
+                {
+                    Body.AddRange(Rsa.Encrypt(Envelope.Skip(i).Take(BlockSize).ToArray(), RSAEncryptionPadding.Pkcs1));
+                }
+                return new Reply { Status = HttpStatusCode.OK, Body = Body.ToArray() };
+            }
         }
 
         /// <summary>

@@ -101,6 +101,11 @@ namespace HealthSteward.Server
 
         public object Data { get; set; }
 
+        /// <summary>
+        /// When set, the body is these bytes instead of the envelope.
+        /// </summary>
+        public byte[] Body { get; set; }
+
         public static Reply Ok(object ByData = null, int ByCode = 0, string ByMessage = null)
         {
             return new Reply { Status = HttpStatusCode.OK, Code = ByCode, Message = ByMessage, Data = ByData };

@@ -73,6 +73,11 @@ namespace HealthSteward.Server
                 Reply = Reply.Fail(HttpStatusCode.BadRequest, ByException.Message);
             }
             ByContext.Response.StatusCode = (int)Reply.Status;
+            if (Reply.Body != null)
+            {
+                await ByContext.Response.Body.WriteAsync(Reply.Body);
+                return;
+            }
             ByContext.Response.ContentType = "application/json; charset=utf-8";
             await ByContext.Response.WriteAsync(JsonConvert.SerializeObject(new { Reply.Code, Reply.Message, Reply.Data }));
         }

@@ -21,7 +21,7 @@ namespace HealthSteward.Server
         private readonly Dictionary<string, Session> _Sessions = new Dictionary<string, Session>();
 
         /// <summary>
-        /// The server's own public key (RSA, XML form), made at start.
+        /// The server's own public key (RSA: base64 of the DER of PKCS#1 RSAPublicKey), made at start.
         /// </summary>
         public string PublicKey { get; }
 
@@ -29,7 +29,7 @@ namespace HealthSteward.Server
         {
             using (var Rsa = RSA.Create(2048))
             {
-                PublicKey = Rsa.ToXmlString(false);
+                PublicKey = Convert.ToBase64String(Rsa.ExportRSAPublicKey());
             }
         }
 
