@@ -952,8 +952,8 @@ namespace NorreDor.HealthStewardApp
         /// <param name="e">事件參數</param>
         private async void Label_LongCare_Tapped(object sender, EventArgs e)
         {
-            ChangePhoneSettingPage Page = new ChangePhoneSettingPage();
-            await Navigation.PushAsync(Page);
+            ReBindingPhone Page = new ReBindingPhone();
+            await Navigation.PushModalAsync(Page);
         }
     }
 }

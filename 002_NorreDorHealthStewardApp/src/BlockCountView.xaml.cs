@@ -1,12 +1,7 @@
 using NorreDor.HealthSteward;
 using FFImageLoading.Svg.Forms;
-using Plugin.DeviceSensors.Abstractions;
 using System;
-using DralaTix.Maps.Tools;
-using DralaTix.MaterialDesign.Tools;
 using DralaTix.MaterialDesign.Typography;
-using DralaTix.Tools;
-using DralaTix.XamarinApp.Tools;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

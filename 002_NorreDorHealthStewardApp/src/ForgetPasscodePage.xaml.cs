@@ -1,5 +1,4 @@
 using NorreDor.HealthStewardApp.Control;
-using NorreDor.HealthStewardApp.DataModel;
 using DralaTix.Net;
 using Xamarin.Forms.Xaml;
 

@@ -1021,7 +1021,7 @@ namespace NorreDor.HealthStewardApp
                 BindingContext.RowId = LinkTarget[TargetView];
                 // Assumes the current role has a News tab; otherwise the dictionary lookup throws.
                 var Page = _TabContentViews[TabType.News] as NewsTabContentView;
-                Page.OpenContentPage(true, BindingContext, Page);
+                Page.OpenContentPage(true, BindingContext, Page, null);
                 LinkTarget.Remove(TargetView);
             }
             else if(LinkTarget.ContainsKey(UriLinkTarget.Calendar))

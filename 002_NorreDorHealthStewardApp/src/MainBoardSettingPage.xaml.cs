@@ -1,4 +1,3 @@
-using Com.DralaTix.MaterialDesign;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Control;

@@ -61,7 +61,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception ex)
             {
-                LogOfExceptionAsync(ex);
+                Logs.LogOfExceptionAsync(ex);
                 await ShowErrorMessage(ex);
             }
             finally

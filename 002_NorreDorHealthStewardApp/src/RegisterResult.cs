@@ -2,7 +2,6 @@ using System.Net;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using DralaTix.Net;
-using DralaTix.Utility;
 
 namespace NorreDor.HealthStewardApp
 {

@@ -87,6 +87,8 @@ namespace NorreDor.HealthStewardApp
                     await ShowMessage(Response.Message);
                     return;
                 }
+                // The e-mail login is registered: the page that opened this one goes on from here.
+                Completed?.Invoke(this, EventArgs.Empty);
                 //進入驗證畫面
                 ValidateEmailPage ValidatePage = new ValidateEmailPage(Response.Data);
                 // Subscribe before pushing the page so its Completed event is not missed. This

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaTix.Xamarin.Forms;
 using DralaTix.Net;
 using DralaTix.Validation;
 using NorreDor.HealthSteward;

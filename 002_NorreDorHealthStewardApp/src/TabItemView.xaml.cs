@@ -2,11 +2,7 @@ using NorreDor.HealthStewardApp.Control;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using DralaTix.Xamarin.Native;
-using Human.Module;
 using Xamarin.Essentials;
-using DralaTix.Xamarin.Native.OAuth;
-using NorreDor.HealthStewardApp.View.Page;
 using FFImageLoading.Svg.Forms;
 
 namespace NorreDor.HealthStewardApp

@@ -6,9 +6,7 @@ using NorreDor.HealthSteward.ViewModels;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using System.Linq;
-using NorreDor.HealthSteward.Models;
 using NorreDor.HealthStewardApp.Sqlite;
-using NorreDor.HealthStewardApp.Models;
 
 namespace NorreDor.HealthStewardApp
 {

@@ -1,6 +1,7 @@
 // The platform head's services for the app's interfaces (App.cs), as the Android head would
 // register them in DependencyService, done on this machine: files go to the app-data folder,
-// pictures are scaled with SkiaSharp, the device is this machine, the step counter is a setting.
+// pictures are scaled with SkiaSharp, the device is this machine, the step counter is a setting, a sign-in
+// with Facebook, Google or LINE is cancelled (no identity provider here).
 // It builds once the app's App.cs does (the csproj leaves it out until then).
 using System;
 using System.IO;
@@ -10,6 +11,7 @@ using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using DralaTix.Auth;
 using NorreDor.HealthStewardApp;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions.Contracts;
@@ -29,6 +31,9 @@ namespace HealthSteward.Platform
             DependencyService.Register<IDroidPedometer, StepCounter>();
             DependencyService.Register<IPedometer, StepCounter>();
             DependencyService.Register<IAppHandler, AppHandler>();
+            DependencyService.Register<IFacebookSignInManager, SignInManager>();
+            DependencyService.Register<IGoogleSignInManager, SignInManager>();
+            DependencyService.Register<ILINESignInManager, SignInManager>();
         }
     }
 
@@ -182,6 +187,29 @@ namespace HealthSteward.Platform
         {
             Console.WriteLine("[launch app] " + uri);
             return Task.FromResult(false);
+        }
+    }
+
+    /// <summary>
+    /// No identity provider (Facebook, Google, LINE) reaches this machine: a sign-in answers at
+    /// once that it was cancelled, and no one is ever signed in.
+    /// </summary>
+    public class SignInManager : IFacebookSignInManager, IGoogleSignInManager, ILINESignInManager
+    {
+        public bool IsLoggedIn
+        {
+            get { return false; }
+        }
+
+        public event SignInCompletedEventHandler Completed;
+
+        public void Login()
+        {
+            Completed?.Invoke(this, new SignInCompletedEventArgs(SignInStatus.Cancel, null, null));
+        }
+
+        public void Logout()
+        {
         }
     }
 }

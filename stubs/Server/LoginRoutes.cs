@@ -51,13 +51,21 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// Checks the account and passcode against "Accounts" and hands out a token with the
-        /// account's profile; a wrong pair is answered with its LoginValidationCode.
+        /// Checks the account and passcode against "Accounts" (or, for a social or citizen-card
+        /// sign-in, finds the account its id is bound to) and hands out a token with the account's
+        /// profile; a wrong pair is answered with its LoginValidationCode.
         /// </summary>
         [ApiRoute("api/Login/Enter", Open = true)]
         public static Reply Enter(Call ByCall)
         {
             var Request = ByCall.DataAs<LoginRequestViewModel>();
+            if (Request != null && Request.BindingType != AccountBindingType.None && Request.BindingType != AccountBindingType.Email && !string.IsNullOrEmpty(Request.BindingUserId))
+            {
+                // A social or citizen-card sign-in: the account its id is bound to.
+                string AccountRowId = AccountRoutes.BoundAccountRowId(ByCall.Store, Request.BindingType, Request.BindingUserId);
+                var Bound = ByCall.Store.Find("Accounts", x => AccountRowId != null && (string)x["AccountRowId"] == AccountRowId).FirstOrDefault();
+                return Bound == null ? Reply.Ok(null, (int)LoginValidationCode.Failure, "此帳號尚未註冊") : Reply.Ok(Profile(Bound, ByCall.Store.OpenSession(Bound)));
+            }
             if (Request == null || string.IsNullOrEmpty(Request.Account) || string.IsNullOrEmpty(Request.Passcode))
             {
                 return Reply.Ok(null, (int)LoginValidationCode.AccountAndPasscodeEmpty, "請輸入帳號與密碼");

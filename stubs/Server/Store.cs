@@ -73,7 +73,38 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// Signs the account in: a new token, the account's first role current.
+        /// Changes the records of the collection that match, in place; how many were changed.
+        /// </summary>
+        public int Update(string ByCollection, Func<JObject, bool> ByPredicate, Action<JObject> ByChange)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                if (!_Collections.TryGetValue(ByCollection, out Records))
+                {
+                    return 0;
+                }
+                var Matches = Records.Where(ByPredicate).ToList();
+                Matches.ForEach(ByChange);
+                return Matches.Count;
+            }
+        }
+
+        /// <summary>
+        /// Removes the records of the collection that match; how many were removed.
+        /// </summary>
+        public int Remove(string ByCollection, Func<JObject, bool> ByPredicate)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                return _Collections.TryGetValue(ByCollection, out Records) ? Records.RemoveAll(x => ByPredicate(x)) : 0;
+            }
+        }
+
+        /// <summary>
+        /// Signs the account in: a new token, the account's first role current. The session holds
+        /// the account's record in "Accounts" itself, so what is changed there shows at once.
         /// </summary>
         public string OpenSession(JObject ByAccount)
         {
@@ -82,7 +113,9 @@ namespace HealthSteward.Server
             var Role = Roles == null || !Roles.HasValues ? default(Role) : Roles.Properties().First().Name.ToEnum();
             lock (_Gate)
             {
-                _Sessions[Token] = new Session(ByAccount, Role);
+                List<JObject> Accounts;
+                var Stored = _Collections.TryGetValue("Accounts", out Accounts) ? Accounts.FirstOrDefault(x => (string)x["AccountRowId"] == (string)ByAccount["AccountRowId"]) : null;
+                _Sessions[Token] = new Session(Stored ?? ByAccount, Role);
             }
             return Token;
         }

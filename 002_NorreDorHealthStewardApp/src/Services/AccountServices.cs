@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
@@ -40,6 +41,19 @@ namespace NorreDor.HealthStewardApp.Services
         }
 
         /// <summary>
+        /// 帳號-取得個人資料與每日目標
+        /// </summary>
+        /// <returns></returns>
+        public static async Task<DataResponse<AccountBasicDataViewModel>> GetBasicData()
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token);
+            var result = await api.PostAsync<AccountBasicDataViewModel>(ApiLocation.AccountBasicData, request);
+            return result;
+        }
+
+        /// <summary>
         /// 帳號-存儲個人資料與每日目標
         /// </summary>
         /// <param name="ByViewModel"></param>
@@ -64,6 +78,61 @@ namespace NorreDor.HealthStewardApp.Services
             var user = App.CurrentUser;
             var request = api.CreateDataRequest(user.Token, ByViewModel);
             var result = await api.PostAsync<AccountBindingStatus>(ApiLocation.AccountBinding, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 修改密碼
+        /// </summary>
+        /// <param name="ByViewModel"></param>
+        /// <returns></returns>
+        public static async Task<DataResponse> ChangePasscode(ChangePasscodeViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token, ByViewModel);
+            var result = await api.PostAsync(ApiLocation.ChangePasscode, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 大頭貼-取得列表
+        /// </summary>
+        /// <returns></returns>
+        public static async Task<DataResponse<List<FileUploadRecordViewModel>>> GetHeadImages()
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token);
+            var result = await api.PostAsync<List<FileUploadRecordViewModel>>(ApiLocation.HeadImageData, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 大頭貼-存入一張圖片
+        /// </summary>
+        /// <param name="ByImage">圖片的內容</param>
+        /// <returns>存入後的紀錄</returns>
+        public static async Task<DataResponse<FileUploadRecordViewModel>> SaveHeadImage(byte[] ByImage)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token, new FileUploadRecordViewModel() { FileData = ByImage });
+            var result = await api.PostAsync<FileUploadRecordViewModel>(ApiLocation.SaveHeadImageData, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 大頭貼-刪除
+        /// </summary>
+        /// <param name="ByRowId">圖片的 RowId</param>
+        /// <returns></returns>
+        public static async Task<DataResponse> DeleteHeadImage(string ByRowId)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest<string>(user.Token, ByRowId);
+            var result = await api.PostAsync(ApiLocation.DeleteHeadImageData, request);
             return result;
         }
 

@@ -1,0 +1,51 @@
+using DralaTix.MaterialDesign.Typography;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace NorreDor.HealthStewardApp
+{
+    /// <summary>
+    /// 儀表板-區塊: a dashboard block with a title bar (MainBoardTitleView: title, icon, unit) over
+    /// its DataContent.
+    /// </summary>
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class BlockView : MainBoardBlockView
+    {
+        public string Title
+        {
+            get => MainBoardTitleView.Title;
+            set => MainBoardTitleView.Title = value;
+        }
+
+        public ImageSource SvgIcon
+        {
+            get => MainBoardTitleView.SvgIcon;
+            set => MainBoardTitleView.SvgIcon = value;
+        }
+
+        public string Unit
+        {
+            get => MainBoardTitleView.Unit;
+            set => MainBoardTitleView.Unit = value;
+        }
+
+        /// <summary>
+        /// 取得或設定區塊的資料內容。
+        /// </summary>
+        public View DataContent
+        {
+            get => ContentView_Data.Content;
+            set => ContentView_Data.Content = value;
+        }
+
+        /// <summary>
+        /// 區塊內按鈕文字的大小。
+        /// </summary>
+        public double ButtonFontSize => MaterialTypography.Button.Size;
+
+        public BlockView()
+        {
+            InitializeComponent();
+        }
+    }
+}

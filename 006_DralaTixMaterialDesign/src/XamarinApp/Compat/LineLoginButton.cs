@@ -1,0 +1,9 @@
+namespace DralaTix.MaterialDesign.XamarinApp.Compat
+{
+    /// <summary>
+    /// The Line sign-in button; the app's button view says how it signs in.
+    /// </summary>
+    public class LineLoginButton : LoginButton
+    {
+    }
+}
