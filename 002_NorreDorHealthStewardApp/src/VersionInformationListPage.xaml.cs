@@ -75,7 +75,7 @@ namespace NorreDor.HealthStewardApp
                     await ShowMessage(DataResponse.Message);
                     return;
                 }
-                await ShowMessage(DataResponse.Data.Version, DataResponse.Data.Content);
+                await ShowMessage(DataResponse.Data.AppVersion, DataResponse.Data.Content);
             }
             catch (Exception ex)
             {

@@ -13,7 +13,7 @@ namespace NorreDor.HealthSteward.ViewModels
         public string RowId { get; set; }
 
         [DataMember]
-        public string Version { get; set; }
+        public string AppVersion { get; set; }
 
         [DataMember]
         public DateTime ReleaseDate { get; set; }
