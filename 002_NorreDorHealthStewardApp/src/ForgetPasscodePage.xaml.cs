@@ -27,7 +27,7 @@ namespace NorreDor.HealthStewardApp
 
             var account = TextBox_Email.Text;
             WebApiClient client = new WebApiClient();
-            DataRequest request = client.CreateDataRequest<string>(account);
+            DataRequest request = client.CreateDataRequest(account);
             DataResponse response = await client.PostAsync(ApiLocation.ForgetPasscode, request);
             switch (response.StatusCode)
             {

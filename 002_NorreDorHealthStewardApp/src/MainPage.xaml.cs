@@ -385,7 +385,7 @@ namespace NorreDor.HealthStewardApp
 
             WebApiClient WebApiClient = new WebApiClient();
             //指定傳遞Base64String格式裝置端公鑰
-            DataRequest<string> DataRequest = WebApiClient.CreateDataRequest<string>(ByDevicePublicKey);
+            DataRequest<string> DataRequest = WebApiClient.CreateDataRequest(ByDevicePublicKey);
 
             String URL = WebApiClient.GetUrl(ApiLocation.FirstRun);
             string DataRquestString = DralaTix.Json.JsonConvert.Serialize(DataRequest);

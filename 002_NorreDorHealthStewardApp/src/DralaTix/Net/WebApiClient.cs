@@ -51,14 +51,6 @@ namespace DralaTix.Net
             return BaseAddress + "/";
         }
 
-        /// <summary>
-        /// A request that carries only the user's token.
-        /// </summary>
-        public DataRequest CreateDataRequest(string ByToken)
-        {
-            return new DataRequest() { Token = ByToken };
-        }
-
         public DataRequest<T> CreateDataRequest<T>(T ByData)
         {
             return new DataRequest<T>() { Data = ByData };
