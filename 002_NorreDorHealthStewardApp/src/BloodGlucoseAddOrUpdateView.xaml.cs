@@ -1,4 +1,3 @@
-using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using NorreDor.HealthSteward;
 using NorreDor.HealthStewardApp.Control;

@@ -1,5 +1,4 @@
 using DralaTix.XamarinApp;
-using DralaTix.XamarinApp.Control;
 using DralaTix.XamarinApp.Xaml;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,6 +1,5 @@
 using NorreDor.HealthStewardApp.Control;
 using DralaTix.XamarinApp;
-using DralaTix.XamarinApp.Control;
 using DralaTix.XamarinApp.Xaml;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

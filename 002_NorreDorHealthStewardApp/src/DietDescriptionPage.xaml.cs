@@ -3,12 +3,10 @@ using System.Linq;
 using System.Net;
 using DralaTix.Net;
 using DralaTix.XamarinApp;
-using DralaTix.XamarinApp.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthSteward.RequestsViewModels;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.Sqlite;
 using NorreDor.HealthStewardApp.Sqlite.Models;
@@ -45,7 +43,7 @@ namespace NorreDor.HealthStewardApp
 
             // do our data request
             var connection = new SQLiteConnector();
-            var query = await connection.Query<ComFoodMaster>(null);
+            var query = await connection.Query<ComFoodMaster>();
             // RowId matching runs in memory over every ComFoodMaster row returned.
             var foundItem = query.Where(o => o.RowId == _DescriptionRequest.RowId)
                 .FirstOrDefault();

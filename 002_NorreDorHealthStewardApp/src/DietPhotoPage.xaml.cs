@@ -281,7 +281,7 @@ namespace NorreDor.HealthStewardApp
                     await ShowMessage(Response.Data);
                 }
                 UpdateCompleted?.Invoke(this, EventArgs.Empty);
-                await NavigationPage.PopAsync();
+                await Navigation.PopAsync();
             }
             catch (Exception ex)
             {

@@ -1,5 +1,4 @@
 using System;
-using NorreDor.HealthSteward.TaiWan;
 using DralaTix;
 using DralaTix.Bluetooth;
 using DralaTix.Bluetooth.Le;

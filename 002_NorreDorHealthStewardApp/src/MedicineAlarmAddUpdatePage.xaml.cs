@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using DralaTix.Net;
-using DralaTix.Xamarin.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

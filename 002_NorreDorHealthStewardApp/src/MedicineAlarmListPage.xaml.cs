@@ -5,12 +5,8 @@ using System.Threading.Tasks;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Plugin.DeviceSensors;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthStewardApp.Config;
-using NorreDor.HealthStewardApp.Models;
-using NorreDor.HealthStewardApp.Helpers;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.ViewModels;
 
@@ -18,10 +14,6 @@ using NorreDor.HealthStewardApp.ViewModels;
 
 using DralaTix.Net;
 using DralaTix.XamarinApp;
-using DralaTix.XamarinApp.Control;
-using DralaTix.XamarinApp.UI;
-using DralaTix.XamarinApp.Utility;
-using DralaTix.XamarinApp.Common;
 using NorreDor.HealthStewardApp.Services;
 using System.Net;
 using FFImageLoading;

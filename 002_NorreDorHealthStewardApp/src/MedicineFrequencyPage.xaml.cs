@@ -68,6 +68,63 @@ namespace NorreDor.HealthStewardApp
         public bool IsLoop { set; get; } = true;
 
         /// <summary>
+        /// 設定完成：sender 是更新後的用藥頻率
+        /// </summary>
+        public event EventHandler UpdateCompleted;
+
+        private readonly ViewModels.MedicineFrequencyViewModel _ViewModel;
+
+        /// <summary>
+        /// The page binds to itself: it takes the frequency's values into its own properties, and
+        /// hands them back in the same view model when 完成 is pressed.
+        /// </summary>
+        public MedicineFrequencyPage(ViewModels.MedicineFrequencyViewModel ByViewModel)
+        {
+            InitializeComponent();
+            this.ButtonText = "完成";
+
+            this._ViewModel = ByViewModel;
+            Commons.CopyFromObject(ByViewModel, this);
+            this.HourInterval = ByViewModel.HourInterval;
+            MedicineWeekDay WeekDay = ByViewModel.MedicineWeekDay ?? 0;
+            foreach (var Item in this.WeekDayBoxes())
+            {
+                Item.Item1.Checked = WeekDay.HasFlag(Item.Item2);
+            }
+            this.BindingContext = this;
+
+            this.EnumPicker_Frenquency_SelectedIndexChanged(this, EventArgs.Empty);
+            ((Grid)CheckBox_Mon.Parent).IsVisible = this.IsCustom;
+        }
+
+        protected override async System.Threading.Tasks.Task DoWork()
+        {
+            Commons.CopyFromObject(this, this._ViewModel);
+            this._ViewModel.HourInterval = this.HourInterval.HasValue ? (int?)Convert.ToInt32(this.HourInterval.Value) : null;
+            MedicineWeekDay WeekDay = 0;
+            foreach (var Item in this.WeekDayBoxes())
+            {
+                if (Item.Item1.Checked)
+                    WeekDay |= Item.Item2;
+            }
+            this._ViewModel.MedicineWeekDay = this.IsCustom && WeekDay != 0 ? (MedicineWeekDay?)WeekDay : null;
+
+            this.UpdateCompleted?.Invoke(this._ViewModel, EventArgs.Empty);
+            await this.Navigation.PopAsync();
+        }
+
+        private Tuple<Control.CheckBoxView, MedicineWeekDay>[] WeekDayBoxes()
+        {
+            return new[]
+            {
+                Tuple.Create(CheckBox_Mon, MedicineWeekDay.Monday), Tuple.Create(CheckBox_Tue, MedicineWeekDay.Tuesday),
+                Tuple.Create(CheckBox_Wed, MedicineWeekDay.Wednesday), Tuple.Create(CheckBox_Thu, MedicineWeekDay.Thursday),
+                Tuple.Create(CheckBox_Fri, MedicineWeekDay.Friday), Tuple.Create(CheckBox_Sat, MedicineWeekDay.Saturday),
+                Tuple.Create(CheckBox_Sun, MedicineWeekDay.Sunday)
+            };
+        }
+
+        /// <summary>
         /// Shows exactly one of the five schedule grids for the chosen frequency. The value is read
         /// from the FrequencyType property, not from the picker. This relies on the SelectedValue
         /// binding having updated FrequencyType before the handler runs.

@@ -41,7 +41,7 @@ namespace NorreDor.HealthStewardApp
 
         void Initialize(string ByRowId)
         {
-
+            PatientRowId = ByRowId;
 
 
         }

@@ -7,10 +7,7 @@ using DralaTix.XamarinApp.Xaml;
 
 using System.Net.Http;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.Service;
 using DralaTix.MaterialDesign;
-using DralaTix.Web;
-using DralaTix.Service;
 using NorreDor.HealthStewardApp.ViewModels;
 
 namespace NorreDor.HealthStewardApp

@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using DralaTix.XamarinApp;
 using NorreDor.HealthSteward;
 using NorreDor.HealthStewardApp.Services;
-using DralaTix.XamarinApp.Controls;
 using Xamarin.Forms;
-using DralaTix.XamarinApp.Extensions;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Sqlite;
 using NorreDor.HealthStewardApp.Sqlite.Models;
@@ -175,7 +173,7 @@ namespace NorreDor.HealthStewardApp
 				// twice when the delete succeeds.
 				UpdateCompleted?.Invoke(this, EventArgs.Empty);
 
-				await NavigationPage.PopAsync();
+				await Navigation.PopAsync();
 			}
 			catch (Exception ex)
 			{

@@ -73,6 +73,18 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
+        /// Removes the records of the collection that match; how many it removed.
+        /// </summary>
+        public int Remove(string ByCollection, Func<JObject, bool> ByPredicate)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                return _Collections.TryGetValue(ByCollection, out Records) ? Records.RemoveAll(x => ByPredicate(x)) : 0;
+            }
+        }
+
+        /// <summary>
         /// Signs the account in: a new token, the account's first role current.
         /// </summary>
         public string OpenSession(JObject ByAccount)

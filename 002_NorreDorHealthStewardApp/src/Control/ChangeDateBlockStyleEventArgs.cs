@@ -19,6 +19,22 @@ namespace NorreDor.HealthStewardApp.Control
         /// </summary>
         public ImageSource SelectedBackgroundImage { get; set; }
         /// <summary>
+        /// 文字顏色
+        /// </summary>
+        public Color ForeColor { get; set; }
+        /// <summary>
+        /// 背景顏色
+        /// </summary>
+        public Color BackColor { get; set; }
+        /// <summary>
+        /// 選定時的文字顏色
+        /// </summary>
+        public Color SelectedForeColor { get; set; }
+        /// <summary>
+        /// 選定時的背景顏色
+        /// </summary>
+        public Color SelectedBackColor { get; set; }
+        /// <summary>
         /// 建構式
         /// </summary>
         /// <param name="ByDate">日期</param>

@@ -1,15 +1,21 @@
 using Xamarin.Forms;
 
-using Plugin.Calendar.Converters;
-using Plugin.Calendar.Enums;
 
 namespace NorreDor.HealthStewardApp.Control
 {
     /// <summary>
-    /// Holds the image drawn behind a selected date block.
+    /// Holds the colours of a date block, and the image drawn behind it when selected.
     /// </summary>
     public class DateBlockStyle
     {
         public ImageSource SelectedBackgroundImage { get; set; }
+
+        public Color BackColor { get; set; }
+
+        public Color ForeColor { get; set; }
+
+        public Color SelectedBackColor { get; set; }
+
+        public Color SelectedForeColor { get; set; }
     }
 }

@@ -1,8 +1,6 @@
-using Com.NorreDor.HealthStewardApp;
 using FFImageLoading.Svg.Forms;
 using System;
 using System.Xml.Serialization;
-using DralaTix.XamarinApp.Control;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

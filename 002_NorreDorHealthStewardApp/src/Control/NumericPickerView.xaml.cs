@@ -179,7 +179,7 @@ namespace NorreDor.HealthStewardApp.Control {
       // Convert.ToInt32 rounds a decimal to the nearest whole number, halves to even, so 2.5
       // becomes 2; padding to the digit count turns 42 into "042" for three pickers.
       var valueString = value.ToString().PadLeft(IntegerDigitLength, '0');
-      var valueArray = valueString.ToCharArray().Reverse().ToArray();
+      var valueArray = valueString.ToCharArray().AsEnumerable().Reverse().ToArray();
       for (int i = 0; i < valueArray.Length; i++) {
         if (_Pickers.ContainsKey(i)) {
           // Character i of the padded string goes to picker i, so the most significant digit lands

@@ -135,5 +135,25 @@ namespace NorreDor.HealthStewardApp.Services
             var result = await api.PostAsync<DietSubCategoryResponseViewModel>(ApiLocation.DietDescription, request);
             return result;
         }
+
+        /// <summary>
+        /// 飲食-即時資料: the day's calories against the goal, and its meals
+        /// </summary>
+        public static async Task<DataResponse<DietInstantResponseViewModel>> GetInstantData(DietInstantRequestViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var request = api.CreateDataRequest(App.CurrentUser.Token, ByViewModel);
+            return await api.PostAsync<DietInstantResponseViewModel>(ApiLocation.DietInstant, request);
+        }
+
+        /// <summary>
+        /// 飲食-趨勢: each day's calories against the goal in the period
+        /// </summary>
+        public static async Task<DataResponse<DietTrendResponseViewModel>> GetTrendData(RecordTrendRequestViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var request = api.CreateDataRequest(App.CurrentUser.Token, ByViewModel);
+            return await api.PostAsync<DietTrendResponseViewModel>(ApiLocation.DietTrend, request);
+        }
     }
 }
