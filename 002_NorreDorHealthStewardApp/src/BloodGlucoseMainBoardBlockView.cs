@@ -1,5 +1,5 @@
-using System;
 using System.Linq;
+using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Services;
@@ -20,17 +20,12 @@ namespace NorreDor.HealthStewardApp
             this.NoDataText = "尚無血糖資料";
         }
 
-        protected override async void OnBindingContextChanged()
+        protected override async Task<string> GetValueAsync(MainBoardResponseViewModel ByBoard)
         {
-            base.OnBindingContextChanged();
-            if (!(this.BindingContext is Tuple<MainBoardResponseViewModel, MainBoardBlockViewModel, HomePage> Source))
-                return;
-            var Latest = Source.Item1.MeasureBloodSugar;
-            if (this.OnlyFromLocalDb)
-                Latest = (await MeasureDataServices.GetLocalList<AppBloodGlucoseRecord, MeasureBloodGlucoseResponseViewModel>(m => m.MeasureDatetime)).FirstOrDefault();
-            this.ShowNoData = Latest == null;
-            if (Latest != null)
-                this.Value = Latest.BloodGlucoseValue;
+            var Latest = this.OnlyFromLocalDb
+                ? (await MeasureDataServices.GetLocalList<AppBloodGlucoseRecord, MeasureBloodGlucoseResponseViewModel>(m => m.MeasureDatetime)).FirstOrDefault()
+                : ByBoard.MeasureBloodSugar;
+            return Latest?.BloodGlucoseValue;
         }
 
         protected override async void OnTapped()

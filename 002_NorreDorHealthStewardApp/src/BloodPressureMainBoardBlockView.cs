@@ -1,5 +1,5 @@
-using System;
 using System.Linq;
+using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Services;
@@ -20,17 +20,12 @@ namespace NorreDor.HealthStewardApp
             this.NoDataText = "尚無血壓資料";
         }
 
-        protected override async void OnBindingContextChanged()
+        protected override async Task<string> GetValueAsync(MainBoardResponseViewModel ByBoard)
         {
-            base.OnBindingContextChanged();
-            if (!(this.BindingContext is Tuple<MainBoardResponseViewModel, MainBoardBlockViewModel, HomePage> Source))
-                return;
-            var Latest = Source.Item1.MeasureBloodPressure;
-            if (this.OnlyFromLocalDb)
-                Latest = (await MeasureDataServices.GetLocalList<AppBloodPressureRecord, MeasureBloodPressureResponseViewModel>(m => m.MeasureDatetime)).FirstOrDefault();
-            this.ShowNoData = Latest == null;
-            if (Latest != null)
-                this.Value = $"{Latest.SystolicBloodPressure}/{Latest.DiastolicBloodPressure}";
+            var Latest = this.OnlyFromLocalDb
+                ? (await MeasureDataServices.GetLocalList<AppBloodPressureRecord, MeasureBloodPressureResponseViewModel>(m => m.MeasureDatetime)).FirstOrDefault()
+                : ByBoard.MeasureBloodPressure;
+            return Latest == null ? null : $"{Latest.SystolicBloodPressure}/{Latest.DiastolicBloodPressure}";
         }
 
         protected override async void OnTapped()

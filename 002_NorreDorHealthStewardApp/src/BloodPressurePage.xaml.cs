@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.Sqlite.Models;
 using NorreDor.HealthStewardApp.ViewModels;
@@ -14,42 +13,20 @@ using Xamarin.Forms.Xaml;
 namespace NorreDor.HealthStewardApp
 {
     /// <summary>
-    /// 血壓紀錄: the readings of a period (a week, a month, three months, all) as a chart and a list,
-    /// newest first. On the user's own page "+" adds a reading and a tap edits or deletes one; a user
-    /// who keeps readings off the cloud sees the ones kept on the phone. MemberBloodPressurePage
-    /// shows another member's readings.
+    /// 血壓紀錄: the readings of a period as a chart and a list, newest first. On the user's own page
+    /// "+" adds a reading and a tap edits or deletes one; a user who keeps readings off the cloud sees
+    /// the ones kept on the phone. MemberBloodPressurePage shows another member's readings.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class BloodPressurePage : StandardPage
+    public partial class BloodPressurePage : MeasureHistoryPage
     {
-        /// <summary>
-        /// 查詢條件: RowId and RowIdSourceType name the member (empty for the user).
-        /// </summary>
-        protected MeasureDataRequestViewModel Request { get; } = new MeasureDataRequestViewModel
-        {
-            MeasureDataType = MeasureDataType.BloodPressure,
-            MeasureTabType = MeasureTabType.Week,
-            SearchType = MeasureDataSearchType.All
-        };
-
-        /// <summary>
-        /// Whether readings may be added, edited and deleted here (the user's own page).
-        /// </summary>
-        protected bool CanEdit { get; set; } = true;
-
         private bool OnlyFromLocalDb => this.CanEdit && !MeasureDataServices.AllowSaveInCloud(AuthorizationItemType.BloodPressure);
 
         public BloodPressurePage()
         {
             InitializeComponent();
+            this.Request.MeasureDataType = MeasureDataType.BloodPressure;
             this.ShowAddButton = true;
-            this.SelectTab(this.Tab_Week);
-        }
-
-        protected override async void OnShown()
-        {
-            base.OnShown();
-            await this.LoadDataAsync();
         }
 
         protected override async void DoAdd()
@@ -59,65 +36,31 @@ namespace NorreDor.HealthStewardApp
             await this.Navigation.PushAsync(Page);
         }
 
-        private async void OnTabSelected(object sender, EventArgs e)
+        protected override async Task LoadRecordsAsync()
         {
-            this.SelectTab(sender);
-            await this.LoadDataAsync();
-        }
+            List<MeasureBloodPressureResponseViewModel> Records;
+            if (this.OnlyFromLocalDb)
+            {
+                DateTime From = MeasureDataServices.GetBeginDate(this.Request.MeasureTabType);
+                Records = (await MeasureDataServices.GetLocalList<AppBloodPressureRecord, MeasureBloodPressureResponseViewModel>(m => m.MeasureDatetime))
+                    .Where(m => m.MeasureDatetime >= From).ToList();
+            }
+            else
+            {
+                var Response = await MeasureDataServices.GetBloodPressureList(this.Request);
+                if (!await this.CheckAuthorization(Response, true))
+                    return;
+                Records = (Response.Data ?? new List<MeasureBloodPressureResponseViewModel>()).OrderByDescending(m => m.MeasureDatetime).ToList();
+            }
 
-        private void SelectTab(object ByTab)
-        {
-            var Tabs = new Dictionary<BorderBottomView, MeasureTabType>
+            this.ListView_Records.ItemsSource = Records;
+            var Oldest = Records.AsEnumerable().Reverse().ToList();
+            this.Chart_Records.Model = ChartViewModel.CreateLineChart(new Dictionary<string, List<ChartViewModel>>
             {
-                { this.Tab_Week, MeasureTabType.Week }, { this.Tab_Month, MeasureTabType.Month },
-                { this.Tab_ThreeMonths, MeasureTabType.ThreeMonths }, { this.Tab_All, MeasureTabType.All }
-            };
-            foreach (var Tab in Tabs)
-            {
-                Tab.Key.Active = Tab.Key == ByTab;
-                if (Tab.Key == ByTab)
-                    this.Request.MeasureTabType = Tab.Value;
-            }
-        }
-
-        private async Task LoadDataAsync()
-        {
-            await this.SetLoadingVisibleAsync(true);
-            try
-            {
-                List<MeasureBloodPressureResponseViewModel> Records;
-                if (this.OnlyFromLocalDb)
-                {
-                    DateTime From = MeasureDataServices.GetBeginDate(this.Request.MeasureTabType);
-                    Records = (await MeasureDataServices.GetLocalList<AppBloodPressureRecord, MeasureBloodPressureResponseViewModel>(m => m.MeasureDatetime))
-                        .Where(m => m.MeasureDatetime >= From).ToList();
-                }
-                else
-                {
-                    var Response = await MeasureDataServices.GetBloodPressureList(this.Request);
-                    if (!await this.CheckAuthorization(Response, true))
-                        return;
-                    Records = (Response.Data ?? new List<MeasureBloodPressureResponseViewModel>()).OrderByDescending(m => m.MeasureDatetime).ToList();
-                }
-
-                this.ListView_Records.ItemsSource = Records;
-                var Oldest = Records.AsEnumerable().Reverse().ToList();
-                this.Chart_Records.Model = ChartViewModel.CreateLineChart(new Dictionary<string, List<ChartViewModel>>
-                {
-                    { "收縮壓", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.SystolicBloodPressure) },
-                    { "舒張壓", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.DiastolicBloodPressure) },
-                    { "脈搏", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.Pulse) }
-                });
-            }
-            catch (Exception ex)
-            {
-                Logs.LogOfExceptionAsync(ex, false);
-                await this.ShowErrorMessage(ex);
-            }
-            finally
-            {
-                await this.SetLoadingVisibleAsync(false);
-            }
+                { "收縮壓", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.SystolicBloodPressure) },
+                { "舒張壓", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.DiastolicBloodPressure) },
+                { "脈搏", ChartViewModel.CreatePoints(Oldest, m => m.MeasureDatetime, m => m.Pulse) }
+            });
         }
 
         private async void OnRecordTapped(object sender, ItemTappedEventArgs e)

@@ -1,5 +1,5 @@
-using System;
 using System.Linq;
+using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Services;
@@ -21,18 +21,13 @@ namespace NorreDor.HealthStewardApp
             this.NoDataText = "尚無 BMI 資料";
         }
 
-        protected override async void OnBindingContextChanged()
+        protected override async Task<string> GetValueAsync(MainBoardResponseViewModel ByBoard)
         {
-            base.OnBindingContextChanged();
-            if (!(this.BindingContext is Tuple<MainBoardResponseViewModel, MainBoardBlockViewModel, HomePage> Source))
-                return;
             var Latest = new MeasureBmiViewModel();
-            Commons.CopyFromObject(Source.Item1.MeasureBmi, Latest);
+            Commons.CopyFromObject(ByBoard.MeasureBmi, Latest);
             if (this.OnlyFromLocalDb)
                 Latest = (await MeasureDataServices.GetLocalList<AppBmiRecord, MeasureBmiViewModel>(m => m.MeasureDatetime)).FirstOrDefault() ?? new MeasureBmiViewModel();
-            this.ShowNoData = Latest.BmiValue == null;
-            if (Latest.BmiValue != null)
-                this.Value = Latest.BmiValue.Value.ToString("0.0");
+            return Latest.BmiValue?.ToString("0.0");
         }
 
         protected override async void OnTapped()

@@ -1,4 +1,6 @@
 using System;
+using System.Threading.Tasks;
+using NorreDor.HealthSteward.ViewModels;
 using DralaTix;
 using DralaTix.Bluetooth;
 using DralaTix.Bluetooth.Le;
@@ -28,6 +30,29 @@ namespace NorreDor.HealthStewardApp
             ColumnLeft.Width = new GridLength(7, GridUnitType.Star);
             ColumnRight.Width = new GridLength(3, GridUnitType.Star);
             Button_DeviceMeasure.FontSize = ButtonFontSize;
+        }
+
+        /// <summary>
+        /// The block's reading as text, from the dashboard's data (or from the phone when
+        /// OnlyFromLocalDb); null when there is none, which shows NoDataText.
+        /// </summary>
+        protected virtual Task<string> GetValueAsync(MainBoardResponseViewModel ByBoard)
+        {
+            return Task.FromResult<string>(null);
+        }
+
+        /// <summary>
+        /// The cell hands its blocks the dashboard's data as their binding context.
+        /// </summary>
+        protected override async void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (!(this.BindingContext is Tuple<MainBoardResponseViewModel, MainBoardBlockViewModel, HomePage> Source))
+                return;
+            string Text = await this.GetValueAsync(Source.Item1);
+            this.ShowNoData = Text == null;
+            if (Text != null)
+                this.Value = Text;
         }
 
         /// <summary>

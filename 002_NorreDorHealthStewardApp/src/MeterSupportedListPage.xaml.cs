@@ -30,6 +30,8 @@ namespace NorreDor.HealthStewardApp
         List<MeterDeviceViewModel> Microlife = new List<MeterDeviceViewModel>()
         {
            new MeterDeviceViewModel() { Name = "A6 BT", IdentityName = "血壓計", Image = "meter_A6BT.png" },
+           new MeterDeviceViewModel() { Name = "A6 BASIS PLUS BT", IdentityName = "血壓計", Image = "meter_A6BT.png" },
+           new MeterDeviceViewModel() { Name = "A7 TOUCH BT", IdentityName = "血壓計", Image = "meter_A6BT.png" },
         };
 
         public MeterSupportedListPage(MeterPairTabType ByType)
