@@ -65,7 +65,13 @@ namespace HealthSteward.Server
             {
                 string Body = await new System.IO.StreamReader(ByContext.Request.Body).ReadToEndAsync();
                 var Request = string.IsNullOrWhiteSpace(Body) ? new JObject() : JObject.Parse(Body);
-                var Call = new Call(ByStore, (string)Request["Token"], Request["Data"], ByContext.Request.Headers);
+                // A token-only request (CreateDataRequest(token)) carries the token as its Data.
+                string Token = (string)Request["Token"];
+                if (Token == null && Request["Data"]?.Type == JTokenType.String && ByStore.Session((string)Request["Data"]) != null)
+                {
+                    Token = (string)Request["Data"];
+                }
+                var Call = new Call(ByStore, Token, Request["Data"], ByContext.Request.Headers);
                 Reply = ByRoute.NeedsAccount && Call.Account == null ? Reply.Unauthorized() : ByRoute.Handler(Call);
             }
             catch (JsonException ByException)
