@@ -1,4 +1,3 @@
-using FFImageLoading.Forms;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Services;

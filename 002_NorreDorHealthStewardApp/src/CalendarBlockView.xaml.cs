@@ -22,6 +22,8 @@ namespace NorreDor.HealthStewardApp
     {
         #region 屬性(Properties)
 
+        private Color _CircleBackgroundColor = Color.Transparent;
+
         /// <summary>
         /// 日期內文本色彩
         /// </summary>

@@ -5,13 +5,8 @@ using Plugin.FilePicker.Abstractions;
 using Plugin.FilePicker;
 
 
-using HealthSteward;
 using System.Net.Http;
 using Newtonsoft.Json;
-using Com.DralaTix.Net.General;
-using Com.DralaTix.Net;
-using Com.DralaTix.Json.General;
-using Com.DralaTix.Xamarin;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using Plugin.Media;

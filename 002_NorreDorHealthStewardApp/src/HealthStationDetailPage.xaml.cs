@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using DralaTix.Utility;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Xamarin.Forms.Xaml;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.Modules.Authentication.BLL;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.ViewModels;

@@ -59,7 +59,7 @@ namespace NorreDor.HealthStewardApp
                     // branch is needed because the same label is reused across articles.
                     if (!string.IsNullOrEmpty(Response.VideoUrl))
                     {
-                        DataTitle.FontAttributes = FontAttributes.Underline;
+                        DataTitle.FontAttributes = FontAttributes.None;
                         DataTitle.TextDecorations = TextDecorations.Underline;
                         DataTitle.TextColor = Color.Blue;
                     }

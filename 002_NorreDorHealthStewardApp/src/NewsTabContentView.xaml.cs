@@ -158,7 +158,7 @@ namespace NorreDor.HealthStewardApp
             HomePage.ShowLoadingUI = false;
         }
 
-        public async void OpenContentPage(bool CheckAuth, NewsItemViewModel ByViewModel, NewsTabContentView ByNewsTabContentView, List<NewsItemViewModel> ByList)
+        public async void OpenContentPage(bool CheckAuth, NewsItemViewModel ByViewModel, NewsTabContentView ByNewsTabContentView, List<NewsItemViewModel> ByList = null)
         {
             _Loading = true;
             try

@@ -1,6 +1,4 @@
 using System;
-using DralaTix.XamarinApp.HealthSteward;
-using DralaTix.XamarinApp.Net;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

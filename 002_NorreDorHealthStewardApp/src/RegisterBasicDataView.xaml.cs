@@ -7,7 +7,6 @@ using DralaTix.Net;
 using DralaTix.MaterialDesign;
 using DralaTix.Json;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.Access;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.ViewModels;

@@ -1,15 +1,12 @@
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthSteward.Views;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;
 using System.Collections.Generic;
 using System;
 using System.Threading.Tasks;
-using DralaTix.Material.Component;
 using DralaTix.Net;
 using Xamarin.Forms;
-using NorreDor.HealthStewardApp.Models;
 
 namespace NorreDor.HealthStewardApp
 {

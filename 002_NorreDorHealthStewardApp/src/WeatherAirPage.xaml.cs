@@ -17,6 +17,8 @@ namespace NorreDor.HealthStewardApp
 		DateTime? _AirQuantityPreLoadDateTime;
 		WeatherView _WeatherView;
 		AirQunatityView _AirQunatityView;
+		Color _TabSelectedBackgroundColor;
+		Color _TabUnselectedBackgroundColor;
 
 		public WeatherAirPage()
 		{

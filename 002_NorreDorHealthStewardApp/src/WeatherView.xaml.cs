@@ -149,10 +149,10 @@ namespace NorreDor.HealthStewardApp
                         // axis shows 7 categories at once.
                         if (Field != null)
                         {
-                            var Text = Globals.GetWeekText(Data.BeginDateTime);
+                            var WeekText = Globals.GetWeekText(Data.BeginDateTime);
                             var label = Field.GetValue(this) as NorreDor.HealthStewardApp.Control.StandardLabel;
 
-                            label.Text = Text;
+                            label.Text = WeekText;
                         }
                         var ImageWeekName = "Image_Week" + Index;
                         Field = fields.Where(x => x.Name.Equals(ImageWeekName)).FirstOrDefault();

@@ -73,6 +73,24 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
+        /// Changes the records of the collection that match, in place; returns how many there were.
+        /// </summary>
+        public int Update(string ByCollection, Func<JObject, bool> ByPredicate, Action<JObject> ByChange)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                if (!_Collections.TryGetValue(ByCollection, out Records))
+                {
+                    return 0;
+                }
+                var Matches = Records.Where(ByPredicate).ToList();
+                Matches.ForEach(ByChange);
+                return Matches.Count;
+            }
+        }
+
+        /// <summary>
         /// Signs the account in: a new token, the account's first role current.
         /// </summary>
         public string OpenSession(JObject ByAccount)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using Xamarin.Forms;
@@ -27,7 +28,9 @@ namespace NorreDor.HealthStewardApp.ViewModels
     {
         private Color _FrameBackColor = Color.White;
 
+        [DataMember]
         public string RowId { get; set; }
+        [DataMember]
         public string OrganizationName { get; set; }
         public Color FrameBackColor
         {
