@@ -8,9 +8,7 @@ using Xamarin.Forms.Xaml;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Control;
-using NorreDor.HealthStewardApp.Models;
 using NorreDor.HealthStewardApp.Services;
-using DralaTix.XamarinApp.Styles;
 using DralaTix.XamarinApp.Xaml;
 
 namespace NorreDor.HealthStewardApp

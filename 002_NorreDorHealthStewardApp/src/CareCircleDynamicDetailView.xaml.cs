@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthSteward.WebApi.Models.ResponseModels;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.ViewModels;

@@ -1,13 +1,9 @@
-using FFImageLoading.Work;
 using OxyPlot;
 using OxyPlot.Xamarin.Forms;
 using OxyPlot.Axes;
 using OxyPlot.Series;
 using OxyPlot.Annotations;
 using NorreDor.HealthSteward;
-using NorreDor.HealthSteward.Database;
-using NorreDor.HealthSteward.Control;
-using NorreDor.HealthSteward.Response;
 using NorreDor.HealthSteward.ViewModels;
 using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.ViewModels;

@@ -1,4 +1,3 @@
-using NorreDor.HealthStewardApp.Tools;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

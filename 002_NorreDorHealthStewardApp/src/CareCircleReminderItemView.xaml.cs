@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Com.NorreDor.HealthSteward;
-using Com.DralaTix.Xamarin.Ext;
 
 using NorreDor.HealthStewardApp.Control;
 

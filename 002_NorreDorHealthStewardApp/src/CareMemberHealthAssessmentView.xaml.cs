@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using DralaTix.Custom;
 using DralaTix.Json;
 using System.Net.Http;
 

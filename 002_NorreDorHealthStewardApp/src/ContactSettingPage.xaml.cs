@@ -1,4 +1,3 @@
-using Com.DralaTix;
 using Plugin.ContactService;
 using Plugin.ContactService.Shared;
 using System;
@@ -7,7 +6,6 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using static Com.DralaTix.Standard;
 
 namespace NorreDor.HealthStewardApp
 {

@@ -1,16 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
-using DralaTix.Foundation.Delegation;
-using DralaTix.Foundation.Event;
-using DralaTix.Foundation.Model;
-using DralaTix.Xamarin.Forms;
-using NorreDor.HealthSteward.Commands.Evaluation;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthSteward.Models;
 using Service = NorreDor.HealthSteward;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using NorreDor.HealthStewardApp.Common;
 
 namespace NorreDor.HealthStewardApp
 {

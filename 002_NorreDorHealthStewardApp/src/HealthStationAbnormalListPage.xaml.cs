@@ -2,7 +2,6 @@ using NorreDor.HealthStewardApp.Control;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthStewardApp.Views;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using NorreDor.HealthSteward;
-using NorreDor.HealthStewardApp.ServiceStub;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

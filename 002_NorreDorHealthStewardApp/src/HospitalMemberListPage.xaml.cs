@@ -5,16 +5,12 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using NorreDor.HealthStewardApp.HealthWatchBLE;
-using NorreDor.HealthSteward.Services;
 using Plugin.Media.Abstractions;
 using NorreDor.HealthStewardApp.Control;
 using DralaTix.Net;
-using NorreDor.HealthStewardApp.Model;
 using NorreDor.HealthStewardApp.ViewModels;
 using SQLite;
 using NorreDor.HealthStewardApp.Services;
-using NorreDor.HealthStewardApp.Repository;
 
 namespace NorreDor.HealthStewardApp
 {

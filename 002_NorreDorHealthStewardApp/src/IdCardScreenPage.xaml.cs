@@ -32,7 +32,7 @@ namespace NorreDor.HealthStewardApp
             {
                 // Models starting with iPhone10 or iPhone11 get 30 top and 20 bottom padding;
                 // other iOS models get 20 top only.
-                if(DeviceInfo.Model.StartsWith("iPhone10")|| DeviceInfo.Model.StartsWith("iPhone11"))
+                if(DeviceInfo.DeviceModel.StartsWith("iPhone10")|| DeviceInfo.DeviceModel.StartsWith("iPhone11"))
                 {
                     Padding = new Thickness(0, 30, 0, 20);
                 }

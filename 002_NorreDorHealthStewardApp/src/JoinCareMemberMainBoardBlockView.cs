@@ -7,7 +7,6 @@ using FFImageLoading.Svg.Forms;
 using NorreDor.HealthSteward;
 
 using DralaTix.Net;
-using DralaTix.String;
 
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.ViewModels;

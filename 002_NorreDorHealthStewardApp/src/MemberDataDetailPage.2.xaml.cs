@@ -1,26 +1,12 @@
 using System;
 using System.Threading.Tasks;
-using Com.DralaTix.OAuth;
 using FFImageLoading.Svg.Forms;
-using Com.NorreDor.HealthSteward;
-using Com.NorreDor.HealthSteward.Model.Custom;
-using Plugin.DeviceSensors;
 using NorreDor.HealthStewardApp.Control;
-using NorreDor.HealthStewardApp.Event;
-using NorreDor.HealthStewardApp.Model;
-using NorreDor.HealthStewardApp.Model.Custom;
-using NorreDor.HealthStewardApp.ModuleAccess;
-using NorreDor.HealthStewardApp.Platform;
-using NorreDor.HealthStewardApp.ViewModel;
-using NorreDor.HealthStewardApp.ViewModel.Custom;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.Maps;
-using Xamarin.Plugin.Calendar.Models;
-using Com.DralaTix.Bluetooth;
 using SkiaSharp;
-using Com.DralaTix.Meter;
 
 namespace NorreDor.HealthStewardApp
 {

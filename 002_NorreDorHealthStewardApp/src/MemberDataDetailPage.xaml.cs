@@ -1,7 +1,6 @@
 using DralaTix.Net;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthStewardApp.Extends;
 using NorreDor.HealthStewardApp.Services;
 using System;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using NorreDor.HealthStewardApp.ViewModels;
-using DralaTix.MaterialDesign.Xamarin;
 
 namespace NorreDor.HealthStewardApp
 {

@@ -7,22 +7,19 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.Maps;
 using Xamarin.Essentials;
+using Map = Xamarin.Forms.Maps.Map;
 using Plugin.Permissions.Abstractions;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
-using ThridPartyMapApp;
 
 using DralaTix.Net;
 
 using NorreDor.HealthSteward.ViewModels;
-using NorreDor.HealthSteward.Models;
 
-using NorreDor.HealthSteward.Helpers;
 using HealthSteward = NorreDor.HealthSteward;
 
 using NorreDor.HealthStewardApp.Control;
-using NorreDor.HealthSteward.Types;
 using System.Net.NetworkInformation;
 
 namespace NorreDor.HealthStewardApp

@@ -23,8 +23,8 @@ namespace NorreDor.HealthStewardApp
 
         public IEnumerable ItemsSource
         {
-            set { }
-            get { return null; }
+            set { this.ListView_LitsItem.ItemsSource = value; }
+            get { return this.ListView_LitsItem.ItemsSource; }
         }
         public StandardSettingItemContentView()
         {

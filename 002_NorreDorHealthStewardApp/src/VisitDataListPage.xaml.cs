@@ -4,7 +4,6 @@ using DralaTix.Net;
 using DralaTix.Json;
 using Web = NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
-using DralaTix.Xamarin;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Collections.ObjectModel;

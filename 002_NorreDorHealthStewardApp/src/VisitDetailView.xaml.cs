@@ -73,6 +73,8 @@ namespace NorreDor.HealthStewardApp
 
         public bool IsFinish { get { return Finish.Checked; } }
 
+        public string VisitRemarksText { get { return VisitRemarks.Text; } }
+
         public VisitRequestViewModel VisitRequestViewModel;
 
         public VisitDetailView()

@@ -166,6 +166,34 @@ namespace NorreDor.HealthStewardApp.Services
         }
 
         /// <summary>
+        /// 依據認證碼(關注碼)查詢民眾資訊
+        /// </summary>
+        /// <param name="ByCode"></param>
+        /// <returns>Data 為關注碼主人的資訊，RowId 是其帳號</returns>
+        public static async Task<DataResponse<MemberViewModel>> GetMemberInfoByAuthenticationCode(string ByCode)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest<string>(user.Token, ByCode);
+            var result = await api.PostAsync<MemberViewModel>(ApiLocation.CareCircleGetMemberInfoByAuthenticationCode, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 新增關懷民眾
+        /// </summary>
+        /// <param name="ByViewModel"></param>
+        /// <returns></returns>
+        public static async Task<DataResponse<CareCircleMasterAddResponseViewModel>> AddTraceAccount(CareCircleMasterAddRequestViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token, ByViewModel);
+            var result = await api.PostAsync<CareCircleMasterAddResponseViewModel>(ApiLocation.CareCircleAddTraceAccount, request);
+            return result;
+        }
+
+        /// <summary>
         /// 關懷QRCode(關注碼)
         /// </summary>
         /// <returns>Item1 是關注碼，Item2 是到期時間</returns>

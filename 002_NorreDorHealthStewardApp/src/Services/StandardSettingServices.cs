@@ -79,5 +79,19 @@ namespace NorreDor.HealthStewardApp.Services
             var result = await api.PostAsync(ApiLocation.StandardSettingItemRemove, request);
             return result;
         }
+
+        /// <summary>
+        /// 標準值設定 - 取得民眾的標準設定資料
+        /// </summary>
+        /// <param name="ByMemberRowId"></param>
+        /// <returns></returns>
+        public static async Task<DataResponse<List<MemberStandardSettingResponseViewModel>>> GetMemberStandardSettingData(string ByMemberRowId)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest<string>(user.Token, ByMemberRowId);
+            var result = await api.PostAsync<List<MemberStandardSettingResponseViewModel>>(ApiLocation.GetMemberStandardSettingData, request);
+            return result;
+        }
     }
 }

@@ -192,5 +192,33 @@ namespace NorreDor.HealthStewardApp.Services
             var result = await api.PostAsync(ApiLocation.SaveEvaluationData, request);
             return result;
         }
+
+        /// <summary>
+        /// 訪視關卡 - 以民眾的手寫簽名開始訪視
+        /// </summary>
+        /// <param name="ByViewModel"></param>
+        /// <returns>Data 是訪視紀錄的 RowId</returns>
+        public static async Task<DataResponse<string>> VisitSignatureImage(VisitRequestViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token, ByViewModel);
+            var result = await api.PostAsync<string>(ApiLocation.VisitSignatureImage, request);
+            return result;
+        }
+
+        /// <summary>
+        /// 訪後評估 - 補登訪視紀錄
+        /// </summary>
+        /// <param name="ByViewModel"></param>
+        /// <returns>Data 是訪視紀錄的 RowId</returns>
+        public static async Task<DataResponse<string>> SaveVisitAfterData(VisitRequestViewModel ByViewModel)
+        {
+            var api = new WebApiClient();
+            var user = App.CurrentUser;
+            var request = api.CreateDataRequest(user.Token, ByViewModel);
+            var result = await api.PostAsync<string>(ApiLocation.SaveVisitAfterData, request);
+            return result;
+        }
     }
 }

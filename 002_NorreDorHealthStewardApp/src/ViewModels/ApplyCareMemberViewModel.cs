@@ -4,11 +4,12 @@ using NorreDor.HealthSteward.ViewModels;
 namespace NorreDor.HealthStewardApp.ViewModels
 {
     /// <summary>
-    /// The care-member application being filled in, with the names of the chosen hospital and
-    /// organization and the relations to pick the contact person's from.
+    /// The care-member application being filled in, with the statement to agree to, the names of
+    /// the chosen hospital and organization and the relations to pick the contact person's from.
     /// </summary>
     public class ApplyCareMemberViewModel : CareMemberApplyRequestViewModel
     {
+        public string Statement { get; set; }
         public string HospitalName { get; set; }
         public string OrganizationName { get; set; }
         public List<string> Relations { get; set; }
