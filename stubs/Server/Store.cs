@@ -73,6 +73,36 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
+        /// Removes the records of the collection that match; how many it removed.
+        /// </summary>
+        public int Remove(string ByCollection, Func<JObject, bool> ByPredicate)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                return _Collections.TryGetValue(ByCollection, out Records) ? Records.RemoveAll(x => ByPredicate(x)) : 0;
+            }
+        }
+
+        /// <summary>
+        /// Changes the records of the collection that match, in place; returns how many there were.
+        /// </summary>
+        public int Update(string ByCollection, Func<JObject, bool> ByPredicate, Action<JObject> ByChange)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                if (!_Collections.TryGetValue(ByCollection, out Records))
+                {
+                    return 0;
+                }
+                var Matches = Records.Where(ByPredicate).ToList();
+                Matches.ForEach(ByChange);
+                return Matches.Count;
+            }
+        }
+
+        /// <summary>
         /// Signs the account in: a new token, the account's first role current.
         /// </summary>
         public string OpenSession(JObject ByAccount)
