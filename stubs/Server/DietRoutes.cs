@@ -20,12 +20,12 @@ namespace HealthSteward.Server
         private const string Records = "DietRecords";
 
         /// <summary>
-        /// The food categories. The app sends the token as the request's data.
+        /// The food categories.
         /// </summary>
-        [ApiRoute("api/Diet/CategoryList", Open = true)]
+        [ApiRoute("api/Diet/CategoryList")]
         public static Reply CategoryList(Call ByCall)
         {
-            return MeasureRoutes.TokenDataSession(ByCall) == null ? Reply.Unauthorized() : Reply.Ok(ByCall.Store.Find(Categories));
+            return Reply.Ok(ByCall.Store.Find(Categories));
         }
 
         /// <summary>

@@ -190,12 +190,16 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// The member a request names by AccountRowId (staff and relatives ask for another's data);
-        /// the caller when it names none.
+        /// The account of the member a request names (staff name a "Members" record by its RowId, a
+        /// relative an account by its AccountRowId); the caller when it names none.
         /// </summary>
         internal static string OwnerOf(Call ByCall, string ByRowId)
         {
-            return string.IsNullOrEmpty(ByRowId) ? AccountRowId(ByCall) : ByRowId;
+            if (string.IsNullOrEmpty(ByRowId))
+            {
+                return AccountRowId(ByCall);
+            }
+            return ByCall.Store.Find("Members", x => (string)x["RowId"] == ByRowId).Select(x => (string)x["AccountRowId"]).FirstOrDefault() ?? ByRowId;
         }
 
         /// <summary>
@@ -204,15 +208,6 @@ namespace HealthSteward.Server
         internal static JObject AccountOf(Store ByStore, string ByAccountRowId)
         {
             return ByStore.Find("Accounts", x => (string)x["AccountRowId"] == ByAccountRowId).FirstOrDefault();
-        }
-
-        /// <summary>
-        /// The session of a request that carries the token as its data, the way the app sends a
-        /// request with nothing else in it (WebApiClient.CreateDataRequest(token)); null when unknown.
-        /// </summary>
-        internal static Session TokenDataSession(Call ByCall)
-        {
-            return ByCall.Session ?? (ByCall.Data != null && ByCall.Data.Type == JTokenType.String ? ByCall.Store.Session((string)ByCall.Data) : null);
         }
 
         /// <summary>

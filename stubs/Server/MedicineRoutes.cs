@@ -20,17 +20,12 @@ namespace HealthSteward.Server
 
         /// <summary>
         /// The caller's alarms, each with its medicine's name and the next time it is due, the soonest
-        /// first; and when the next of them is due. The app sends the token as the request's data.
+        /// first; and when the next of them is due.
         /// </summary>
-        [ApiRoute("api/Medicine/AlarmList", Open = true)]
+        [ApiRoute("api/Medicine/AlarmList")]
         public static Reply AlarmList(Call ByCall)
         {
-            var Session = MeasureRoutes.TokenDataSession(ByCall);
-            if (Session == null)
-            {
-                return Reply.Unauthorized();
-            }
-            string Owner = (string)Session.Account["AccountRowId"];
+            string Owner = MeasureRoutes.AccountRowId(ByCall);
             var List = ByCall.Store.Find(Alarms, x => (string)x["AccountRowId"] == Owner).Select(x => Alarm(ByCall.Store, x)).OrderBy(x => x.NextTakeDateTime ?? DateTime.MaxValue).ToList();
             var Next = List.Select(x => x.NextTakeDateTime).FirstOrDefault(x => x.HasValue);
             return Reply.Ok(new MedicineAlarmListResponseViewModel { List = List, NextDateTime = Next, TimeSpan = Next.HasValue ? Next.Value - DateTime.Now : (TimeSpan?)null });
