@@ -1,8 +1,8 @@
 // Part of the stand-in web API (see StewardServer.cs): the signed-in account's own data: the
 // first-time setup (api/FirstTimeUse, /LatestContent), api/Account/Data, /BasicData, /Binding,
 // /ChangePasscode, the head images (/HeadImageList, /HeadImageData/Save, /Delete), the
-// authentication QR code (/QRCode), api/Member/HospMemberData and the app's version history
-// (api/VersionInformation, /List). The account's fields live on its record in "Accounts".
+// authentication QR code (/QRCode, checked by api/Account/AuthQRData) and the app's version
+// history (api/VersionInformation, /List). The account's fields live on its record in "Accounts".
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -131,10 +131,17 @@ namespace HealthSteward.Server
             return Reply.Ok();
         }
 
+        /// <summary>
+        /// The basic data and the daily goals (the goals as the walking and diet routes read them).
+        /// </summary>
         [ApiRoute("api/Account/BasicData")]
         public static Reply BasicData(Call ByCall)
         {
-            return Reply.Ok(ByCall.Account.ToObject<AccountBasicDataViewModel>());
+            var Result = ByCall.Account.ToObject<AccountBasicDataViewModel>();
+            string AccountRowId = (string)ByCall.Account["AccountRowId"];
+            Result.StepsGoal = MeasureRoutes.GoalOf(ByCall.Store, AccountRowId, "StepsGoal");
+            Result.CalorieGoal = MeasureRoutes.GoalOf(ByCall.Store, AccountRowId, "CalorieGoal");
+            return Reply.Ok(Result);
         }
 
         /// <summary>
@@ -239,17 +246,6 @@ namespace HealthSteward.Server
             ByCall.Store.Remove("AccountQRCodes", x => (string)x["AccountRowId"] == AccountRowId);
             ByCall.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = AccountRowId, ["Code"] = Code, ["ExpiredDateTime"] = Expired });
             return Reply.Ok(Tuple.Create(Code, Expired));
-        }
-
-        /// <summary>
-        /// The account's standing as a member of the care system, from its record.
-        /// </summary>
-        [ApiRoute("api/Member/HospMemberData")]
-        public static Reply HospMemberData(Call ByCall)
-        {
-            var Result = ByCall.Account.ToObject<HospMemberDataViewModel>();
-            Result.IsLongDistanceMember = (bool?)ByCall.Account["LongDistanceMember"] == true;
-            return Reply.Ok(Result);
         }
 
         /// <summary>

@@ -73,7 +73,19 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// Changes the records of the collection that match, in place; how many were changed.
+        /// Removes the records of the collection that match; how many it removed.
+        /// </summary>
+        public int Remove(string ByCollection, Func<JObject, bool> ByPredicate)
+        {
+            lock (_Gate)
+            {
+                List<JObject> Records;
+                return _Collections.TryGetValue(ByCollection, out Records) ? Records.RemoveAll(x => ByPredicate(x)) : 0;
+            }
+        }
+
+        /// <summary>
+        /// Changes the records of the collection that match, in place; returns how many there were.
         /// </summary>
         public int Update(string ByCollection, Func<JObject, bool> ByPredicate, Action<JObject> ByChange)
         {
@@ -87,18 +99,6 @@ namespace HealthSteward.Server
                 var Matches = Records.Where(ByPredicate).ToList();
                 Matches.ForEach(ByChange);
                 return Matches.Count;
-            }
-        }
-
-        /// <summary>
-        /// Removes the records of the collection that match; how many were removed.
-        /// </summary>
-        public int Remove(string ByCollection, Func<JObject, bool> ByPredicate)
-        {
-            lock (_Gate)
-            {
-                List<JObject> Records;
-                return _Collections.TryGetValue(ByCollection, out Records) ? Records.RemoveAll(x => ByPredicate(x)) : 0;
             }
         }
 
