@@ -1,4 +1,6 @@
+using System;
 using DralaTix.MaterialDesign.Typography;
+using NorreDor.HealthSteward.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -46,6 +48,19 @@ namespace NorreDor.HealthStewardApp
         public BlockView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// On the dashboard the cell hands its block the board, the block's data and the home page;
+        /// the title bar then shows the block's title unless the block set one.
+        /// </summary>
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (BindingContext is Tuple<MainBoardResponseViewModel, MainBoardBlockViewModel, HomePage> Source && string.IsNullOrEmpty(Title))
+            {
+                Title = Source.Item2.Title;
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 // Part of the stand-in web API (see StewardServer.cs): the personal dashboard: api/MainBoard
-// (its blocks, in the account's order when it has saved one) and api/MainBoard/Save.
+// (its blocks, in the account's order when it has saved one, and their data from the other
+// areas' records) and api/MainBoard/Save.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -11,16 +13,36 @@ namespace HealthSteward.Server
     public static class MainBoardRoutes
     {
         /// <summary>
-        /// The dashboard: the account's blocks by Sort, and its care-membership status.
+        /// The dashboard: the account's blocks by Sort (but for those whose BindingProperty names
+        /// data the account has none of), with what they show: the newest readings, the medicine
+        /// alarms, the air near the posted position (WeatherAirRequestViewModel) and the
+        /// care-member application in force, as those routes give them.
         /// </summary>
         [ApiRoute("api/MainBoard")]
         public static Reply MainBoard(Call ByCall)
         {
-            return Reply.Ok(new MainBoardResponseViewModel
+            var Application = CareMemberRoutes.ApplicationOf(ByCall);
+            var Progress = Application?.ToObject<ApplyCareMemberProgressResponseViewModel>();
+            if (Progress != null)
             {
-                MainBoardBlocks = Blocks(ByCall).OrderBy(x => x.Sort).ToList(),
-                ApplyCareMemberStatus = ByCall.Account["ApplyCareMemberStatus"]?.ToObject<MemberCareApplyStatus?>()
-            });
+                Progress.ApplyCareMemberRowId = (string)Application["RowId"];
+                Progress.ApplyCareMemberStatus = (MemberCareApplyStatus)((int?)Application["Status"] ?? 0);
+            }
+            var Result = new MainBoardResponseViewModel
+            {
+                ApplyCareMemberStatus = Progress?.ApplyCareMemberStatus,
+                ApplyCareMemberProgress = Progress,
+                MeasureBloodPressure = Latest<MeasureBloodPressureResponseViewModel>(ByCall, "MeasureBloodPressures"),
+                MeasureBloodSugar = Latest<MeasureBloodGlucoseResponseViewModel>(ByCall, "MeasureBloodGlucoses"),
+                MeasureBmi = Latest<MeasureBmiResponseViewModel>(ByCall, "MeasureBmis"),
+                MeasureElectrocardiogram = Latest<MeasureElectrocardiogramResponseViewModel>(ByCall, "MeasureElectrocardiograms"),
+                Medicine = MedicineRoutes.AlarmList(ByCall).Data as MedicineAlarmListResponseViewModel,
+                WeatherAqi = (WeatherAirRoutes.AirQuantity(ByCall).Data as JObject)?.ToObject<AirQuantityResponseViewModel>()
+            };
+            Result.MainBoardBlocks = Blocks(ByCall)
+                .Where(x => string.IsNullOrEmpty(x.BindingProperty) || typeof(MainBoardResponseViewModel).GetProperty(x.BindingProperty)?.GetValue(Result) != null)
+                .OrderBy(x => x.Sort).ToList();
+            return Reply.Ok(Result);
         }
 
         /// <summary>
@@ -36,6 +58,16 @@ namespace HealthSteward.Server
             ByCall.Store.Remove("MainBoardSettings", x => (string)x["AccountRowId"] == AccountRowId);
             ByCall.Store.Add("MainBoardSettings", new JObject { ["AccountRowId"] = AccountRowId, ["Blocks"] = JArray.FromObject(Posted.Concat(Kept)) });
             return Reply.Ok();
+        }
+
+        /// <summary>
+        /// The newest record of the account in the collection of readings.
+        /// </summary>
+        private static T Latest<T>(Call ByCall, string ByCollection)
+        {
+            string AccountRowId = (string)ByCall.Account["AccountRowId"];
+            var Record = ByCall.Store.Find(ByCollection, x => (string)x["AccountRowId"] == AccountRowId).OrderByDescending(x => (DateTime)x["MeasureDatetime"]).FirstOrDefault();
+            return Record == null ? default(T) : Record.ToObject<T>();
         }
 
         /// <summary>
