@@ -3,7 +3,12 @@
 // then is the screen: it prints the page in view as text and reads the user's commands from
 // standard input (see Screen.Commands), printing the screen again after each.
 using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
 using HealthSteward.Platform;
+using HealthSteward.Server;
+using NorreDor.HealthStewardApp;
 using Xamarin.Forms;
 
 namespace HealthSteward.Host
@@ -15,18 +20,39 @@ namespace HealthSteward.Host
             PlatformStandIn.Init();
             PlatformStandIn.Run(() => CreateApplication(args).SendStart());
             var screen = new Screen();
-            Console.Write(screen.Show());
-            string line;
-            while (!screen.HasQuit && !PlatformStandIn.HasQuit && (line = Console.ReadLine()) != null)
-                Console.Write(screen.Execute(line));
+            string shown = screen.Show();
+            Console.Write(shown);
+            // The phone keeps running while it waits for the user: the screen is printed again
+            // whenever what it shows changes on its own (a page the app moves to, an alert).
+            var lines = new BlockingCollection<string>();
+            new Thread(() =>
+            {
+                string read;
+                while ((read = Console.ReadLine()) != null)
+                    lines.Add(read);
+                lines.CompleteAdding();
+            }) { IsBackground = true }.Start();
+            while (!screen.HasQuit && !PlatformStandIn.HasQuit && !lines.IsCompleted)
+            {
+                PlatformStandIn.RunUntil(() => lines.Count > 0, TimeSpan.FromMilliseconds(200));
+                string now = lines.TryTake(out string line) ? screen.Execute(line) : screen.Show();
+                if (line != null || now != shown)
+                    Console.Write(now);
+                shown = now;
+            }
         }
 
-        // Until the app builds, a one-page application stands in its place. Then this starts
-        // stubs/Server on 127.0.0.1 with the data file in args[0], sets STEWARD_API_URL to its
-        // address and returns the app's App (Forms makes it Application.Current).
-        static Application CreateApplication(string[] args) => new Application
+        // Starts stubs/Server on 127.0.0.1 with the data file in args[0] (default: the one beside
+        // the server), points the app's API base address (STEWARD_API_URL) at it, and creates the
+        // app's App (Forms makes it Application.Current).
+        static Application CreateApplication(string[] args)
         {
-            MainPage = new ContentPage { Title = "Health Steward", Content = new Label { Text = "The app is not in the build yet." } }
-        };
+            string dataFile = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "data.json");
+            server = StewardServer.Start(dataFile);
+            Environment.SetEnvironmentVariable("STEWARD_API_URL", server.Address);
+            return new App();
+        }
+
+        static StewardServer server;
     }
 }

@@ -1,8 +1,9 @@
 // The platform head's services for the app's interfaces (App.cs), as the Android head would
 // register them in DependencyService, done on this machine: files go to the app-data folder,
 // pictures are scaled with SkiaSharp, the device is this machine, the step counter is a setting, a sign-in
-// with Facebook, Google or LINE is cancelled (no identity provider here).
-// It builds once the app's App.cs does (the csproj leaves it out until then).
+// with Facebook, Google or LINE is cancelled (no identity provider here). It also does what the
+// head does at start before the app runs: the app's logger, the current activity and the Bluetooth
+// connector, and the OCR engine.
 using System;
 using System.IO;
 using System.Linq;
@@ -19,12 +20,22 @@ using SkiaSharp;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
+// As the Android head's start: ImplementorHelper also looks in the Android connector's and barcode
+// factory's assemblies.
+[assembly: DralaTix.ReferAssemblyName("Com.DralaTix.Bluetooth.Droid")]
+[assembly: DralaTix.ReferAssemblyName("Com.DralaTix.Barcode.Droid")]
+
 namespace HealthSteward.Platform
 {
     public static partial class PlatformStandIn
     {
-        static partial void RegisterAppServices()
+        static void RegisterAppServices()
         {
+            NorreDor.HealthSteward.Logs.Logger = new NorreDor.HealthSteward.TextLogger();
+            var Activity = new Android.App.Activity();
+            DralaTix.Droid.Environments.CurrentActivity = Activity;
+            DralaTix.Bluetooth.Le.Droid.BluetoothLeConnector.Initailize(Activity);
+            App.TesseractApiInstance = new Tesseract.TesseractApi();
             DependencyService.Register<IFileManager, FileManager>();
             DependencyService.Register<IDeviceInfoManager, DeviceInfoManager>();
             DependencyService.Register<IFirebaseCrashlytics, FirebaseCrashlytics>();

@@ -34,8 +34,6 @@ namespace HealthSteward.Platform
         // The dialogs waiting for an answer, the one on top last.
         public static IReadOnlyList<PendingDialog> Dialogs => dialogs;
 
-        static partial void RegisterAppServices();
-
         public static void Init()
         {
             if (initialized)

@@ -35,6 +35,12 @@ namespace HealthSteward.Platform
                 foreach (var item in page.ToolbarItems)
                     Add(0, "<" + item.Text + ">", item, () => PlatformStandIn.Run(((IMenuItemController)item).Activate));
                 Walk(page, 0, false);
+                // SlideOverKit's menu is drawn over the page while it is shown.
+                if (page is SlideOverKit.MenuContainerPage menuPage && menuPage.SlideMenu?.IsShown == true)
+                {
+                    screen.AppendLine("-- menu --");
+                    Walk(menuPage.SlideMenu, 0, false);
+                }
             }
             foreach (var dialog in PlatformStandIn.Dialogs)
                 screen.AppendLine("!! " + dialog.Kind + ": " + string.Join(" - ", new[] { dialog.Title, dialog.Message }.Where(text => !string.IsNullOrEmpty(text)))
@@ -122,7 +128,10 @@ namespace HealthSteward.Platform
         {
             if (int.TryParse(numberOrText, out int number))
                 return number >= 1 && number <= shown.Count ? shown[number - 1] : throw new ArgumentException("No element " + number + " on the screen.");
-            var found = shown.FirstOrDefault(entry => string.Equals(entry.Text.Trim('<', '>'), numberOrText, StringComparison.OrdinalIgnoreCase));
+            // A button (shown as <text>) with that text first, then anything with that text.
+            var found = shown.FirstOrDefault(entry => entry.Text.StartsWith("<") && string.Equals(entry.Text.Trim('<', '>'), numberOrText, StringComparison.OrdinalIgnoreCase));
+            if (found.Text == null)
+                found = shown.FirstOrDefault(entry => string.Equals(entry.Text.Trim('<', '>'), numberOrText, StringComparison.OrdinalIgnoreCase));
             if (found.Text == null)
                 found = shown.FirstOrDefault(entry => entry.Text.Contains(numberOrText, StringComparison.OrdinalIgnoreCase));
             return found.Text != null ? found : throw new ArgumentException("Nothing on the screen says \"" + numberOrText + "\".");
