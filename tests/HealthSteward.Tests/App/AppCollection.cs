@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using NorreDor.HealthStewardApp;
+using NorreDor.HealthStewardApp.Services;
+using NorreDor.HealthStewardApp.ViewModels;
+using Xamarin.Forms;
 using HealthSteward.Platform;
 using HealthSteward.Server;
 using Xunit;
@@ -27,6 +32,78 @@ namespace HealthSteward.Tests.App
             }
 
             public StewardServer Server { get; }
+
+            /// <summary>
+            /// The phone as just installed: a fresh app-data folder, no dialog left open.
+            /// </summary>
+            public void Reset()
+            {
+                Environment.SetEnvironmentVariable("STEWARD_DATA_DIR", Path.Combine(Path.GetTempPath(), "HealthSteward.Tests." + Guid.NewGuid().ToString("N")));
+                Environment.SetEnvironmentVariable("STEWARD_API_URL", Server.Address);
+                while (PlatformStandIn.Dialogs.Count > 0)
+                    PlatformStandIn.Answer(PlatformStandIn.Dialogs[PlatformStandIn.Dialogs.Count - 1].Buttons.Last());
+            }
+
+            /// <summary>
+            /// Creates the app and sends it start, as the host does.
+            /// </summary>
+            public NorreDor.HealthStewardApp.App Start()
+            {
+                NorreDor.HealthStewardApp.App Result = null;
+                PlatformStandIn.Run(() =>
+                {
+                    Result = new NorreDor.HealthStewardApp.App();
+                    Result.SendStart();
+                });
+                return Result;
+            }
+
+            /// <summary>
+            /// One of the host's commands on the screen in view (e.g. "tap 登入", "type 4 text");
+            /// the screen after it.
+            /// </summary>
+            public string Do(string ByCommand)
+            {
+                var Screen = new Screen();
+                Screen.Show();
+                string Result = Screen.Execute(ByCommand);
+                Assert.False(Result.StartsWith("! "), Result);
+                return Result;
+            }
+
+            /// <summary>
+            /// Lets the phone run until a page of that type is in view.
+            /// </summary>
+            public T WaitFor<T>() where T : Page
+            {
+                Assert.True(PlatformStandIn.RunUntil(() => PlatformStandIn.CurrentPage is T, TimeSpan.FromSeconds(30)),
+                    "Waited for " + typeof(T).Name + ", in view: " + PlatformStandIn.CurrentPage?.GetType().Name + " " + string.Join("; ", PlatformStandIn.Dialogs.Select(x => x.Message)));
+                return (T)PlatformStandIn.CurrentPage;
+            }
+
+            /// <summary>
+            /// Signs the account in as LoginPage does (LoginServices, then its profile kept with
+            /// the first role), without the pages.
+            /// </summary>
+            public void SignIn(string ByAccount, string ByPasscode)
+            {
+                Exception Failure = null;
+                PlatformStandIn.Run(async () =>
+                {
+                    try
+                    {
+                        var Result = await LoginServices.Login(new LoginViewModel { Account = ByAccount, Passcode = ByPasscode });
+                        var Profile = UserProfile.Load(Result.Data);
+                        Profile.CurrentRole = Profile.Roles[0];
+                        await Profile.Save();
+                    }
+                    catch (Exception ByException)
+                    {
+                        Failure = ByException;
+                    }
+                });
+                Assert.Null(Failure);
+            }
 
             public void Dispose()
             {
