@@ -96,6 +96,23 @@ namespace HealthSteward.Platform
             }
         }
 
+        // The user leaves the app (the home key, or another app such as the browser) and comes
+        // back to it: as Forms does on Android, the page in view gets Disappearing before the app
+        // sleeps and Appearing after it resumes.
+        public static void Sleep() => Run(() =>
+        {
+            foreach (var page in Enumerable.Reverse(pagesInView))
+                page.SendDisappearing();
+            Application.Current.SendSleep();
+        });
+
+        public static void Resume() => Run(() =>
+        {
+            Application.Current.SendResume();
+            foreach (var page in pagesInView)
+                page.SendAppearing();
+        });
+
         // Presses the top dialog's button (for a prompt: enters the text, or cancels with its cancel button).
         public static void Answer(string choice)
         {

@@ -79,10 +79,10 @@ namespace HealthSteward.Platform
                         PlatformStandIn.Run(() => application.SendOnAppLinkRequestReceived(new Uri(argument)));
                         break;
                     case "sleep":
-                        PlatformStandIn.Run(application.SendSleep);
+                        PlatformStandIn.Sleep();
                         return "(asleep)\n";
                     case "resume":
-                        PlatformStandIn.Run(application.SendResume);
+                        PlatformStandIn.Resume();
                         break;
                     case "show":
                         PlatformStandIn.RunUntilIdle();

@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using Xamarin.Forms;
 
 namespace NorreDor.HealthStewardApp.Control
@@ -8,11 +9,15 @@ namespace NorreDor.HealthStewardApp.Control
     /// </summary>
     public class PickerView : Picker
     {
-        protected override void OnPropertyChanged(string propertyName = null)
+        public PickerView()
         {
-            base.OnPropertyChanged(propertyName);
-            if (propertyName == ItemsSourceProperty.PropertyName && this.SelectedIndex < 0 && this.Items.Count > 0)
-                this.SelectedIndex = 0;
+            // The items of a new ItemsSource arrive after its property change is told, so the
+            // first one is picked as they come.
+            ((INotifyCollectionChanged)this.Items).CollectionChanged += (sender, e) =>
+            {
+                if (this.SelectedIndex < 0 && this.Items.Count > 0)
+                    this.SelectedIndex = 0;
+            };
         }
     }
 }

@@ -150,18 +150,20 @@ namespace NorreDor.HealthStewardApp.Sqlite
             return _Connection.InsertAsync(byModel);
         }
 
+        /// <summary>
+        /// Ends this connector's connection. sqlite-net keeps one open connection per database
+        /// file for every connector on it, so that one stays open for the others (closing it would
+        /// pull it from under a query they are running); RemoveAllCache closes them all.
+        /// </summary>
         public Task CloseAsync()
         {
-            return _Connection.CloseAsync();
+            _Connection = null;
+            return Task.CompletedTask;
         }
 
         public void Dispose()
         {
-            if (_Connection != null)
-            {
-                _Connection.CloseAsync().Wait();
-                _Connection = null;
-            }
+            _Connection = null;
         }
     }
 }
