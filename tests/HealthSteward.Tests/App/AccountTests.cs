@@ -225,6 +225,37 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
+        public void UnbindingTheOnlySignInAsksForAnEmailLoginFirst()
+        {
+            var Account = AddAccount(false, "Personal");
+            _Phone.Server.Store.Update("Accounts", x => (string)x["AccountRowId"] == (string)Account["AccountRowId"], x => x["Passcode"] = "");
+            _Phone.Server.Store.Add("AccountBindings", new JObject { ["AccountRowId"] = Account["AccountRowId"], ["Type"] = (int)AccountBindingType.EvrivexCard, ["Id"] = "J123456789" });
+            ShowLoginPage();
+            _Phone.Do("tap 使用市民卡登入");
+            ReturnFromTheCardSite("EvrivexCardbyButtonLogin", LoginPage.EvrivexCardRequestCode, "J123456789");
+            _Phone.WaitFor<HomePage>();
+            OpenAccountDataSettingPage();
+
+            _Phone.Do("tap 解除綁定");
+            _Phone.Do("answer 我知道了");
+            _Phone.WaitFor<SettingRegisterPage>();
+            _Phone.Do("type 4 " + Account["Account"] + "@example.com");
+            _Phone.Do("type 6 " + Passcode);
+            _Phone.Do("type 8 " + Passcode);
+            _Phone.Do("tap 註冊");
+            _Phone.WaitFor<ValidateEmailPage>();
+            AccountRecord(Account)["EmailValidated"] = true;
+            // The register page and the account page each open a validation page.
+            for (int i = 0; i < 2 && PlatformStandIn.CurrentPage is ValidateEmailPage; i++)
+                _Phone.Do("tap 我已經認證了！");
+            _Phone.Do("answer 我知道了");
+
+            _Phone.WaitFor<LoginPage>();
+            Assert.Equal(Account["Account"] + "@example.com", (string)AccountRecord(Account)["Account"]);
+            Assert.Empty(Bindings(Account));
+        }
+
+        [Fact]
         public void BasicDataAndDailyGoalsAreKept()
         {
             var Account = AddAccount(false, "Personal");
