@@ -278,14 +278,23 @@ namespace NorreDor.HealthStewardApp
 
             switch (Role)
             {
+                // The member who asked (the app's member roles stand with Pharmacy) can rate only
+                // while the consultation is neither marked Rated nor already scored.
                 case Role.Pharmacy:
-                    // Pharmacy users can rate only while the consultation is neither marked Rated
-                    // nor already scored.
+                case Role.Personal:
+                case Role.Caregiver:
+                case Role.Member:
                     this.OuterRatingBar.IsEnabled = (_ViewModel.Status != ConsultStatus.Rated && _ViewModel.Score <= 0);
                     this.InnerRatingBar.IsEnabled = (_ViewModel.Status != ConsultStatus.Rated && _ViewModel.Score <= 0);
                     break;
+                // The staff who answer (the app's staff roles stand with Doctor) send, never rate.
                 case Role.Doctor:
                 case Role.Institution:
+                case Role.LongTermCarer:
+                case Role.Family:
+                case Role.HospitalNurse:
+                case Role.HospitalNurseHead:
+                case Role.EvrivexLongTermCare:
                     this.OuterRatingBar.IsEnabled = false;
                     this.InnerRatingBar.IsEnabled = false;
                     break;
