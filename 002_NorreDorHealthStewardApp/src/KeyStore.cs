@@ -50,7 +50,8 @@ namespace NorreDor.HealthStewardApp
 
         /// <summary>
         /// A DER SEQUENCE of the integers: an int as itself (the private key's version), bytes as
-        /// an unsigned big-endian number.
+        /// an unsigned big-endian number, without the leading zero bytes that RSAParameters pads
+        /// its values with (DER refuses them).
         /// </summary>
         private static byte[] Encode(params object[] ByIntegers)
         {
@@ -60,7 +61,13 @@ namespace NorreDor.HealthStewardApp
                 foreach (object LoopInteger in ByIntegers)
                 {
                     if (LoopInteger is int Small) { Writer.WriteInteger(Small); }
-                    else { Writer.WriteIntegerUnsigned((byte[])LoopInteger); }
+                    else
+                    {
+                        byte[] Bytes = (byte[])LoopInteger;
+                        int Start = 0;
+                        while (Start < Bytes.Length - 1 && Bytes[Start] == 0) { Start++; }
+                        Writer.WriteIntegerUnsigned(new System.ReadOnlySpan<byte>(Bytes, Start, Bytes.Length - Start));
+                    }
                 }
             }
             return Writer.Encode();
