@@ -76,7 +76,9 @@ namespace HealthSteward.Tests.App
             /// </summary>
             public T WaitFor<T>() where T : Page
             {
-                Assert.True(PlatformStandIn.RunUntil(() => PlatformStandIn.CurrentPage is T, TimeSpan.FromSeconds(30)),
+                // Timers keep the phone busy, so the wait has a deadline of its own too.
+                var Deadline = DateTime.UtcNow.AddSeconds(60);
+                Assert.True(PlatformStandIn.RunUntil(() => PlatformStandIn.CurrentPage is T || DateTime.UtcNow > Deadline, TimeSpan.FromSeconds(30)) && PlatformStandIn.CurrentPage is T,
                     "Waited for " + typeof(T).Name + ", in view: " + PlatformStandIn.CurrentPage?.GetType().Name + " " + string.Join("; ", PlatformStandIn.Dialogs.Select(x => x.Message)));
                 return (T)PlatformStandIn.CurrentPage;
             }
