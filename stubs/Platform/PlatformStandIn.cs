@@ -91,8 +91,12 @@ namespace HealthSteward.Platform
                 page.SendDisappearing();
             foreach (var page in pages.Except(before))
             {
-                page.IsPlatformEnabled = true;
+                if (!page.IsPlatformEnabled)
+                    page.DescendantAdded += (sender, e) => Render(e.Element);
+                Render(page);
                 page.SendAppearing();
+                // The page is laid out on the screen (360 x 640 dp): its views get their bounds.
+                page.Layout(new Rectangle(0, 0, 360, 640));
             }
         }
 
@@ -112,6 +116,15 @@ namespace HealthSteward.Platform
             foreach (var page in pagesInView)
                 page.SendAppearing();
         });
+
+        // A renderer's part: the element and what it holds get their native views.
+        static void Render(Element element)
+        {
+            if (element is VisualElement visual)
+                visual.IsPlatformEnabled = true;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                Render(child);
+        }
 
         // Presses the top dialog's button (for a prompt: enters the text, or cancels with its cancel button).
         public static void Answer(string choice)

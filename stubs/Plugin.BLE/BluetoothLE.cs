@@ -37,12 +37,15 @@ namespace Plugin.BLE
 
         public bool IsScanning { get; private set; }
 
+        private static readonly TimeSpan AdvertisingInterval = TimeSpan.FromMilliseconds(100);
+
         /// <summary>
         /// Reports each device in range once and ends when all were heard, or when stopped.
         /// </summary>
         public async Task StartScanningForDevicesAsync(CancellationToken cancellationToken = default)
         {
-            await Task.Yield();
+            // The devices' advertisements are heard an advertising interval after the scan starts.
+            await Task.Delay(AdvertisingInterval);
             if (!BluetoothAdapter.DefaultAdapter.IsEnabled)
             {
                 return;

@@ -147,15 +147,11 @@ namespace NorreDor.HealthStewardApp.ViewModels
                 return Current / Goal;
             }
         }
-        /// <summary>
-        /// The notices are raised before the field is stored, so bindings that read at once still
-        /// see the old value.
-        /// </summary>
-        public double Goal { get { return _Goal; } set { OnPropertyChange(); _Goal = value; } }
+        public double Goal { get { return _Goal; } set { _Goal = value; OnPropertyChange(); } }
         public string GoalText { get { return Goal.ToString("0.##"); } }
-        public double Current { get { return _Current; } set { OnPropertyChange(); _Current = value; } }
+        public double Current { get { return _Current; } set { _Current = value; OnPropertyChange(); } }
         public string CurrentText { get { return Current.ToString("0.##"); } }
-        public double Exercised { get { return _Exercised; } set { OnPropertyChange(); _Exercised = value; } }
+        public double Exercised { get { return _Exercised; } set { _Exercised = value; OnPropertyChange(); } }
         public string ExercisedText { get { return Exercised.ToString("0.##"); } }
         public double Remaining
         {

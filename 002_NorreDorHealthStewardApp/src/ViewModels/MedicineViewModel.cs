@@ -25,13 +25,18 @@ namespace NorreDor.HealthStewardApp.ViewModels
     }
 
     /// <summary>
-    /// A medicine alarm, with its photo, the next time to take it and its frequency as text.
+    /// A medicine alarm, with its photo, the next time to take it and its frequency as text. The
+    /// medicine, frequency and taker that the alarm page is given after it is shown are told to
+    /// its bindings.
     /// </summary>
     public class MedicineAlarmViewModel : MedicineAlarmResponseViewModel
     {
         public ImageSource PhotoImage { get { return Globals.GetImageFromUrl2(Photo); } }
         public string DateTimeText { get { return NextTakeDateTime.HasValue ? NextTakeDateTime.Value.Format(DateTimeFormatType.Chinese_MDHM) : string.Empty; } }
         public string FrequencyText { get { return FrequencyType.Description(); } }
+        public new string Name { get { return base.Name; } set { base.Name = value; OnPropertyChanged(); } }
+        public new MedicineFrequencyType FrequencyType { get { return base.FrequencyType; } set { base.FrequencyType = value; OnPropertyChanged(nameof(FrequencyText)); } }
+        public new string TakerName { get { return base.TakerName; } set { base.TakerName = value; OnPropertyChanged(); } }
     }
 
     /// <summary>

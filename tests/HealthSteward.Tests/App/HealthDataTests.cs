@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using HealthSteward.Platform;
+using NorreDor.HealthStewardApp;
+using Newtonsoft.Json.Linq;
+using Plugin.BLE.Meters;
+using Plugin.FirebasePushNotification;
+using Xunit;
+
+namespace HealthSteward.Tests.App
+{
+    /// <summary>
+    /// J15–J23: blood pressure, blood glucose, BMI, the history, meters, medicines and their
+    /// alarms, diet and walking, through the dashboard's blocks.
+    /// </summary>
+    [Collection(AppCollection.Name)]
+    public class HealthDataTests
+    {
+        private readonly AppCollection.Phone _Phone;
+
+        public HealthDataTests(AppCollection.Phone ByPhone)
+        {
+            _Phone = ByPhone;
+            _Phone.Reset();
+        }
+
+        [Fact]
+        public void BloodPressureIsAddedAndListed()
+        {
+            SignedInHome();
+            OpenBlock("血壓");
+            _Phone.Do("tap 3");                                   // the add button
+            _Phone.WaitFor<BloodPressureAddPage>();
+            _Phone.Do("pick 8 3");                                // systolic 1[3]0
+            _Phone.Do("pick 13 9");                               // diastolic 0[9]0
+
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<BloodPressurePage>();
+            Assert.Contains("130/90 | 70", _Phone.Do("show"));
+            Assert.Contains(_Phone.Server.Store.Find("MeasureBloodPressures"), x => (string)x["SystolicBloodPressure"] == "130" && (string)x["DiastolicBloodPressure"] == "90"
+                && (string)x["AccountRowId"] == "00000000-0000-0000-0000-000000000001" && ((DateTime)x["MeasureDatetime"]).Date == DateTime.Today);
+        }
+
+        [Fact]
+        public void BloodGlucoseAfterAMealIsAdded()
+        {
+            SignedInHome();
+            OpenBlock("血糖");
+            _Phone.Do("tap 3");
+            _Phone.WaitFor<BloodGlucoseAddPage>();
+            _Phone.Do("pick 7 1");                                // [1]80
+            _Phone.Do("tap 飯後");
+
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<BloodGlucosePage>();
+            Assert.Contains("飯後 | 180", _Phone.Do("show"));
+            Assert.Contains(_Phone.Server.Store.Find("MeasureBloodGlucoses"), x => (string)x["BloodGlucoseValue"] == "180" && (int)x["TimeSlot"] == 2);
+        }
+
+        [Fact]
+        public void BmiIsWorkedOutFromHeightAndWeight()
+        {
+            SignedInHome();
+            OpenBlock("BMI");
+            _Phone.WaitFor<BmiAddPage>();
+
+            Assert.Contains("[25.71]", _Phone.Do("pick 15 7"));   // 165 cm, [7]0 kg
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<HomePage>();
+            Assert.Contains("BMI | 25.7", _Phone.Do("show"));
+            Assert.Contains(_Phone.Server.Store.Find("MeasureBmis"), x => (string)x["Weight"] == "70" && (string)x["Height"] == "165");
+        }
+
+        [Fact]
+        public void ReadingIsEditedAndDeletedInTheHistory()
+        {
+            string RowId = Guid.NewGuid().ToString("N");
+            _Phone.Server.Store.Add("MeasureBloodPressures", new JObject
+            {
+                ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["RowId"] = RowId, ["ExamineRowId"] = RowId,
+                ["MeasureDate"] = new DateTime(2023, 3, 2), ["MeasureDatetime"] = new DateTime(2023, 3, 2, 6, 45, 0),
+                ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
+            });
+            SignedInHome();
+            OpenBlock("血壓");
+            Assert.DoesNotContain("2023/03/02", _Phone.Do("show"));   // a week's readings
+            string Record = "2023/03/02 06:45";
+
+            _Phone.Do("tap " + Line(_Phone.Do("tap 全部"), Record));
+            _Phone.Do("answer 修改");
+            _Phone.WaitFor<BloodPressureAddPage>();
+            _Phone.Do("pick 9 5");                                // systolic 15[5]
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<BloodPressurePage>();
+            Assert.Contains(Record + " | 155/95", _Phone.Do("show"));
+            Assert.Equal("155", (string)_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId).Single()["SystolicBloodPressure"]);
+
+            _Phone.Do("tap " + Line(_Phone.Do("show"), Record));
+            _Phone.Do("answer 刪除");
+            _Phone.Do("answer 好");
+
+            Assert.DoesNotContain(Record, _Phone.Do("show"));
+            Assert.Empty(_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId));
+        }
+
+        [Fact]
+        public void MeterIsPairedAndItsReadingsImported()
+        {
+            var Meter = new ForaDevice
+            {
+                Name = "FORA P30 PLUS", Address = "C0:26:DA:00:15:30",
+                Records = { new MeterRecord { Time = new DateTime(2024, 6, 1, 7, 15, 0), Systolic = 141, Mean = 109, Diastolic = 93, Pulse = 72 } }
+            };
+            lock (MeterDevices.All)
+                MeterDevices.All.Add(Meter);
+            try
+            {
+                SignedInHome();
+                _Phone.Do("tap " + (Line(_Phone.Do("show"), "血壓") + 2));   // its 儀器量測 button
+                _Phone.Do("answer 好的");                                    // no meter paired yet: pair one
+                _Phone.WaitFor<MeterPairPage>();
+                Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Contains(Meter.Address)));
+                _Phone.Do("tap " + (Line(_Phone.Do("show"), Meter.Address) + 1));   // its 配對 button
+                _Phone.Do("back");
+                _Phone.Do("tap " + (Line(_Phone.Do("show"), "血壓") + 2));
+                _Phone.WaitFor<MeterDownloadPage>();
+
+                _Phone.Do("tap 開始下載");
+
+                Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Contains("已匯入 1 筆量測資料")));
+                Assert.Contains(_Phone.Server.Store.Find("MeasureBloodPressures"), x => (string)x["SystolicBloodPressure"] == "141" && (string)x["DiastolicBloodPressure"] == "93"
+                    && (DateTime)x["MeasureDatetime"] == Meter.Records[0].Time);
+            }
+            finally
+            {
+                lock (MeterDevices.All)
+                    MeterDevices.All.Remove(Meter);
+            }
+        }
+
+        [Fact]
+        public void MedicineIsAddedToTheList()
+        {
+            SignedInHome();
+            OpenBlock("用藥");
+            _Phone.Do("tap 3");                                   // a new alarm
+            _Phone.Do("tap 4");                                   // its medicine
+            _Phone.WaitFor<MedicineListPage>();
+            _Phone.Do("tap 3");                                   // a new medicine
+            _Phone.WaitFor<MedicineAddUpdatePage>();
+            _Phone.Do("type 4 維他命D 1000IU");
+            _Phone.Do("type 8 飯後服用");
+
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<MedicineListPage>();
+            Assert.Contains("維他命D 1000IU", _Phone.Do("show"));
+            var Saved = _Phone.Server.Store.Find("Medicines", x => (string)x["Name"] == "維他命D 1000IU").Single();
+            Assert.Equal("00000000-0000-0000-0000-000000000001", (string)Saved["AccountRowId"]);
+            Assert.Equal("飯後服用", (string)Saved["Remarks"]);
+        }
+
+        [Fact]
+        public void MedicineAlarmIsSetAndADoseReportedFromItsNotification()
+        {
+            SignedInHome();
+            OpenBlock("用藥");
+            _Phone.Do("tap 3");
+            _Phone.Do("tap 4");
+            _Phone.WaitFor<MedicineListPage>();
+            _Phone.Do("tap 二甲雙胍 500mg");
+            _Phone.Do("tap 7");                                   // its frequency
+            _Phone.WaitFor<MedicineFrequencyPage>();
+            _Phone.Do("pick 17 一天兩次(早晚)");
+            _Phone.Do("type 19 08:00");
+            _Phone.Do("type 21 20:00");
+            _Phone.Do("tap 完成");
+            _Phone.Do("tap 10");                                  // who takes it
+            _Phone.WaitFor<MedicineTakerPage>();
+            _Phone.Do("tap 3");                                   // 我
+            string Alarm = _Phone.Do("tap 完成");
+            Assert.Contains("二甲雙胍 500mg", Alarm);
+            Assert.Contains("一天兩次(早晚)", Alarm);
+
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<MedicineAlarmListPage>();
+            var Saved = _Phone.Server.Store.Find("MedicineAlarms", x => (string)x["MedicineRowId"] == "med000000000000000000000000002").Single();
+            Assert.Equal("20:00:00", (string)Saved["Evening"]);
+            Assert.Equal("我", (string)Saved["TakerName"]);
+            Assert.Contains("二甲雙胍 500mg", _Phone.Do("show"));
+
+            PlatformStandIn.Run(() => ((FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current).RaiseNotificationAction("Taked",
+                new Dictionary<string, object> { ["data"] = "{\"DataType\":\"TakeMeds\",\"Data\":\"" + (string)Saved["RowId"] + "\"}" }));
+
+            Assert.True(PlatformStandIn.RunUntil(() => _Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).Any()));
+            Assert.Equal(1, (int)_Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).First()["MedicineTakeType"]);
+        }
+
+        [Fact]
+        public void MealIsRecordedByHandAndCountedAgainstTheGoal()
+        {
+            SignedInHome();
+            OpenBlock("飲食");
+            _Phone.WaitFor<DietPage>();
+            _Phone.Do("tap 手動記錄");
+            _Phone.Do("tap 3");                                   // add a food
+            _Phone.WaitFor<FoodSelectorPage>();
+            _Phone.Do("tap 全穀雜糧類");
+            _Phone.Do("tap 白飯 (1碗)");
+            Assert.Contains("  560" + Environment.NewLine, _Phone.Do("pick 12 2"));   // 2 × 280 kcal
+            _Phone.Do("tap 確定");
+            _Phone.WaitFor<DietManualPage>();
+
+            _Phone.Do("tap 存檔");
+
+            _Phone.WaitFor<DietPage>();
+            string Screen = _Phone.Do("show");
+            Assert.Contains("  560" + Environment.NewLine, Screen);
+            Assert.Contains("  1240" + Environment.NewLine, Screen);   // 1800 - 560 left
+            Assert.Contains(_Phone.Server.Store.Find("DietRecords"), x => (string)x["SubCategoryRowId"] == "food0000000000000000000000001" && (int)x["Amount"] == 2
+                && ((DateTime)x["CreateDate"]).Date == DateTime.Today && (int)x["MealTime"] != 0);
+        }
+
+        [Fact]
+        public void TodaysStepsAreShownAndKeptOnline()
+        {
+            Environment.SetEnvironmentVariable("STEWARD_STEPS", "3456");
+            try
+            {
+                SignedInHome();
+                OpenBlock("走路");
+                _Phone.WaitFor<WalkPage>();
+                string Screen = _Phone.Do("show");
+                Assert.Contains("  3456" + Environment.NewLine, Screen);
+                Assert.Contains("  2544" + Environment.NewLine, Screen);   // 6000 - 3456 to go
+
+                Assert.Contains("| 3456 | 6000 | 不足", _Phone.Do("tap 趨勢"));
+                Assert.Contains(_Phone.Server.Store.Find("WalkRecords"), x => (int)x["Step"] == 3456 && ((DateTime)x["WriteDate"]).Date == DateTime.Today
+                    && (string)x["AccountRowId"] == "00000000-0000-0000-0000-000000000001");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STEWARD_STEPS", null);
+            }
+        }
+
+        /// <summary>
+        /// The personal account signed in, the app started and the privacy policy accepted: the
+        /// home page's dashboard.
+        /// </summary>
+        private void SignedInHome()
+        {
+            _Phone.SignIn("personal", "personal123");
+            _Phone.Start();
+            _Phone.WaitFor<PrivacyPolicyPage>();
+            _Phone.Do("tap 我同意");
+            _Phone.WaitFor<HomePage>();
+        }
+
+        /// <summary>
+        /// Taps the dashboard's block of that name.
+        /// </summary>
+        private void OpenBlock(string ByName)
+        {
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "* " + ByName) + 1));
+        }
+
+        /// <summary>
+        /// The number of the first line of the screen that shows the text.
+        /// </summary>
+        private static int Line(string ByScreen, string ByText)
+        {
+            return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
+        }
+    }
+}
