@@ -228,7 +228,8 @@ namespace HealthSteward.Server
         private static List<DietMealTimeResponseViewModel> MealsOf(Store ByStore, string ByOwner, DateTime ByFrom, DateTime ByTo)
         {
             return ByStore.Find(Records, x => (string)x["AccountRowId"] == ByOwner && ((DateTime)x["CreateDate"]).Date >= ByFrom && ((DateTime)x["CreateDate"]).Date <= ByTo)
-                .Select(x => x.ToObject<DietMealTimeResponseViewModel>()).OrderBy(x => x.CreateDate).ThenBy(x => x.MealTime).ToList();
+                .Select(x => x.ToObject<DietMealTimeResponseViewModel>()).OrderBy(x => x.CreateDate).ThenBy(x => x.MealTime)
+                .Select(x => { x.Name = (string)ByStore.Find(Foods, y => (string)y["RowId"] == x.SubCategoryRowId).FirstOrDefault()?["Name"]; return x; }).ToList();
         }
 
         private static JObject NewRecord(string ByOwner, DietAddRequestViewModel ByRequest, string ByFoodRowId, int ByAmount, int ByCalorie)

@@ -14,6 +14,11 @@ namespace NorreDor.HealthSteward.ViewModels
         public MealTimeType MealTime { get; set; }
         [DataMember]
         public string SubCategoryRowId { get; set; }
+        /// <summary>
+        /// The food's name; empty for a photo.
+        /// </summary>
+        [DataMember]
+        public string Name { get; set; }
         [DataMember]
         public int Amount { get; set; }
         [DataMember]

@@ -222,6 +222,9 @@ namespace HealthSteward.Tests.App
             string Screen = _Phone.Do("show");
             Assert.Contains("  560" + Environment.NewLine, Screen);
             Assert.Contains("  1240" + Environment.NewLine, Screen);   // 1800 - 560 left
+            _Phone.Do("tap 今日明細");
+            _Phone.WaitFor<DietDatePage>();
+            Assert.Contains("白飯 (1碗) | 2份 | 560", _Phone.Do("show"));
             Assert.Contains(_Phone.Server.Store.Find("DietRecords"), x => (string)x["SubCategoryRowId"] == "food0000000000000000000000001" && (int)x["Amount"] == 2
                 && ((DateTime)x["CreateDate"]).Date == DateTime.Today && (int)x["MealTime"] != 0);
         }
