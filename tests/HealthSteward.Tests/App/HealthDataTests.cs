@@ -162,6 +162,36 @@ namespace HealthSteward.Tests.App
             var Saved = _Phone.Server.Store.Find("Medicines", x => (string)x["Name"] == "維他命D 1000IU").Single();
             Assert.Equal("00000000-0000-0000-0000-000000000001", (string)Saved["AccountRowId"]);
             Assert.Equal("飯後服用", (string)Saved["Remarks"]);
+
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "維他命D 1000IU") + 2));   // its 刪除 button
+
+            Assert.DoesNotContain("維他命D 1000IU", _Phone.Do("show"));
+            Assert.Empty(_Phone.Server.Store.Find("Medicines", x => (string)x["Name"] == "維他命D 1000IU"));
+        }
+
+        [Fact]
+        public void MedicineAlarmIsRefusedUntilItsMedicineFrequencyAndTakerAreChosen()
+        {
+            SignedInHome();
+            OpenBlock("用藥");
+            _Phone.Do("tap 3");
+            _Phone.WaitFor<MedicineAlarmAddUpdatePage>();
+            _Phone.Do("tap 完成");
+            Assert.Equal("請選擇藥品\n請選擇用藥頻率\n請選擇服用者\n", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+
+            _Phone.Do("tap 8");                                   // who takes it
+            _Phone.Do("tap 7");                                   // 其他
+            _Phone.Do("tap 完成");
+            Assert.Equal("請輸入服用者的姓名", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            _Phone.Do("type 10 王媽媽");
+            Assert.Contains("王媽媽", _Phone.Do("tap 完成"));
+            _Phone.Do("tap 完成");
+
+            Assert.Equal("請選擇藥品\n請選擇用藥頻率\n", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            Assert.Empty(_Phone.Server.Store.Find("MedicineAlarms", x => (string)x["TakerName"] == "王媽媽"));
         }
 
         [Fact]
