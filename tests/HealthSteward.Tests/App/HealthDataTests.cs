@@ -44,6 +44,33 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
+        public void BloodPressureKeptOffTheCloudIsSavedAndListedOnThePhone()
+        {
+            Func<JObject, bool> Personal = x => (string)x["Account"] == "personal";
+            _Phone.Server.Store.Update("Accounts", Personal, x => x["AuthorizationItems"]["BP"] = "Allow");
+            try
+            {
+                SignedInHome();
+                OpenBlock("血壓");
+                _Phone.Do("tap 3");
+                _Phone.WaitFor<BloodPressureAddPage>();
+                _Phone.Do("pick 8 4");                            // systolic 1[4]0
+
+                _Phone.Do("tap 完成");
+
+                Assert.Equal("您未授權資料儲存於雲端，資料將儲存於手機。", PlatformStandIn.Dialogs.Single().Message);
+                _Phone.Do("answer 我知道了");
+                _Phone.WaitFor<BloodPressurePage>();
+                Assert.Contains("140/80 | 70", _Phone.Do("show"));
+                Assert.DoesNotContain(_Phone.Server.Store.Find("MeasureBloodPressures"), x => (string)x["SystolicBloodPressure"] == "140");
+            }
+            finally
+            {
+                _Phone.Server.Store.Update("Accounts", Personal, x => x["AuthorizationItems"]["BP"] = "Allow, AllowSaveInCloud");
+            }
+        }
+
+        [Fact]
         public void BloodGlucoseAfterAMealIsAdded()
         {
             SignedInHome();
