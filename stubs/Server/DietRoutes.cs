@@ -74,7 +74,8 @@ namespace HealthSteward.Server
             {
                 Added.Add(NewRecord(Owner, Request, null, 0, (int)(Request.Calories ?? 0)));
             }
-            foreach (var Portion in Request.Amount ?? new List<Tuple<string, int>>())
+            // A photo's meal carries one empty portion: no food.
+            foreach (var Portion in (Request.Amount ?? new List<Tuple<string, int>>()).Where(x => !string.IsNullOrEmpty(x.Item1)))
             {
                 var Food = ByCall.Store.Find(Foods, x => (string)x["RowId"] == Portion.Item1).FirstOrDefault();
                 if (Food == null)

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using HealthSteward.Platform;
 using NorreDor.HealthStewardApp;
 using Newtonsoft.Json.Linq;
 using Plugin.BLE.Meters;
 using Plugin.FirebasePushNotification;
+using SkiaSharp;
 using Xunit;
 
 namespace HealthSteward.Tests.App
@@ -277,13 +279,38 @@ namespace HealthSteward.Tests.App
 
             _Phone.WaitFor<DietPage>();
             string Screen = _Phone.Do("show");
-            Assert.Contains("  560" + Environment.NewLine, Screen);
-            Assert.Contains("  1240" + Environment.NewLine, Screen);   // 1800 - 560 left
+            Assert.Contains("  " + TodaysCalories() + Environment.NewLine, Screen);
+            Assert.Contains("  " + (1800 - TodaysCalories()) + Environment.NewLine, Screen);   // what is left of the goal
             _Phone.Do("tap 今日明細");
             _Phone.WaitFor<DietDatePage>();
             Assert.Contains("白飯 (1碗) | 2份 | 560", _Phone.Do("show"));
             Assert.Contains(_Phone.Server.Store.Find("DietRecords"), x => (string)x["SubCategoryRowId"] == "food0000000000000000000000001" && (int)x["Amount"] == 2
                 && ((DateTime)x["CreateDate"]).Date == DateTime.Today && (int)x["MealTime"] != 0);
+        }
+
+        [Fact]
+        public void MealIsRecordedByPhotoWithItsCalories()
+        {
+            SignedInHome();
+            string Pictures = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
+            Directory.CreateDirectory(Pictures);
+            using (var Picture = new SKBitmap(200, 150))
+                File.WriteAllBytes(Path.Combine(Pictures, "meal.png"), Picture.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+            OpenBlock("飲食");
+            _Phone.Do("tap 拍照記錄");
+            _Phone.WaitFor<DietPhotoPage>();
+            _Phone.Do("tap 7");                                   // the photo
+            _Phone.Do("answer 拍照");
+            _Phone.Do("pick 10 5");                               // 0[5]0 Cal
+            _Phone.Do("type 14 早餐店三明治");
+
+            _Phone.Do("tap 完成");
+
+            _Phone.WaitFor<DietPage>();
+            Assert.Contains("  " + TodaysCalories() + Environment.NewLine, _Phone.Do("show"));
+            var Saved = _Phone.Server.Store.Find("DietRecords", x => (string)x["Remarks"] == "早餐店三明治").Single();
+            Assert.Equal(50, (int)Saved["TotalCalorie"]);
+            Assert.False(string.IsNullOrEmpty((string)Saved["PhotoData"]));
         }
 
         [Fact]
@@ -320,6 +347,15 @@ namespace HealthSteward.Tests.App
             _Phone.WaitFor<PrivacyPolicyPage>();
             _Phone.Do("tap 我同意");
             _Phone.WaitFor<HomePage>();
+        }
+
+        /// <summary>
+        /// The calories of the personal account's meals of today that the server keeps.
+        /// </summary>
+        private int TodaysCalories()
+        {
+            return _Phone.Server.Store.Find("DietRecords", x => (string)x["AccountRowId"] == "00000000-0000-0000-0000-000000000001" && ((DateTime)x["CreateDate"]).Date == DateTime.Today)
+                .Sum(x => (int)x["TotalCalorie"]);
         }
 
         /// <summary>
