@@ -93,7 +93,7 @@ namespace DralaTix.Meter.Microlife
         public BloodPressureRecord GetCurrentData(Int32 ByIndex)
         {
             var Data = _CurrentDataList[ByIndex];
-            return (BloodPressureRecord)Data.Clone();
+            return (BloodPressureRecord)Data?.Clone();
         }
 
         /// <summary>
@@ -166,8 +166,8 @@ namespace DralaTix.Meter.Microlife
         private static void SetCurrentData(HexString ByHexString, MicrolifeBloodPressureMeterDataRecord ByRecord)
         {
             // A slot that is all zeros stays null. All three entries are still added, so
-            // CurrentMeasurementCount is always 3 and GetCurrentData can return null slots or
-            // throw on them.
+            // CurrentMeasurementCount is always 3 and GetCurrentData returns null for an empty
+            // slot.
             var RecordData = new BloodPressureRecord[3];
             // Set as soon as any slot holds a reading; it decides whether history is parsed.
             var MeasureModeFlag = false;//標記是否有不為0的量測資料

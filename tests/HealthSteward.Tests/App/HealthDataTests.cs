@@ -137,37 +137,45 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
-        public void MeterIsPairedAndItsReadingsImported()
+        public void MetersArePairedAndTheirReadingsImported()
         {
-            var Meter = new ForaDevice
+            var Fora = new ForaDevice
             {
                 Name = "FORA P30 PLUS", Address = "C0:26:DA:00:15:30",
                 Records = { new MeterRecord { Time = new DateTime(2024, 6, 1, 7, 15, 0), Systolic = 141, Mean = 109, Diastolic = 93, Pulse = 72 } }
             };
+            // Its memory only: no reading just taken.
+            var Microlife = new MicrolifeDevice
+            {
+                Name = "A6 BT", Address = "00:1C:A6:00:15:01",
+                Records = { new MeterRecord { Time = new DateTime(2024, 6, 2, 21, 5, 0), Systolic = 118, Diastolic = 77, Pulse = 61 } }
+            };
             lock (MeterDevices.All)
-                MeterDevices.All.Add(Meter);
+                MeterDevices.All.AddRange(new Plugin.BLE.Device[] { Fora, Microlife });
             try
             {
                 SignedInHome();
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "血壓") + 2));   // its 儀器量測 button
                 _Phone.Do("answer 好的");                                    // no meter paired yet: pair one
                 _Phone.WaitFor<MeterPairPage>();
-                Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Contains(Meter.Address)));
-                _Phone.Do("tap " + (Line(_Phone.Do("show"), Meter.Address) + 1));   // its 配對 button
+                Pair(Fora.Address);
+                _Phone.Do("tap 百略");
+                Pair(Microlife.Address);
                 _Phone.Do("back");
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "血壓") + 2));
                 _Phone.WaitFor<MeterDownloadPage>();
 
                 _Phone.Do("tap 開始下載");
 
-                Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Contains("已匯入 1 筆量測資料")));
-                Assert.Contains(_Phone.Server.Store.Find("MeasureBloodPressures"), x => (string)x["SystolicBloodPressure"] == "141" && (string)x["DiastolicBloodPressure"] == "93"
-                    && (DateTime)x["MeasureDatetime"] == Meter.Records[0].Time);
+                Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Split('\n').Count(x => x.Contains("已匯入 1 筆量測資料")) == 2));
+                var Saved = _Phone.Server.Store.Find("MeasureBloodPressures");
+                Assert.Contains(Saved, x => (string)x["SystolicBloodPressure"] == "141" && (string)x["DiastolicBloodPressure"] == "93" && (DateTime)x["MeasureDatetime"] == Fora.Records[0].Time);
+                Assert.Contains(Saved, x => (string)x["SystolicBloodPressure"] == "118" && (string)x["Pulse"] == "61" && (DateTime)x["MeasureDatetime"] == Microlife.Records[0].Time);
             }
             finally
             {
                 lock (MeterDevices.All)
-                    MeterDevices.All.Remove(Meter);
+                    MeterDevices.All.RemoveAll(x => x == Fora || x == Microlife);
             }
         }
 
@@ -347,6 +355,15 @@ namespace HealthSteward.Tests.App
             _Phone.WaitFor<PrivacyPolicyPage>();
             _Phone.Do("tap 我同意");
             _Phone.WaitFor<HomePage>();
+        }
+
+        /// <summary>
+        /// Waits on the pairing page for the meter at that address to be heard, and pairs it.
+        /// </summary>
+        private void Pair(string ByAddress)
+        {
+            Assert.True(PlatformStandIn.RunUntil(() => _Phone.Do("show").Contains(ByAddress)));
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), ByAddress) + 1));   // its 配對 button
         }
 
         /// <summary>

@@ -100,8 +100,10 @@ namespace DralaTix.Meter.DataProvider
             if (Data == null)
                 throw new TimeoutException("儀器沒有回應");
             var Records = new List<BloodPressureRecord>();
+            // Of the three current slots, the empty ones are null.
             for (int Index = 0; Index < Data.CurrentMeasurementCount; Index++)
-                Records.Add(Data.GetCurrentData(Index));
+                if (Data.GetCurrentData(Index) is BloodPressureRecord Current)
+                    Records.Add(Current);
             for (int Index = 0; Index < Data.HistoryMeasuremeCount; Index++)
                 Records.Add(Data.GetHistoryData(Index));
             foreach (var Record in Records)
