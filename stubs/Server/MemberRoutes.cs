@@ -158,7 +158,7 @@ namespace HealthSteward.Server
             {
                 NewestScheduleDate = NextSchedule,
                 NoAnswerCount = string.IsNullOrEmpty(AccountRowId) ? 0
-                    : ByCall.Store.Find("ConsultHeads", x => (string)x["AccountRowId"] == AccountRowId && ((int?)x["Status"] == (int)ConsultStatus.New || (int?)x["Status"] == (int)ConsultStatus.Reply)).Count,
+                    : ByCall.Store.Find("ConsultHeads", x => (string)x["AccountRowId"] == AccountRowId && (x["Status"]?.ToObject<ConsultStatus?>() == ConsultStatus.New || x["Status"]?.ToObject<ConsultStatus?>() == ConsultStatus.Reply)).Count,
                 LongCareServiceCount = (Member["LongCareServices"] as JArray)?.Count ?? 0,
                 GdsDateTime = (DateTime?)Member["GdsDateTime"],
                 GdsSeq = (long?)Member["GdsSeq"],

@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using NorreDor.HealthSteward.ViewModels;
 using Xamarin.Forms;
 
@@ -10,12 +11,19 @@ namespace NorreDor.HealthStewardApp.ViewModels
     public class MemberViewModel : MemberReponseViewModel
     {
         public bool DataChecked { get; set; }
+        [DataMember]
         public string MemberContactRelationship { get; set; }
+        [DataMember]
         public string MemberContactPhone { get; set; }
+        [DataMember]
         public string MemberContactTel { get; set; }
+        [DataMember]
         public string HospitalName { get; set; }
+        [DataMember]
         public string OrganizationName { get; set; }
+        [DataMember]
         public string ListOrganization { get; set; }
+        [DataMember]
         public string MemberStartDay { get; set; }
         /// <summary>
         /// Falls back to the member icon when the picture cannot be loaded.
