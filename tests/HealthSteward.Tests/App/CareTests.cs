@@ -76,6 +76,74 @@ namespace HealthSteward.Tests.App
             Assert.Equal(new[] { "居家服務", "喘息服務" }, Used.Select(x => x.ServiceName));
         }
 
+        [Fact]
+        public void StaffAddsAMemberToACareGroupAndSendsItsGuardiansAMessage()
+        {
+            var Group = Copy("CareGroups", "RowId", "12200000-0000-0000-0000-000000000001", x => x["Name"] = "測試群");
+            SignedInHome("carer", "carer123");
+            _Phone.Do("tap 會員");
+            _Phone.WaitFor<HospitalMemberListPage>();
+            _Phone.Do("tap 照護圈");
+            _Phone.WaitFor<MemberCareGroupListPage>();
+            _Phone.Do("tap 測試群");
+            _Phone.WaitFor<MemberCareGroupDetailPage>();
+
+            _Phone.Do("tap 加入會員");
+            string Screen = this.Screen<AddGroupMemberPage>();
+            _Phone.Do("tap " + (Line(Screen, "王小明") + 1));      // its check box
+            _Phone.Do("tap 確定");
+            Assert.Contains("王小明", this.Screen<MemberCareGroupDetailPage>());
+            Assert.Contains("12000000-0000-0000-0000-000000000001", Record("CareGroups", "RowId", (string)Group["RowId"])["MemberRowIds"].Values<string>());
+
+            _Phone.Do("tap 發送衛教訊息");
+            Screen = this.Screen<SendGuardianMessagePage>();
+            Assert.Contains("收訊會員：3 人", Screen);
+            _Phone.Do("type " + Line(Screen, "(請輸入訊息內容)") + " 天冷請注意保暖");
+            _Phone.Do("tap 發送");
+            Assert.Equal("發送成功", PlatformStandIn.Dialogs.Single().Message);
+            Assert.Equal(3, (int)Record("GuardianMessages", "MessageContent", "天冷請注意保暖")["MemberCount"]);
+        }
+
+        [Fact]
+        public void StaffSendsAMemberANoticeAndSetsItsOwnStandardValue()
+        {
+            SignedInHome("carer", "carer123");
+            _Phone.Do("tap 會員");
+            _Phone.WaitFor<HospitalMemberListPage>();
+            _Phone.Do("tap 張伯伯");
+            _Phone.WaitFor<MemberDataDetailPage>();
+            _Phone.Do("tap 狀態設定");
+            _Phone.WaitFor<MemberSetDataPage>();
+
+            _Phone.Do("tap 發送提醒事項");
+            _Phone.WaitFor<MemberNoticeSendPage>();
+            _Phone.Do("tap 發送");
+            Assert.Equal("請輸入類別", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            _Phone.Do("pick 4 量測資料");
+            _Phone.Do("type 5 量血壓");
+            _Phone.Do("type 6 請每天早上量血壓");
+            _Phone.Do("tap 發送");
+            _Phone.WaitFor<MemberSetDataPage>();
+            Assert.Equal("量血壓", (string)Record("MemberNotices", "MemberRowId", "12000000-0000-0000-0000-000000000003")["Subject"]);
+
+            _Phone.Do("tap 個人標準值設定");
+            _Phone.WaitFor<StandardSettingPage>();
+            _Phone.Do("tap 3");                                   // the add button
+            _Phone.Do("answer 量測標準值");
+            _Phone.WaitFor<StandardSettingAddPage>();
+            _Phone.Do("pick 4 收縮壓");
+            _Phone.Do("pick 6 大於");
+            _Phone.Do("type 7 90");
+            _Phone.Do("pick 9 小於等於");
+            _Phone.Do("type 10 130");
+            _Phone.Do("pick 12 黃燈");
+            _Phone.Do("tap 存檔");
+            Assert.Contains("收縮壓 | > 90 <= 130  | 黃燈", this.Screen<StandardSettingPage>());
+            var Saved = Record("StandardSettings", "MemberRowId", "12000000-0000-0000-0000-000000000003");
+            Assert.Equal(new[] { 90m, 130m }, new[] { (decimal)Saved["LowerLimit"], (decimal)Saved["UpperLimit"] });
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
@@ -112,7 +180,15 @@ namespace HealthSteward.Tests.App
 
         private JObject Record<TKey>(string ByCollection, string ByKey, TKey ByValue)
         {
-            return _Phone.Server.Store.Find(ByCollection, x => x[ByKey] != null && x[ByKey].ToObject<TKey>().Equals(ByValue)).Last();
+            return _Phone.Server.Store.Find(ByCollection, x => x[ByKey] != null && Equals(x[ByKey].ToObject<TKey>(), ByValue)).Last();
+        }
+
+        /// <summary>
+        /// The number of the first line of the screen that shows the text.
+        /// </summary>
+        private static int Line(string ByScreen, string ByText)
+        {
+            return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
         }
 
         private static IEnumerable<Element> Descendants(Element ByElement)
