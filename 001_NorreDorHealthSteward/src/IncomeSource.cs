@@ -29,16 +29,16 @@ namespace NorreDor.HealthSteward
         /// 政府補助
         /// </summary>
         [Description("政府補助")]
-        Government = 2,
+        Government = 4,
         /// <summary>
         /// 自己或配偶收入
         /// </summary>
         [Description("自己或配偶收入")]
-        Income = 2,
+        Income = 8,
         /// <summary>
         /// 其他
         /// </summary>
         [Description("其他")]
-        Others = 2
+        Others = 16
     }
 }

@@ -35,6 +35,6 @@ namespace NorreDor.HealthSteward
         /// 完全拒絕
         /// </summary>
         [Description("完全拒絕")]
-        TotalRejection = 4
+        TotalRejection = 8
     }
 }

@@ -444,10 +444,10 @@ namespace NorreDor.HealthStewardApp
 				return;
 			}
 
-			// The parent page is removed before the detail page is pushed, so going back does not
-			// return to this finished enrolment.
-			Navigation.RemovePage(ParentPage);
+			// The parent page is removed once the detail page is pushed (its navigation goes with
+			// it), so going back does not return to this finished enrolment.
             await Navigation.PushAsync(new MemberDataDetailPage(DataResponse.Data));
+			Navigation.RemovePage(ParentPage);
 		}
 
 		private void CaseValueFrame_Otapped(object sender, EventArgs e)

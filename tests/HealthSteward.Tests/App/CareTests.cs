@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using HealthSteward.Platform;
 using Newtonsoft.Json.Linq;
+using SkiaSharp;
 using NorreDor.HealthSteward;
 using NorreDor.HealthStewardApp;
 using NorreDor.HealthStewardApp.Control;
@@ -144,6 +146,89 @@ namespace HealthSteward.Tests.App
             Assert.Equal(new[] { 90m, 130m }, new[] { (decimal)Saved["LowerLimit"], (decimal)Saved["UpperLimit"] });
         }
 
+        [Fact]
+        public void StaffTakesOnAnApplicantAfterTheSignatureFirstEvaluationAndQRCode()
+        {
+            string Account = Guid.NewGuid().ToString();
+            var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000001", x => { x["Name"] = "收案測試者"; x["AccountRowId"] = Account; });
+            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "J41-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
+            SignedInHome("carer", "carer123");
+            _Phone.Do("tap 新申請");
+            _Phone.WaitFor<CareMemberListPage>();
+            _Phone.Do("tap 收案測試者");
+            var Detail = _Phone.WaitFor<CareMemberDetailPage>();
+
+            _Phone.Do("tap 完成加入");
+            Assert.Equal("請先完成必填檢核項目", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            _Phone.Do("tap 手寫簽名");
+            Sign(Detail);
+            _Phone.Do("tap 確定");
+            Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
+            _Phone.Do("tap 首次評估");
+            _Phone.WaitFor<EvaluationDetailPage>();
+            _Phone.Do("tap 完成評估");
+            _Phone.WaitFor<CareMemberDetailPage>();
+            _Phone.Do("tap QR Code 認證");
+            Scan(_Phone.WaitFor<CareMemberScreenPage>(), "J41-" + Account);
+            _Phone.WaitFor<CareMemberDetailPage>();
+            _Phone.Do("tap 完成加入");
+            _Phone.Do("answer 確定");
+
+            _Phone.WaitFor<MemberDataDetailPage>();
+            var Saved = Record("CareMemberApplications", "RowId", (string)Applicant["RowId"]);
+            Assert.Equal((int)MemberCareApplyStatus.Completed, (int)Saved["Status"]);
+            Assert.Equal(15, (int)Saved["CheckFlag"]);
+            Assert.Equal(Account, (string)Record("Members", "MemberName", "收案測試者")["AccountRowId"]);
+        }
+
+        [Fact]
+        public void StaffUploadsTheConsentOfAMemberWhoseDataNeedsCompleting()
+        {
+            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => x["MemberName"] = "待補測試者");
+            SignedInHome("carer", "carer123");
+            _Phone.Do("tap 待補件");
+            _Phone.WaitFor<MemberNeedCompleteListPage>();
+            _Phone.Do("tap 待補測試者");
+            _Phone.WaitFor<MemberNeedCompleteDetailPage>();
+
+            _Phone.Do("tap 完成");
+            Assert.Equal("請先選擇圖片檔案", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            var Picture = APicture();
+            _Phone.Do("tap 上傳");
+            _Phone.Do("answer 拍照");
+            PlatformStandIn.RunUntilIdle();
+            _Phone.Do("tap 完成");
+
+            Assert.DoesNotContain("待補測試者", Screen<MemberNeedCompleteListPage>());
+            var Saved = Record("Members", "RowId", (string)Member["RowId"]);
+            Assert.False((bool)Saved["IsNeedComplete"]);
+            Assert.Equal("1.png", (string)Saved["ConsentDataName"]);
+        }
+
+        [Fact]
+        public void LongTermCareOfficeApprovesANewMemberAndSeesTheStatistics()
+        {
+            var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000001", x => x["Name"] = "開通測試者");
+            SignedInHome("evrivex", "evrivex123");
+            _Phone.Do("tap 新申請");
+            _Phone.WaitFor<EvrivexMemberListPage>();
+            _Phone.Do("tap 開通測試者");
+            _Phone.Do("answer 開通");
+            Assert.Contains("開通測試者 | 開通", Screen<EvrivexMemberListPage>());
+            Assert.Equal((int)MemberCareValidateResultStatus.SetUp, (int)Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["AdministratorStatus"]);
+
+            _Phone.Do("back");
+            _Phone.WaitFor<HomePage>();
+            _Phone.Do("tap 待收案");
+            Assert.Contains("開通測試者", Screen<ApplyingCareMemberListPage>());
+            _Phone.Do("back");
+            _Phone.WaitFor<HomePage>();
+            _Phone.Do("tap 總提問");
+            Assert.Contains("諮詢總數：" + _Phone.Server.Store.Find("ConsultHeads").Count, Screen<SatisfactionStatisticsPage>());
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
@@ -181,6 +266,54 @@ namespace HealthSteward.Tests.App
         private JObject Record<TKey>(string ByCollection, string ByKey, TKey ByValue)
         {
             return _Phone.Server.Store.Find(ByCollection, x => x[ByKey] != null && Equals(x[ByKey].ToObject<TKey>(), ByValue)).Last();
+        }
+
+        /// <summary>
+        /// Signs on the signature canvas in view with a finger: a stroke across it.
+        /// </summary>
+        private static void Sign(Element ByPage)
+        {
+            var Canvas = Descendants(ByPage).OfType<FingerPaintCanvas>().First(x => x.IsVisible && ((VisualElement)x.Parent).IsVisible);
+            var Touch = Canvas.Effects.OfType<TouchEffect>().Single();
+            PlatformStandIn.Run(() =>
+            {
+                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Pressed, new Point(10, 10), true));
+                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Moved, new Point(60, 40), true));
+                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Released, new Point(60, 40), false));
+            });
+        }
+
+        /// <summary>
+        /// Holds a QR code of the text before the scanner of the page.
+        /// </summary>
+        private static void Scan(Element ByPage, string ByText)
+        {
+            var Matrix = new ZXing.QrCode.QRCodeWriter().encode(ByText, ZXing.BarcodeFormat.QR_CODE, 200, 200);
+            using (var Bitmap = new SKBitmap(Matrix.Width, Matrix.Height))
+            {
+                for (int X = 0; X < Matrix.Width; X++)
+                    for (int Y = 0; Y < Matrix.Height; Y++)
+                        Bitmap.SetPixel(X, Y, Matrix[X, Y] ? SKColors.Black : SKColors.White);
+                byte[] Png = Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray();
+                var Scanner = Descendants(ByPage).OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single();
+                PlatformStandIn.Run(() => Assert.NotNull(Scanner.ScanImage(Png)));
+            }
+        }
+
+        /// <summary>
+        /// Puts a picture where the phone's camera takes it from (stubs/Plugin.Media).
+        /// </summary>
+        private static string APicture()
+        {
+            string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
+            Directory.CreateDirectory(Folder);
+            string Result = Path.Combine(Folder, "picture.png");
+            using (var Bitmap = new SKBitmap(16, 16))
+            {
+                Bitmap.Erase(SKColors.Red);
+                File.WriteAllBytes(Result, Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+            }
+            return Result;
         }
 
         /// <summary>
