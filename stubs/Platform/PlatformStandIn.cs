@@ -92,6 +92,7 @@ namespace HealthSteward.Platform
             foreach (var page in pages.Except(before))
             {
                 page.IsPlatformEnabled = true;
+                AttachCameras(page);
                 page.SendAppearing();
             }
         }

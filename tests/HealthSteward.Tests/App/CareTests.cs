@@ -229,6 +229,50 @@ namespace HealthSteward.Tests.App
             Assert.Contains("諮詢總數：" + _Phone.Server.Store.Find("ConsultHeads").Count, Screen<SatisfactionStatisticsPage>());
         }
 
+        [Fact]
+        public void StaffSchedulesAVisitChecksInByTheIdCardAndRecordsIt()
+        {
+            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; });
+            SignedInHome("carer", "carer123");
+            _Phone.Do("tap 會員");
+            _Phone.WaitFor<HospitalMemberListPage>();
+            _Phone.Do("tap 訪視測試者");
+            _Phone.WaitFor<MemberDataDetailPage>();
+            _Phone.Do("tap 訪視服務");
+            _Phone.WaitFor<VisitSchedulePage>();
+            _Phone.Do("tap 新增預定訪視日期");
+            string Screen = _Phone.Do("show");
+            _Phone.Do("type " + Line(Screen, "[()]") + " 量血壓追蹤");
+            _Phone.Do("tap 確定");
+            var Schedule = Record("VisitSchedules", "MemberRowId", (string)Member["RowId"]);
+            Assert.Equal(DateTime.Today, ((DateTime)Schedule["ScheduleDate"]).Date);
+
+            _Phone.Do("tap 訪視備忘錄");
+            _Phone.Do("answer 是");
+            _Phone.WaitFor<SignScreenPage>();
+            _Phone.Do("tap 掃描健保卡");
+            _Phone.WaitFor<IdCardScreenPage>();
+            APicture();
+            Environment.SetEnvironmentVariable("STEWARD_OCR_TEXT", "B223456780");     // another's card
+            _Phone.Do("tap 截取");
+            _Phone.Do("answer 正確");
+            Assert.Equal("該身份證字號與訪視對象不符，請重新掃描。", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer OK");
+            Environment.SetEnvironmentVariable("STEWARD_OCR_TEXT", "B223456781");
+            _Phone.Do("tap 截取");
+            _Phone.Do("answer 正確");
+            Environment.SetEnvironmentVariable("STEWARD_OCR_TEXT", null);
+            Screen = this.Screen<VisitDetailPage>();
+            _Phone.Do("type " + Line(Screen, "(訪視備忘錄)") + " 精神良好");
+            _Phone.Do("tap " + (Line(Screen, "記錄已完成") - 1));     // its check box
+            _Phone.Do("tap 存檔");
+
+            _Phone.WaitFor<IdCardScreenPage>();
+            var Visit = Record("Visits", "ScheduleRowId", (string)Schedule["RowId"]);
+            Assert.Equal("精神良好", (string)Visit["Remarks"]);
+            Assert.Equal((int)VisitScheduleStatus.Finish, (int)Visit["VisitStatus"]);
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
