@@ -30,9 +30,14 @@ namespace HealthSteward.Server
             var Shown = ByShowFollower ? Follower : Followed;
             ByCircle["AccountName"] = Follower["Name"];
             ByCircle["TracedAccountName"] = (string)ByCircle["Appellation"] ?? (string)Followed["Name"];
+            ByCircle["TracedMemberName"] = Followed["Name"];
             ByCircle["MemberName"] = Shown["Name"];
             ByCircle["ProfilePicture"] = Shown["ProfilePicture"];
-            ByCircle["AccountAuthTypes"] = Followed["AuthorizationItems"];
+            // What the follower may do with each kind of the followed one's data: change it
+            // (AllowDataChanged) where the followed one keeps it in the cloud.
+            var Items = (Followed["AuthorizationItems"] as JObject ?? new JObject()).Properties()
+                .ToDictionary(x => x.Name, x => x.Value.ToObject<AuthorizationType>());
+            ByCircle["AccountAuthTypes"] = JObject.FromObject(Items.ToDictionary(x => x.Key, x => x.Value.HasFlag(AuthorizationType.AllowSaveInCloud) ? x.Value | AuthorizationType.AllowDataChanged : x.Value));
             return ByCircle;
         }
 
@@ -132,7 +137,9 @@ namespace HealthSteward.Server
             string Owner = CodeOwner(ByCall.Store, ByCall.DataAs<string>());
             if (Owner == null)
                 return Reply.Fail(HttpStatusCode.NotFound, "關注碼過期或無效");
-            return Reply.Ok(Records.Person(ByCall.Store, Owner));
+            var Person = Records.Person(ByCall.Store, Owner);
+            Person["RowId"] = Owner;
+            return Reply.Ok(Person);
         }
 
         /// <summary>

@@ -22,6 +22,9 @@ namespace HealthSteward.Tests.App
     [Collection(AppCollection.Name)]
     public class CareTests
     {
+        private const string Passcode = "passcode1";
+        private const string Personal = "00000000-0000-0000-0000-000000000001";   // 民眾 王小明
+
         private readonly AppCollection.Phone _Phone;
 
         public CareTests(AppCollection.Phone ByPhone)
@@ -273,6 +276,78 @@ namespace HealthSteward.Tests.App
             Assert.Equal((int)VisitScheduleStatus.Finish, (int)Visit["VisitStatus"]);
         }
 
+        [Fact]
+        public void RelativesAlertIsOpenedAndAReadingAddedForThemOnTheirDynamics()
+        {
+            var Me = AddAccount("關注者");
+            _Phone.Server.Store.Add("CareCircles", new JObject
+            {
+                ["RowId"] = Guid.NewGuid().ToString(), ["Seq"] = 900, ["AccountMasterRowId"] = Me["AccountRowId"], ["TracedAccountMasterRowId"] = Personal,
+                ["Appellation"] = "爸爸", ["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowAddMeasureData, ["CreateDate"] = DateTime.Now
+            });
+            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.Do("tap 親友");
+            _Phone.WaitFor<CareCircleContentPage>();
+            _Phone.Do("tap 收縮壓 165 mmHg 超過標準值");
+            Assert.Contains("舒張壓 | 98 | mmHg", Screen<CareCircleReminderDetailView>());
+            _Phone.Do("back");
+
+            _Phone.Do("tap 動態");
+            _Phone.WaitFor<CareCircleDynamicPage>();
+            _Phone.Do("tap 3");                                   // the add button
+            _Phone.Do("answer 血壓");
+            _Phone.WaitFor<BloodPressureAddPage>();
+            _Phone.Do("pick 8 3");                                // systolic 130
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<CareCircleDynamicPage>();
+            Assert.Contains("血壓 | mmHg | 130 | 80 | 70", Showing("130"));
+            Assert.Equal(1, _Phone.Server.Store.Remove("MeasureBloodPressures", x => (string)x["AccountRowId"] == Personal && (string)x["SystolicBloodPressure"] == "130"));
+        }
+
+        [Fact]
+        public void CareCircleFollowsByCodeSetsWhatAFollowerMayDoAndShowsMyCode()
+        {
+            var Me = AddAccount("設定者");
+            var Follower = AddAccount("跟隨者");
+            _Phone.Server.Store.Add("CareCircles", new JObject
+            {
+                ["RowId"] = Guid.NewGuid().ToString(), ["Seq"] = 901, ["AccountMasterRowId"] = Follower["AccountRowId"], ["TracedAccountMasterRowId"] = Me["AccountRowId"],
+                ["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowView, ["CreateDate"] = DateTime.Now
+            });
+            string Code = new Random().Next(10000000, 99999999).ToString();
+            _Phone.Server.Store.Add("TraceCodes", new JObject { ["Code"] = Code, ["AccountRowId"] = Personal, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(10) });
+            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.Do("tap 親友");
+            _Phone.WaitFor<CareCircleContentPage>();
+            _Phone.Do("tap 設定");
+            _Phone.WaitFor<CareCircleSettingPage>();
+
+            _Phone.Do("tap 3");                                   // the add button
+            _Phone.WaitFor<CareCircleAddPage>();
+            _Phone.Do("type 4 " + Code);
+            _Phone.Do("type 6 阿公");
+            _Phone.Do("tap 加入");
+            _Phone.Do("answer 確定");
+            Assert.Contains("阿公", Screen<CareCircleSettingPage>());
+            Assert.Equal("阿公", (string)Record("CareCircles", "AccountMasterRowId", (string)Me["AccountRowId"])["Appellation"]);
+            _Phone.Do("tap 移除");
+            _Phone.Do("answer 確定");
+            PlatformStandIn.RunUntilIdle();
+            Assert.Empty(_Phone.Server.Store.Find("CareCircles", x => (string)x["AccountMasterRowId"] == (string)Me["AccountRowId"]));
+
+            _Phone.Do("tap 關注我的人");
+            _Phone.Do("tap 授權");
+            string Screen = this.Screen<CareCircleAuthorizationPage>();
+            _Phone.Do("tap " + (Line(Screen, "幫我新增量測記錄") + 1));      // its switch
+            PlatformStandIn.RunUntilIdle();
+            Assert.Equal((int)(CareCircleAuthorizationType.AllowView | CareCircleAuthorizationType.AllowAddMeasureData),
+                (int)Record("CareCircles", "AccountMasterRowId", (string)Follower["AccountRowId"])["AuthFunctoin"]);
+            _Phone.Do("back");
+            _Phone.Do("tap QR Code");
+            PlatformStandIn.RunUntilIdle();
+            Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Me["AccountRowId"])["Code"], _Phone.Do("show"));
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
@@ -285,6 +360,28 @@ namespace HealthSteward.Tests.App
         }
 
         /// <summary>
+        /// Adds an account of the citizen's role, seen by the name.
+        /// </summary>
+        private JObject AddAccount(string ByName)
+        {
+            var Result = new JObject
+            {
+                ["Account"] = "t" + Guid.NewGuid().ToString("N").Substring(0, 10),
+                ["Passcode"] = Passcode,
+                ["AccountRowId"] = Guid.NewGuid().ToString(),
+                ["Name"] = ByName,
+                ["IsFirstUse"] = false,
+                ["Height"] = 165,
+                ["Weight"] = 60,
+                ["Roles"] = new JObject { ["Personal"] = "民眾" },
+                ["Identities"] = new JObject { ["Personal"] = new JArray("NormalMember") },
+                ["AuthorizationItems"] = new JObject { ["BP"] = "Allow, AllowSaveInCloud" }
+            };
+            _Phone.Server.Store.Add("Accounts", Result);
+            return Result;
+        }
+
+        /// <summary>
         /// The screen once a page of that type is in view and its data has come.
         /// </summary>
         private string Screen<T>() where T : Page
@@ -292,6 +389,15 @@ namespace HealthSteward.Tests.App
             _Phone.WaitFor<T>();
             PlatformStandIn.RunUntilIdle();
             return _Phone.Do("show");
+        }
+
+        /// <summary>
+        /// The screen once it shows the text (or the phone has waited long enough).
+        /// </summary>
+        private static string Showing(string ByText)
+        {
+            PlatformStandIn.RunUntil(() => new Screen().Show().Contains(ByText), TimeSpan.FromSeconds(10));
+            return new Screen().Show();
         }
 
         /// <summary>
