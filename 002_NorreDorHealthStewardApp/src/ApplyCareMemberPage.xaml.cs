@@ -140,7 +140,6 @@ namespace NorreDor.HealthStewardApp
                 await ShowMessage("請先簽名");
                 return;
             }
-            _ViewModel.AgreeStatement = _StatementView.Agree;
             _ViewModel.Signature = Signature;
 
             await SetLoadingVisibleAsync(true);

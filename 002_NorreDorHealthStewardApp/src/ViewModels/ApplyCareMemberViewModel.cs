@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using System.Collections.Generic;
 using NorreDor.HealthSteward.ViewModels;
 
@@ -9,9 +10,13 @@ namespace NorreDor.HealthStewardApp.ViewModels
     /// </summary>
     public class ApplyCareMemberViewModel : CareMemberApplyRequestViewModel
     {
+        [DataMember]
         public string Statement { get; set; }
+        [DataMember]
         public string HospitalName { get; set; }
+        [DataMember]
         public string OrganizationName { get; set; }
+        [DataMember]
         public List<string> Relations { get; set; }
     }
 

@@ -348,6 +348,50 @@ namespace HealthSteward.Tests.App
             Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Me["AccountRowId"])["Code"], _Phone.Do("show"));
         }
 
+        [Fact]
+        public void CitizenAppliesToJoinTheCareMembers()
+        {
+            var Me = AddAccount("申請者");
+            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.Do("tap " + (Line(Showing("加入體系照護會員"), "加入體系照護會員") + 1));
+            var Apply = _Phone.WaitFor<ApplyCareMemberPage>();
+            _Phone.Do("tap 5");                                   // 我已詳細閱讀並同意
+            _Phone.Do("tap 下一步");
+            _Phone.Do("tap 8");                                   // 女
+            _Phone.Do("type 9 A223456781");
+            _Phone.Do("type 11 0912345678");
+            _Phone.Do("pick 13 臺北市");
+            _Phone.Do("pick 14 大安區");
+            _Phone.Do("type 15 和平東路1號");
+            _Phone.Do("type 17 林小華");
+            _Phone.Do("pick 18 子女");
+            _Phone.Do("type 19 0933111222");
+            _Phone.Do("tap 23");                                  // 醫院
+            _Phone.WaitFor<OrganizationSelectorPage>();
+            _Phone.Do("pick 4 臺北示範醫院");
+            _Phone.Do("tap 大安健康診所");
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<ApplyCareMemberPage>();
+            _Phone.Do("tap 21");                                  // 我同意資料與機構進行交換
+            _Phone.Do("tap 下一步");
+            _Phone.Do("tap 13");                                  // 高血壓
+            _Phone.Do("tap 下一步");
+            Sign(Apply);
+            _Phone.Do("tap 送出");
+            _Phone.Do("answer 我知道了");
+            _Phone.WaitFor<HomePage>();
+            string Screen = Showing("體系照護會員申請進度");
+            Assert.Contains("申請中 | 照護醫院 | 臺北示範醫院 | 合約診所 | 大安健康診所", Screen);
+            _Phone.Do("tap " + (Line(Screen, "體系照護會員申請進度") + 1));
+            _Phone.WaitFor<ApplyCareMemberProgressPage>();
+            var Saved = Record("CareMemberApplications", "AccountRowId", (string)Me["AccountRowId"]);
+            Assert.Equal(new[] { "A223456781", "C001", "林小華" }, new[] { (string)Saved["IdNo"], (string)Saved["OrganizationCode"], (string)Saved["ContactPersonName"] });
+            _Phone.Do("tap 取消本次申請");
+            _Phone.Do("tap 是，取消本次申請");
+            Assert.Equal("取消成功", PlatformStandIn.Dialogs.Single().Message);
+            Assert.Empty(_Phone.Server.Store.Find("CareMemberApplications", x => (string)x["AccountRowId"] == (string)Me["AccountRowId"] && (int)x["Status"] == (int)MemberCareApplyStatus.Apply));
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
