@@ -392,6 +392,32 @@ namespace HealthSteward.Tests.App
             Assert.Empty(_Phone.Server.Store.Find("CareMemberApplications", x => (string)x["AccountRowId"] == (string)Me["AccountRowId"] && (int)x["Status"] == (int)MemberCareApplyStatus.Apply));
         }
 
+        [Fact]
+        public void ReadingForARelativeIsRefusedWithoutTheirCloudStorageOrTheFollowersPermission()
+        {
+            var Me = AddAccount("關注者");
+            var Relative = AddAccount("林阿姨");
+            _Phone.Server.Store.Update("Accounts", x => (string)x["AccountRowId"] == (string)Relative["AccountRowId"], x => x["AuthorizationItems"]["BP"] = "Allow");
+            string Circle = Guid.NewGuid().ToString();
+            _Phone.Server.Store.Add("CareCircles", new JObject
+            {
+                ["RowId"] = Circle, ["Seq"] = 902, ["AccountMasterRowId"] = Me["AccountRowId"], ["TracedAccountMasterRowId"] = Relative["AccountRowId"],
+                ["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowAddMeasureData, ["CreateDate"] = DateTime.Now
+            });
+            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.Do("tap 親友");
+            _Phone.Do("tap 動態");
+            _Phone.WaitFor<CareCircleDynamicPage>();
+
+            _Phone.Do("tap 3");                                   // the add button
+            _Phone.Do("answer 血壓");
+            Assert.Equal("林阿姨尚未授權資料儲存雲端，故您無法幫他新增血壓", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            _Phone.Server.Store.Update("CareCircles", x => (string)x["RowId"] == Circle, x => x["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowView);
+            _Phone.Do("tap 3");
+            Assert.Equal("您沒有幫林阿姨新增資料的權限", PlatformStandIn.Dialogs.Single().Message);
+        }
+
         // ---- helpers ----
 
         private HomePage SignedInHome(string ByAccount, string ByPasscode)
