@@ -305,7 +305,7 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
-        public void CareCircleFollowsByCodeSetsWhatAFollowerMayDoAndShowsMyCode()
+        public void CareCircleFollowsByAScannedCodeSetsWhatAFollowerMayDoAndShowsMyCode()
         {
             var Me = AddAccount("設定者");
             var Follower = AddAccount("跟隨者");
@@ -324,7 +324,9 @@ namespace HealthSteward.Tests.App
 
             _Phone.Do("tap 3");                                   // the add button
             _Phone.WaitFor<CareCircleAddPage>();
-            _Phone.Do("type 4 " + Code);
+            _Phone.Do("tap 掃描關注碼");
+            Scan(_Phone.WaitFor<CareCircleJoinScreenPage>(), Code);
+            _Phone.WaitFor<CareCircleAddPage>();
             _Phone.Do("type 6 阿公");
             _Phone.Do("tap 加入");
             _Phone.Do("answer 確定");
