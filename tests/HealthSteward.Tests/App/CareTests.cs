@@ -198,7 +198,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 完成");
             Assert.Equal("請先選擇圖片檔案", PlatformStandIn.Dialogs.Single().Message);
             _Phone.Do("answer 我知道了");
-            var Picture = APicture();
+            APicture();
             _Phone.Do("tap 上傳");
             _Phone.Do("answer 拍照");
             PlatformStandIn.RunUntilIdle();
@@ -525,17 +525,15 @@ namespace HealthSteward.Tests.App
         /// <summary>
         /// Puts a picture where the phone's camera takes it from (stubs/Plugin.Media).
         /// </summary>
-        private static string APicture()
+        private static void APicture()
         {
             string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
             Directory.CreateDirectory(Folder);
-            string Result = Path.Combine(Folder, "picture.png");
             using (var Bitmap = new SKBitmap(16, 16))
             {
                 Bitmap.Erase(SKColors.Red);
-                File.WriteAllBytes(Result, Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+                File.WriteAllBytes(Path.Combine(Folder, "picture.png"), Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
             }
-            return Result;
         }
 
         /// <summary>
