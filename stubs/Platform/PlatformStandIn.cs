@@ -94,6 +94,7 @@ namespace HealthSteward.Platform
                 if (!page.IsPlatformEnabled)
                     page.DescendantAdded += (sender, e) => Render(e.Element);
                 Render(page);
+                AttachCameras(page);
                 page.SendAppearing();
                 // The page is laid out on the screen (360 x 640 dp): its views get their bounds.
                 page.Layout(new Rectangle(0, 0, 360, 640));
