@@ -14,6 +14,8 @@ using NorreDor.HealthStewardApp.Sqlite.Models;
 using Xamarin.Forms;
 using Xunit;
 
+using static HealthSteward.Tests.App.AppCollection.Phone;
+
 namespace HealthSteward.Tests.App
 {
     /// <summary>
@@ -461,16 +463,6 @@ namespace HealthSteward.Tests.App
             {
                 var Body = new StringContent(new JObject { ["Data"] = JToken.FromObject(ByData) }.ToString(), Encoding.UTF8, "application/json");
                 (await Client.PostAsync(_Phone.Server.Address.TrimEnd('/') + "/" + ByRoute, Body)).EnsureSuccessStatusCode();
-            }
-        }
-
-        private static IEnumerable<Element> Descendants(Element ByElement)
-        {
-            foreach (var Child in ((IElementController)ByElement).LogicalChildren)
-            {
-                yield return Child;
-                foreach (var Inner in Descendants(Child))
-                    yield return Inner;
             }
         }
     }

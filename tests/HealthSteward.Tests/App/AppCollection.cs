@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using NorreDor.HealthStewardApp;
@@ -105,6 +106,37 @@ namespace HealthSteward.Tests.App
                     }
                 });
                 Assert.Null(Failure);
+            }
+
+            /// <summary>
+            /// The account signed in, the app started and the privacy policy accepted: the home page.
+            /// </summary>
+            public HomePage SignedInHome(string ByAccount, string ByPasscode)
+            {
+                SignIn(ByAccount, ByPasscode);
+                Start();
+                WaitFor<PrivacyPolicyPage>();
+                Do("tap 我同意");
+                return WaitFor<HomePage>();
+            }
+
+            /// <summary>
+            /// The number of the first line of the screen that shows the text.
+            /// </summary>
+            public static int Line(string ByScreen, string ByText)
+            {
+                return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
+            }
+
+            /// <summary>
+            /// The element and all that it holds, a list's header too.
+            /// </summary>
+            public static IEnumerable<Element> Descendants(Element ByElement)
+            {
+                var Children = ((IElementController)ByElement).LogicalChildren.AsEnumerable();
+                if (ByElement is ListView List && List.Header is Element Header)
+                    Children = Children.Append(Header);
+                return Children.SelectMany(Descendants).Prepend(ByElement);
             }
 
             public void Dispose()

@@ -11,6 +11,8 @@ using NorreDor.HealthStewardApp.Control;
 using Xamarin.Forms;
 using Xunit;
 
+using static HealthSteward.Tests.App.AppCollection.Phone;
+
 namespace HealthSteward.Tests.App
 {
     /// <summary>
@@ -38,7 +40,7 @@ namespace HealthSteward.Tests.App
         {
             var Alert = Copy("HealthReminders", "AlarmSeq", 2L, x => { x["AlarmSeq"] = 9002; x["Description"] = "飯前血糖 131 mg/dL"; });
             var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000002", x => x["Name"] = "媒合測試者");
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
 
             _Phone.Do("tap 黃燈");
             _Phone.WaitFor<MemberReminderListPage>();
@@ -63,7 +65,8 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StaffOpensAMembersRecordItsReadingsAndItsLongTermCareServices()
         {
-            SignedInHome("carer", "carer123");
+            var Newest = Copy("MeasureBloodPressures", "RowId", "bp0000000000000000000000000001", x => { x["MeasureDatetime"] = DateTime.Now.AddHours(1); x["SystolicBloodPressure"] = "147"; });
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
             _Phone.Do("tap 王小明");
@@ -71,7 +74,8 @@ namespace HealthSteward.Tests.App
             Assert.Contains("A12****789", _Phone.Do("show"));
 
             _Phone.Do("tap 檢驗檢查");
-            Assert.Contains("128 | 82 | 70", Screen<MemberExamineListPage>());
+            Assert.Contains("147 | 82 | 70", Screen<MemberExamineListPage>());
+            _Phone.Server.Store.Remove("MeasureBloodPressures", x => (string)x["RowId"] == (string)Newest["RowId"]);
             _Phone.Do("back");
             _Phone.Do("tap 長照服務");
             var Services = _Phone.WaitFor<LongCareServiceListPage>();
@@ -85,7 +89,7 @@ namespace HealthSteward.Tests.App
         public void StaffAddsAMemberToACareGroupAndSendsItsGuardiansAMessage()
         {
             var Group = Copy("CareGroups", "RowId", "12200000-0000-0000-0000-000000000001", x => x["Name"] = "測試群");
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
             _Phone.Do("tap 照護圈");
@@ -112,7 +116,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StaffSendsAMemberANoticeAndSetsItsOwnStandardValue()
         {
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
             _Phone.Do("tap 張伯伯");
@@ -155,7 +159,7 @@ namespace HealthSteward.Tests.App
             string Account = Guid.NewGuid().ToString();
             var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000001", x => { x["Name"] = "收案測試者"; x["AccountRowId"] = Account; });
             _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "J41-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 新申請");
             _Phone.WaitFor<CareMemberListPage>();
             _Phone.Do("tap 收案測試者");
@@ -189,7 +193,7 @@ namespace HealthSteward.Tests.App
         public void StaffUploadsTheConsentOfAMemberWhoseDataNeedsCompleting()
         {
             var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => x["MemberName"] = "待補測試者");
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 待補件");
             _Phone.WaitFor<MemberNeedCompleteListPage>();
             _Phone.Do("tap 待補測試者");
@@ -214,7 +218,7 @@ namespace HealthSteward.Tests.App
         public void LongTermCareOfficeApprovesANewMemberAndSeesTheStatistics()
         {
             var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000001", x => x["Name"] = "開通測試者");
-            SignedInHome("evrivex", "evrivex123");
+            _Phone.SignedInHome("evrivex", "evrivex123");
             _Phone.Do("tap 新申請");
             _Phone.WaitFor<EvrivexMemberListPage>();
             _Phone.Do("tap 開通測試者");
@@ -236,7 +240,7 @@ namespace HealthSteward.Tests.App
         public void StaffSchedulesAVisitChecksInByTheIdCardAndRecordsIt()
         {
             var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; });
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
             _Phone.Do("tap 訪視測試者");
@@ -285,7 +289,7 @@ namespace HealthSteward.Tests.App
                 ["RowId"] = Guid.NewGuid().ToString(), ["Seq"] = 900, ["AccountMasterRowId"] = Me["AccountRowId"], ["TracedAccountMasterRowId"] = Personal,
                 ["Appellation"] = "爸爸", ["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowAddMeasureData, ["CreateDate"] = DateTime.Now
             });
-            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.SignedInHome((string)Me["Account"], Passcode);
             _Phone.Do("tap 親友");
             _Phone.WaitFor<CareCircleContentPage>();
             _Phone.Do("tap 收縮壓 165 mmHg 超過標準值");
@@ -301,7 +305,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 完成");
             _Phone.WaitFor<CareCircleDynamicPage>();
             Assert.Contains("血壓 | mmHg | 130 | 80 | 70", Showing("130"));
-            Assert.Equal(1, _Phone.Server.Store.Remove("MeasureBloodPressures", x => (string)x["AccountRowId"] == Personal && (string)x["SystolicBloodPressure"] == "130"));
+            Assert.Equal(1, _Phone.Server.Store.Remove("MeasureBloodPressures", x => (string)x["AccountRowId"] == Personal && (string)x["SystolicBloodPressure"] == "130" && (string)x["DiastolicBloodPressure"] == "80"));
         }
 
         [Fact]
@@ -316,7 +320,7 @@ namespace HealthSteward.Tests.App
             });
             string Code = new Random().Next(10000000, 99999999).ToString();
             _Phone.Server.Store.Add("TraceCodes", new JObject { ["Code"] = Code, ["AccountRowId"] = Personal, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(10) });
-            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.SignedInHome((string)Me["Account"], Passcode);
             _Phone.Do("tap 親友");
             _Phone.WaitFor<CareCircleContentPage>();
             _Phone.Do("tap 設定");
@@ -354,7 +358,7 @@ namespace HealthSteward.Tests.App
         public void CitizenAppliesToJoinTheCareMembers()
         {
             var Me = AddAccount("申請者");
-            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.SignedInHome((string)Me["Account"], Passcode);
             _Phone.Do("tap " + (Line(Showing("加入體系照護會員"), "加入體系照護會員") + 1));
             var Apply = _Phone.WaitFor<ApplyCareMemberPage>();
             _Phone.Do("tap 5");                                   // 我已詳細閱讀並同意
@@ -406,7 +410,7 @@ namespace HealthSteward.Tests.App
                 ["RowId"] = Circle, ["Seq"] = 902, ["AccountMasterRowId"] = Me["AccountRowId"], ["TracedAccountMasterRowId"] = Relative["AccountRowId"],
                 ["AuthFunctoin"] = (int)CareCircleAuthorizationType.AllowAddMeasureData, ["CreateDate"] = DateTime.Now
             });
-            SignedInHome((string)Me["Account"], Passcode);
+            _Phone.SignedInHome((string)Me["Account"], Passcode);
             _Phone.Do("tap 親友");
             _Phone.Do("tap 動態");
             _Phone.WaitFor<CareCircleDynamicPage>();
@@ -421,15 +425,6 @@ namespace HealthSteward.Tests.App
         }
 
         // ---- helpers ----
-
-        private HomePage SignedInHome(string ByAccount, string ByPasscode)
-        {
-            _Phone.SignIn(ByAccount, ByPasscode);
-            _Phone.Start();
-            _Phone.WaitFor<PrivacyPolicyPage>();
-            _Phone.Do("tap 我同意");
-            return _Phone.WaitFor<HomePage>();
-        }
 
         /// <summary>
         /// Adds an account of the citizen's role, seen by the name.
@@ -534,22 +529,6 @@ namespace HealthSteward.Tests.App
                 Bitmap.Erase(SKColors.Red);
                 File.WriteAllBytes(Path.Combine(Folder, "picture.png"), Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
             }
-        }
-
-        /// <summary>
-        /// The number of the first line of the screen that shows the text.
-        /// </summary>
-        private static int Line(string ByScreen, string ByText)
-        {
-            return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
-        }
-
-        private static IEnumerable<Element> Descendants(Element ByElement)
-        {
-            var Children = ((IElementController)ByElement).LogicalChildren.AsEnumerable();
-            if (ByElement is ListView List && List.Header is Element Header)
-                Children = Children.Append(Header);
-            return Children.SelectMany(Descendants).Prepend(ByElement);
         }
     }
 }

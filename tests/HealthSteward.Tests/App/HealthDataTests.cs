@@ -10,6 +10,8 @@ using Plugin.FirebasePushNotification;
 using SkiaSharp;
 using Xunit;
 
+using static HealthSteward.Tests.App.AppCollection.Phone;
+
 namespace HealthSteward.Tests.App
 {
     /// <summary>
@@ -30,7 +32,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void BloodPressureIsAddedAndListed()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("血壓");
             _Phone.Do("tap 3");                                   // the add button
             _Phone.WaitFor<BloodPressureAddPage>();
@@ -52,7 +54,7 @@ namespace HealthSteward.Tests.App
             _Phone.Server.Store.Update("Accounts", Personal, x => x["AuthorizationItems"]["BP"] = "Allow");
             try
             {
-                SignedInHome();
+                _Phone.SignedInHome("personal", "personal123");
                 OpenBlock("血壓");
                 _Phone.Do("tap 3");
                 _Phone.WaitFor<BloodPressureAddPage>();
@@ -75,7 +77,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void BloodGlucoseAfterAMealIsAdded()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("血糖");
             _Phone.Do("tap 3");
             _Phone.WaitFor<BloodGlucoseAddPage>();
@@ -92,7 +94,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void BmiIsWorkedOutFromHeightAndWeight()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("BMI");
             _Phone.WaitFor<BmiAddPage>();
 
@@ -114,7 +116,7 @@ namespace HealthSteward.Tests.App
                 ["MeasureDate"] = new DateTime(2023, 3, 2), ["MeasureDatetime"] = new DateTime(2023, 3, 2, 6, 45, 0),
                 ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
             });
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("血壓");
             Assert.DoesNotContain("2023/03/02", _Phone.Do("show"));   // a week's readings
             string Record = "2023/03/02 06:45";
@@ -154,7 +156,7 @@ namespace HealthSteward.Tests.App
                 MeterDevices.All.AddRange(new Plugin.BLE.Device[] { Fora, Microlife });
             try
             {
-                SignedInHome();
+                _Phone.SignedInHome("personal", "personal123");
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "血壓") + 2));   // its 儀器量測 button
                 _Phone.Do("answer 好的");                                    // no meter paired yet: pair one
                 _Phone.WaitFor<MeterPairPage>();
@@ -182,7 +184,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MedicineIsAddedToTheList()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("用藥");
             _Phone.Do("tap 3");                                   // a new alarm
             _Phone.Do("tap 4");                                   // its medicine
@@ -209,7 +211,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MedicineAlarmIsRefusedUntilItsMedicineFrequencyAndTakerAreChosen()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("用藥");
             _Phone.Do("tap 3");
             _Phone.WaitFor<MedicineAlarmAddUpdatePage>();
@@ -234,7 +236,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MedicineAlarmIsSetAndADoseReportedFromItsNotification()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("用藥");
             _Phone.Do("tap 3");
             _Phone.Do("tap 4");
@@ -271,7 +273,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MealIsRecordedByHandAndCountedAgainstTheGoal()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             OpenBlock("飲食");
             _Phone.WaitFor<DietPage>();
             _Phone.Do("tap 手動記錄");
@@ -299,7 +301,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MealIsRecordedByPhotoWithItsCalories()
         {
-            SignedInHome();
+            _Phone.SignedInHome("personal", "personal123");
             string Pictures = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
             Directory.CreateDirectory(Pictures);
             using (var Picture = new SKBitmap(200, 150))
@@ -327,7 +329,7 @@ namespace HealthSteward.Tests.App
             Environment.SetEnvironmentVariable("STEWARD_STEPS", "3456");
             try
             {
-                SignedInHome();
+                _Phone.SignedInHome("personal", "personal123");
                 OpenBlock("走路");
                 _Phone.WaitFor<WalkPage>();
                 string Screen = _Phone.Do("show");
@@ -342,19 +344,6 @@ namespace HealthSteward.Tests.App
             {
                 Environment.SetEnvironmentVariable("STEWARD_STEPS", null);
             }
-        }
-
-        /// <summary>
-        /// The personal account signed in, the app started and the privacy policy accepted: the
-        /// home page's dashboard.
-        /// </summary>
-        private void SignedInHome()
-        {
-            _Phone.SignIn("personal", "personal123");
-            _Phone.Start();
-            _Phone.WaitFor<PrivacyPolicyPage>();
-            _Phone.Do("tap 我同意");
-            _Phone.WaitFor<HomePage>();
         }
 
         /// <summary>
@@ -381,14 +370,6 @@ namespace HealthSteward.Tests.App
         private void OpenBlock(string ByName)
         {
             _Phone.Do("tap " + (Line(_Phone.Do("show"), "* " + ByName) + 1));
-        }
-
-        /// <summary>
-        /// The number of the first line of the screen that shows the text.
-        /// </summary>
-        private static int Line(string ByScreen, string ByText)
-        {
-            return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
         }
     }
 }

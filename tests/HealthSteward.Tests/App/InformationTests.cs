@@ -7,6 +7,8 @@ using NorreDor.HealthStewardApp.Control;
 using Xamarin.Forms;
 using Xunit;
 
+using static HealthSteward.Tests.App.AppCollection.Phone;
+
 namespace HealthSteward.Tests.App
 {
     /// <summary>
@@ -27,7 +29,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void CalendarEventIsAddedMarkedOnTheMonthAndFinished()
         {
-            var Home = SignedInHome("personal", "personal123");
+            var Home = _Phone.SignedInHome("personal", "personal123");
             _Phone.Do("tap 行事曆");
             _Phone.Do("tap 4");                                   // the add button
             _Phone.Do("tap 排程");
@@ -51,7 +53,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void NewsAreReadKeptAsFavouriteAndFilteredByTag()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             _Phone.Do("tap 消息");
             _Phone.Do("tap 量血壓的正確方法");
             Assert.Contains("量測前靜坐五分鐘", _Phone.Do("show"));
@@ -71,7 +73,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void NoticeIsMarkedReadAndOpensItsNews()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             string Screen = _Phone.Do("tap 4");                   // the bell
             Assert.Contains("血壓偏高", Screen);
 
@@ -88,7 +90,7 @@ namespace HealthSteward.Tests.App
             Environment.SetEnvironmentVariable("STEWARD_LOCATION", "25.04,121.53");
             try
             {
-                SignedInHome("personal", "personal123");
+                _Phone.SignedInHome("personal", "personal123");
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "空氣品質") + 1));
                 string Weather = _Phone.Do("show");
                 Assert.Contains("16℃ ~ 21℃", Weather);
@@ -107,7 +109,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void HealthStationOfAnAreaShowsItsDetails()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             OpenMenu("健康量測站");
             string Area = _Phone.Do("pick 3 大安區");
             Assert.DoesNotContain("信義醫院量測站", Area);
@@ -123,7 +125,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void ResourceTappedIsCounted()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             Func<int> Counter = () => (int?)_Phone.Server.Store.Find("GovermentResources", x => (string)x["Name"] == "長照專線 1966").Single()["Counter"] ?? 0;
             int Before = Counter();
             OpenMenu("找資源");
@@ -136,7 +138,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void ClinicAppointmentIsBookedThroughItsSteps()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             OpenMenu("線上掛號");
             _Phone.Do("tap 示範市立聯合醫院");
             _Phone.Do("tap 下一步");
@@ -158,7 +160,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void MemberAsksAQuestionAndRatesIt()
         {
-            SignedInHome("caregiver", "caregiver123");
+            _Phone.SignedInHome("caregiver", "caregiver123");
             OpenMenu("線上諮詢");
             _Phone.Do("tap 3");                                   // the add button
             _Phone.Do("pick 4 自我檢測");
@@ -183,7 +185,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StaffAnswersAQuestionButMayNotRateIt()
         {
-            SignedInHome("carer", "carer123");
+            _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 線上諮詢");
             _Phone.Do("tap 血壓藥要飯前還是飯後吃？");
             _Phone.WaitFor<ConsultConversationPage>();
@@ -201,7 +203,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void ProblemReportIsSent()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             OpenMenu("問題回報");
             _Phone.Do("pick 4 操作問題");
             _Phone.Do("type 6 找不到設定");
@@ -219,25 +221,13 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void AboutThisAppListsTheVersionsAndTellsWhatOneBrought()
         {
-            SignedInHome("personal", "personal123");
+            _Phone.SignedInHome("personal", "personal123");
             string Screen = OpenMenu("關於此APP");
             Assert.Contains("1.0.0", Screen);
 
             _Phone.Do("tap 1.1.0");
 
             Assert.Contains("線上諮詢", PlatformStandIn.Dialogs.Single().Message);
-        }
-
-        /// <summary>
-        /// The account signed in, the app started and the privacy policy accepted: the home page.
-        /// </summary>
-        private HomePage SignedInHome(string ByAccount, string ByPasscode)
-        {
-            _Phone.SignIn(ByAccount, ByPasscode);
-            _Phone.Start();
-            _Phone.WaitFor<PrivacyPolicyPage>();
-            _Phone.Do("tap 我同意");
-            return _Phone.WaitFor<HomePage>();
         }
 
         /// <summary>
@@ -248,22 +238,6 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 3");
             _Phone.Do("tap " + ByItem);
             return _Phone.Do("show");
-        }
-
-        /// <summary>
-        /// The number of the first line of the screen that shows the text.
-        /// </summary>
-        private static int Line(string ByScreen, string ByText)
-        {
-            return int.Parse(ByScreen.Split('\n').First(x => x.Contains(ByText) && !x.StartsWith("==")).Trim().Split(' ')[0]);
-        }
-
-        private static IEnumerable<Element> Descendants(Element ByElement)
-        {
-            var Children = ((IElementController)ByElement).LogicalChildren.AsEnumerable();
-            if (ByElement is ListView List && List.Header is Element Header)
-                Children = Children.Append(Header);
-            return Children.SelectMany(Descendants).Prepend(ByElement);
         }
     }
 }
