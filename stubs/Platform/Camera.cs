@@ -4,7 +4,6 @@
 // "Pictures" under the app-data folder, as stubs/Plugin.Media's camera takes it; none there takes
 // nothing.
 using System.IO;
-using System.Runtime.CompilerServices;
 using NorreDor.HealthStewardApp;
 using NorreDor.HealthStewardApp.Control;
 using Plugin.Media;
@@ -14,23 +13,15 @@ namespace HealthSteward.Platform
 {
     public static partial class PlatformStandIn
     {
-        static readonly ConditionalWeakTable<CameraView, object> cameras = new ConditionalWeakTable<CameraView, object>();
-
-        // Gives each camera view in the element a renderer, once.
-        static void AttachCameras(Element element)
+        // Gives the camera view its renderer (Render does, when the view first comes into view).
+        static void AttachCamera(CameraView camera)
         {
-            if (element is CameraView camera && !cameras.TryGetValue(camera, out _))
+            camera.TakePhoto += async (sender, take) =>
             {
-                cameras.Add(camera, null);
-                camera.TakePhoto += async (sender, take) =>
-                {
-                    var picture = await CrossMedia.Current.TakePhotoAsync(null);
-                    if (picture != null)
-                        OverlayBtnView.OnPhotoCaptured(File.ReadAllBytes(picture.Path));
-                };
-            }
-            foreach (var child in ((IElementController)element).LogicalChildren)
-                AttachCameras(child);
+                var picture = await CrossMedia.Current.TakePhotoAsync(null);
+                if (picture != null)
+                    OverlayBtnView.OnPhotoCaptured(File.ReadAllBytes(picture.Path));
+            };
         }
     }
 }

@@ -94,7 +94,6 @@ namespace HealthSteward.Platform
                 if (!page.IsPlatformEnabled)
                     page.DescendantAdded += (sender, e) => Render(e.Element);
                 Render(page);
-                AttachCameras(page);
                 page.SendAppearing();
                 // The page is laid out on the screen (360 x 640 dp): its views get their bounds.
                 page.Layout(new Rectangle(0, 0, 360, 640));
@@ -121,8 +120,12 @@ namespace HealthSteward.Platform
         // A renderer's part: the element and what it holds get their native views.
         static void Render(Element element)
         {
-            if (element is VisualElement visual)
+            if (element is VisualElement visual && !visual.IsPlatformEnabled)
+            {
                 visual.IsPlatformEnabled = true;
+                if (visual is NorreDor.HealthStewardApp.Control.CameraView camera)
+                    AttachCamera(camera);
+            }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Render(child);
         }
