@@ -1,5 +1,5 @@
 // A stand-in for the package Xamarin.Forms.Maps, written for this project: the map view. No map
-// is drawn; it keeps its pins, its map type and the region it was last moved to.
+// is drawn; it keeps its pins and its map type.
 using System.Collections.Generic;
 
 namespace Xamarin.Forms.Maps
@@ -8,7 +8,6 @@ namespace Xamarin.Forms.Maps
     {
         public Map(MapSpan ByRegion)
         {
-            this.VisibleRegion = ByRegion;
         }
 
         public IList<Pin> Pins { get; } = new List<Pin>();
@@ -17,11 +16,8 @@ namespace Xamarin.Forms.Maps
 
         public bool IsShowingUser { get; set; }
 
-        public MapSpan VisibleRegion { get; private set; }
-
         public void MoveToRegion(MapSpan ByRegion)
         {
-            this.VisibleRegion = ByRegion;
         }
     }
 

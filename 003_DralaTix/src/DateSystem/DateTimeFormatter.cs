@@ -2,6 +2,15 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Globalization;
+using OrderChangedEventArgs = DralaTix.DateSystem.PatternOrderChangedEventArgs;
+using SpecifierChangedEventArgs = DralaTix.DateSystem.PatternSpecifierChangedEventArgs<object>;
+using DateTimeYearSpecifier = DralaTix.DateSystem.YearSpecifier;
+using DateTimeMonthSpecifier = DralaTix.DateSystem.MonthSpecifier;
+using DateTimeDaySpecifier = DralaTix.DateSystem.DaySpecifier;
+using DateTimeMeridiemSpecifier = DralaTix.DateSystem.MeridiemOfDaySpecifier;
+using DateTimeMinuteSpecifier = DralaTix.DateSystem.MinuteSpecifier;
+using DateTimeSecondSpecifier = DralaTix.DateSystem.SecondSpecifier;
+using DateTimeMillisecondSpecifier = DralaTix.DateSystem.MillisecondSpecifier;
 
 
 namespace DralaTix.DateSystem

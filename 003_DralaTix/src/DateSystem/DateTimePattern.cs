@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using PatternSeparatorChangedEventArgs = DralaTix.DateSystem.SeparatorChangedEventArgs;
+using OrderChangedEventArgs = DralaTix.DateSystem.PatternOrderChangedEventArgs;
+using SpecifierChangedEventArgs = DralaTix.DateSystem.PatternSpecifierChangedEventArgs<object>;
 
 namespace DralaTix.DateSystem
 {

@@ -1,4 +1,5 @@
 using System;
+using PatternSeparatorChangedEventArgs = DralaTix.DateSystem.SeparatorChangedEventArgs;
 
 namespace DralaTix.DateSystem
 {

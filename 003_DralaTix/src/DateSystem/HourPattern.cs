@@ -1,3 +1,5 @@
+using PatternSeparatorChangedEventArgs = DralaTix.DateSystem.SeparatorChangedEventArgs;
+
 namespace DralaTix.DateSystem
 {
     /// <summary>

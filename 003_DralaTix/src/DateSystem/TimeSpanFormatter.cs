@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.Text;
+using OrderChangedEventArgs = DralaTix.DateSystem.PatternOrderChangedEventArgs;
+using SpecifierChangedEventArgs = DralaTix.DateSystem.PatternSpecifierChangedEventArgs<object>;
 
 namespace DralaTix.DateSystem
 {

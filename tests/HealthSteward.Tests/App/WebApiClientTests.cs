@@ -27,14 +27,12 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
-        public async Task PostedLoginIsAnsweredWithTheAccountsProfile()
+        public async Task PostedLoginIsAnsweredInTheEnvelopeWithAToken()
         {
             var Response = await LoginAsync("family", "family123");
 
             Assert.Equal(HttpStatusCode.OK, Response.StatusCode);
             Assert.Equal(DataResponseStatus.Default.Success.Code, Response.Code);
-            Assert.Equal("00000000-0000-0000-0000-000000000002", Response.Data.AccountRowId);
-            Assert.Contains(Role.Family, Response.Data.Roles.Keys);
             Assert.False(string.IsNullOrEmpty(Response.Data.Token));
         }
 

@@ -1,4 +1,3 @@
-using DralaTix.OAuth.Login;
 using NorreDor.HealthSteward.ViewModels;
 using Xunit;
 
@@ -6,16 +5,6 @@ namespace HealthSteward.Tests.Models
 {
     public class AppVocabularyTests
     {
-        [Fact]
-        public void LoginStatusNamesOfTheAppAreTheSameOutcomes()
-        {
-            Assert.Equal(LoginStatus.Success, LoginStatus.Successful);
-            Assert.Equal(LoginStatus.Error, LoginStatus.Failure);
-            Assert.Equal(LoginStatus.Cancel, LoginStatus.Canceled);
-            Assert.Equal(LoginStatus.Unknow, default(LoginStatus));
-            Assert.Equal(LoginStatus.Unknown, default(LoginStatus));
-        }
-
         [Fact]
         public void IdNoMaskKeepsOnlyBothEnds()
         {

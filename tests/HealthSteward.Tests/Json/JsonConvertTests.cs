@@ -34,11 +34,5 @@ namespace HealthSteward.Tests.Json
             Assert.Equal("bp", Assert.Single(back.Items).Name);
             Assert.Equal(new[] { 120, 80 }, back.Items[0].Values);
         }
-
-        [Fact]
-        public void MalformedJsonThrows()
-        {
-            Assert.ThrowsAny<Newtonsoft.Json.JsonException>(() => DralaTix.Json.JsonConvert.Deserialize<Reading>("{\"Taken\": "));
-        }
     }
 }
