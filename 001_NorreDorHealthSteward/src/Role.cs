@@ -34,9 +34,11 @@ namespace NorreDor.HealthSteward
 		, DementiaServiceLocation = 9
 
 		/// <summary>
-		/// The app's names: None is Undefined (no role chosen), Personal is People.
+		/// The app's names: None is Undefined (no role chosen), Personal is People, and so is
+		/// Favorer (a citizen who has just signed up).
 		/// </summary>
 		, None = Undefined
+		, Favorer = People
 		, Personal = People
 
 		/// <summary>
@@ -48,7 +50,6 @@ namespace NorreDor.HealthSteward
 		, EvrivexLongTermCare = 13
 		, HospitalNurse = 14
 		, HospitalNurseHead = 15
-		, Favorer = 16
 		, HealthPromotionOfficer = 17
 		, Guardian = 18
 		, Nurse = 19

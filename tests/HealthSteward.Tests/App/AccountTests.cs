@@ -101,6 +101,11 @@ namespace HealthSteward.Tests.App
             Assert.Equal((string)Created["AccountRowId"], NorreDor.HealthStewardApp.App.CurrentUser.RowId);
             Assert.Equal(Role.Favorer, NorreDor.HealthStewardApp.App.CurrentUser.CurrentRole);
             Assert.True((bool)AccountRecord(Created)["EmailValidated"]);
+            _Phone.Do("tap 同意");
+            _Phone.Do("tap 下一步");
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<HomePage>();
+            Assert.Contains("行事曆", _Phone.Do("show"));        // the citizen's tabs
         }
 
         [Fact]
