@@ -183,9 +183,8 @@ namespace NorreDor.HealthStewardApp
             }
             else
             {
-                // A failed registration shows the server's message before navigating.
+                // A failed registration shows the server's message and stays on this page.
                 await ShowMessage(Result.Message);
-                await Navigation.PushAsync(InstancePage);
             }
         }
 
@@ -562,6 +561,8 @@ namespace NorreDor.HealthStewardApp
                     default:
                         break;
                 }
+
+                _LineButtonExecuting = false;
             }
 
             return;

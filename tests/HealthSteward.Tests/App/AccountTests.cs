@@ -80,9 +80,19 @@ namespace HealthSteward.Tests.App
             ShowLoginPage();
             _Phone.Do("tap 註冊新帳號");
             _Phone.WaitFor<RegisterPage>();
-            _Phone.Do("type 4 " + Email);
+            _Phone.Do("tap 使用 LINE 註冊");                    // cancelled: the button works again
+            _Phone.Do("tap 使用 LINE 註冊");
+            Assert.Empty(PlatformStandIn.Dialogs);
+            var Taken = AddAccount(false, "Personal");
+            _Phone.Server.Store.Update("Accounts", x => (string)x["AccountRowId"] == (string)Taken["AccountRowId"], x => x["Account"] = "taken." + Email);
+            _Phone.Do("type 4 taken." + Email);
             _Phone.Do("type 6 " + Passcode);
             _Phone.Do("type 9 " + Passcode);
+            _Phone.Do("tap 11");
+            Assert.Equal("此帳號已經註冊過了", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            Assert.Empty(PlatformStandIn.Dialogs);
+            _Phone.Do("type 4 " + Email);
             _Phone.Do("tap 11");
             _Phone.WaitFor<ValidateEmailPage>();
 
