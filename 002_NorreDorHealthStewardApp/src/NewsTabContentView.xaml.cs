@@ -178,6 +178,8 @@ namespace NorreDor.HealthStewardApp
                     if (!value.Item1)
                     {
                         await HomePage.ShowMessage("您目前的身分無法查看此則消息");
+                        _Loading = false;
+                        return;
                     }
                     // On the favourites tab the item comes from the server response, not from the
                     // tapped row's binding context.

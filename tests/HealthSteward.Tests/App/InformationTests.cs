@@ -68,6 +68,12 @@ namespace HealthSteward.Tests.App
             Assert.Contains("居家運動影片：椅子操", Filtered);
             Assert.DoesNotContain("量血壓的正確方法", Filtered);
             Assert.Contains(_Phone.Server.Store.Find("NewsFavorites"), x => (string)x["RowId"] == "30000000-0000-0000-0000-000000000002" && (bool)x["On"]);
+
+            _Phone.Do("link https://steward.example/app/link/news/x/30000000-0000-0000-0000-000000000004");   // members only
+            Assert.Equal("您目前的身分無法查看此則消息", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            Assert.Empty(PlatformStandIn.Dialogs);
+            Assert.IsType<HomePage>(PlatformStandIn.CurrentPage);
         }
 
         [Fact]
