@@ -22,6 +22,15 @@ namespace NorreDor.HealthStewardApp
         static string _CurrentQRCode;
         static DateTime? _QRCodeExpiredDateTime;
 
+        /// <summary>
+        /// Called at logout, so the next account never shows this account's code.
+        /// </summary>
+        public static void ClearQRCode()
+        {
+            _CurrentQRCode = null;
+            _QRCodeExpiredDateTime = null;
+        }
+
         public CareCircleSettingPage()
         {
             InitializeComponent();

@@ -150,6 +150,7 @@ namespace NorreDor.HealthStewardApp.Services
                     Logs.LogOfExceptionAsync(ByException, true);
                 }
                 UserProfile.Clear();
+                CareCircleSettingPage.ClearQRCode();
             }
         }
 

@@ -352,6 +352,23 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap QR Code");
             PlatformStandIn.RunUntilIdle();
             Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Me["AccountRowId"])["Code"], _Phone.Do("show"));
+
+            _Phone.Do("back");
+            _Phone.Do("back");
+            _Phone.Do("tap 3");                                   // the menu
+            _Phone.Do("tap 登出");
+            _Phone.Do("answer 我確定");
+            _Phone.WaitFor<LoginPage>();
+            _Phone.Do("type 4 " + Follower["Account"]);
+            _Phone.Do("type 6 " + Passcode);
+            _Phone.Do("tap 登入");
+            _Phone.WaitFor<HomePage>();
+            _Phone.Do("tap 親友");
+            _Phone.Do("tap 設定");
+            _Phone.Do("tap 關注我的人");
+            _Phone.Do("tap QR Code");
+            PlatformStandIn.RunUntilIdle();
+            Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Follower["AccountRowId"])["Code"], _Phone.Do("show"));
         }
 
         [Fact]
