@@ -70,7 +70,7 @@ namespace NorreDor.HealthStewardApp
                         Label_WindLevel.Text = string.Format("{0}級", NowData.WindLevel.Trim());
                     }
 
-                    Label_Humidity.Text = string.Format("{0}％", Convert.ToInt32(NowData.MinTemperature));
+                    Label_Humidity.Text = string.Format("{0}％", Convert.ToInt32(NowData.Humidity));
                     Label_Rain.Text = string.Format("{0}％", Convert.ToInt32(NowData.Rain));
                     if (string.IsNullOrEmpty(NowData.Wx) == false)
                     {

@@ -23,7 +23,7 @@ namespace HealthSteward.Server
             {
                 var Begin = Request.CurrentDateTime.Date.AddDays((int)x["Day"]).AddHours((int)x["BeginHour"]);
                 var Period = new JObject { ["BeginDateTime"] = Begin, ["EndDateTime"] = Begin.AddHours((int)x["Hours"]) };
-                foreach (var Name in new[] { "Wx", "Temperature", "MinTemperature", "MaxTemperature", "Rain", "WindDirection", "WindLevel" })
+                foreach (var Name in new[] { "Wx", "Temperature", "MinTemperature", "MaxTemperature", "Humidity", "Rain", "WindDirection", "WindLevel" })
                 {
                     Period[Name] = x[Name];
                 }

@@ -21,6 +21,8 @@ namespace NorreDor.HealthSteward.ViewModels
         [DataMember]
         public double MaxTemperature { get; set; }
         [DataMember]
+        public double Humidity { get; set; }
+        [DataMember]
         public double Rain { get; set; }
         [DataMember]
         public string WindDirection { get; set; }

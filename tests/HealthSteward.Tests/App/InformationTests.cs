@@ -100,6 +100,7 @@ namespace HealthSteward.Tests.App
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "空氣品質") + 1));
                 string Weather = _Phone.Do("show");
                 Assert.Contains("16℃ ~ 21℃", Weather);
+                Assert.Contains("78％", Weather);                     // 相對溼度
                 Assert.Contains("東北風", Weather);
 
                 string Air = _Phone.Do("tap 空氣品質");
