@@ -21,6 +21,11 @@ namespace NorreDor.HealthStewardApp
         public event EventHandler Deleted;
 
         /// <summary>
+        /// 選擇器依值填入中 (CalculateBmi then only shows the BMI)
+        /// </summary>
+        private bool _PickersFilling;
+
+        /// <summary>
         /// 身高值
         /// </summary>
         public static readonly BindableProperty HeightValueProperty = BindableProperty.Create(nameof(HeightValue), typeof(double), typeof(BmiAddOrUpdateView), default(double), BindingMode.TwoWay, null, HeightValuePropertyChanged);
@@ -112,8 +117,10 @@ namespace NorreDor.HealthStewardApp
 
             // The whole part sets the three-digit picker, and the text after the dot sets the
             // one-digit picker.
+            view._PickersFilling = true;
             view.HeightPickerView_Height.Value = Convert.ToDecimal(parts[0]);
             view.HeightPickerView_Height2.Value = Convert.ToDecimal(parts[1]);
+            view._PickersFilling = false;
         }
 
         /// <summary>
@@ -132,8 +139,10 @@ namespace NorreDor.HealthStewardApp
 
             // The weight is split the same way as the height: the whole part and the decimal part
             // go to separate pickers.
+            view._PickersFilling = true;
             view.WeightPickerView_Weight.Value = Convert.ToDecimal(parts[0]);
             view.WeightPickerView_Weight2.Value = Convert.ToDecimal(parts[1]);
+            view._PickersFilling = false;
         }
 
         private async void Delete_Tapped(object sender, EventArgs e)
@@ -142,8 +151,7 @@ namespace NorreDor.HealthStewardApp
             // dismissing the dialog does nothing.
             if (await Application.Current.MainPage.DisplayAlert("溫馨提醒", "確認要刪除?", "好", "不要"))
             {
-                // The view does not remove the record itself. Subscribers handle the deletion, and
-                // with no subscriber the tap has no effect.
+                // The view does not remove the record itself: the page that holds it does.
                 Deleted?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -201,9 +209,12 @@ namespace NorreDor.HealthStewardApp
             if (Double.TryParse(heightString, out double height) && Double.TryParse(weightString, out double weight))
             {
                 // Assigning these runs the property-changed callbacks, and those set the pickers'
-                // values again from the new numbers.
-                HeightValue = height;
-                WeightValue = weight;
+                // values again from the new numbers; not while the pickers are being filled.
+                if (!_PickersFilling)
+                {
+                    HeightValue = height;
+                    WeightValue = weight;
+                }
 
                 // A null result means the library could not compute a BMI from these inputs. The
                 // field then shows "N/A" instead of a number.

@@ -98,12 +98,17 @@ namespace HealthSteward.Tests.App
             OpenBlock("BMI");
             _Phone.WaitFor<BmiAddPage>();
 
-            Assert.Contains("[25.71]", _Phone.Do("pick 15 7"));   // 165 cm, [7]0 kg
+            _Phone.Do("pick 11 5");                               // 165.[5] cm
+            _Phone.Do("pick 18 4");                               // 60.[4] kg
+            Assert.Contains("[25.70]", _Phone.Do("pick 15 7"));   // [7]0.4 kg
             _Phone.Do("tap 完成");
 
             _Phone.WaitFor<HomePage>();
             Assert.Contains("BMI | 25.7", _Phone.Do("show"));
-            Assert.Contains(_Phone.Server.Store.Find("MeasureBmis"), x => (string)x["Weight"] == "70" && (string)x["Height"] == "165");
+            Assert.Contains(_Phone.Server.Store.Find("MeasureBmis"), x => (string)x["Weight"] == "70.4" && (string)x["Height"] == "165.5");
+            OpenBlock("BMI");                                     // the newest BMI, with its decimals
+            _Phone.WaitFor<BmiAddPage>();
+            Assert.Contains("[25.70]", _Phone.Do("show"));
         }
 
         [Fact]
