@@ -104,6 +104,27 @@ namespace NorreDor.HealthStewardApp
         }
 
         /// <summary>
+        /// 刪除資料 (確認後)
+        /// </summary>
+        private async void OnDeleted(object sender, EventArgs e)
+        {
+            DataResponse Response = await MeasureDataServices.DeleteData(MeasureDataType.BloodGlucose, (BindingContext as MeasureBloodGlucoseViewModel).ExamineRowId);
+            if (!await CheckAuthorization(Response, true))
+            {
+                return;
+            }
+            if (Response.StatusCode != System.Net.HttpStatusCode.OK)
+            {
+                await ShowMessage("刪除失敗");
+            }
+            if (Completed != null)
+            {
+                Completed(this, EventArgs.Empty);
+            }
+            await Navigation.PopAsync();
+        }
+
+        /// <summary>
         /// 保存資料
         /// </summary>
         public async Task SaveData()

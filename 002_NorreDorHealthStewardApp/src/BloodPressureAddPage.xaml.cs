@@ -103,6 +103,24 @@ namespace NorreDor.HealthStewardApp
             }
         }
 
+        private async void OnDeleted(object sender, EventArgs e)
+        {
+            var Response = await MeasureDataServices.DeleteData(MeasureDataType.BloodPressure, (this.BindingContext as MeasureBloodPressureViewModel).ExamineRowId);
+            if (!await CheckAuthorization(Response, true))
+            {
+                return;
+            }
+            if (Response.StatusCode != System.Net.HttpStatusCode.OK)
+            {
+                await ShowMessage("刪除失敗");
+            }
+            if (this.Completed != null)
+            {
+                this.Completed(this, EventArgs.Empty);
+            }
+            await Navigation.PopAsync();
+        }
+
         private async Task SaveData()
         {
             ShowLoadingUI = true;

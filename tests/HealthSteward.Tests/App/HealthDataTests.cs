@@ -114,13 +114,14 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void ReadingIsEditedAndDeletedInTheHistory()
         {
-            string RowId = Guid.NewGuid().ToString("N");
-            _Phone.Server.Store.Add("MeasureBloodPressures", new JObject
-            {
-                ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["RowId"] = RowId, ["ExamineRowId"] = RowId,
-                ["MeasureDate"] = new DateTime(2023, 3, 2), ["MeasureDatetime"] = new DateTime(2023, 3, 2, 6, 45, 0),
-                ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
-            });
+            string RowId = Guid.NewGuid().ToString("N"), RowId2 = Guid.NewGuid().ToString("N");
+            foreach (var (Id, Day) in new[] { (RowId, 2), (RowId2, 3) })
+                _Phone.Server.Store.Add("MeasureBloodPressures", new JObject
+                {
+                    ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["RowId"] = Id, ["ExamineRowId"] = Id,
+                    ["MeasureDate"] = new DateTime(2023, 3, Day), ["MeasureDatetime"] = new DateTime(2023, 3, Day, 6, 45, 0),
+                    ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
+                });
             _Phone.SignedInHome("personal", "personal123");
             OpenBlock("血壓");
             Assert.DoesNotContain("2023/03/02", _Phone.Do("show"));   // a week's readings
@@ -141,6 +142,16 @@ namespace HealthSteward.Tests.App
 
             Assert.DoesNotContain(Record, _Phone.Do("show"));
             Assert.Empty(_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId));
+
+            Record = "2023/03/03 06:45";                          // the edit page's delete icon
+            _Phone.Do("tap " + Line(_Phone.Do("show"), Record));
+            _Phone.Do("answer 修改");
+            _Phone.WaitFor<BloodPressureAddPage>();
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "<完成>") - 1));
+            _Phone.Do("answer 好");
+            _Phone.WaitFor<BloodPressurePage>();
+            Assert.DoesNotContain(Record, _Phone.Do("show"));
+            Assert.Empty(_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId2));
         }
 
         [Fact]
