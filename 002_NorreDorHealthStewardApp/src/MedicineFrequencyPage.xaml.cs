@@ -86,6 +86,7 @@ namespace NorreDor.HealthStewardApp
             this._ViewModel = ByViewModel;
             Commons.CopyFromObject(ByViewModel, this);
             this.HourInterval = ByViewModel.HourInterval;
+            this.DosingDays = ByViewModel.Days;
             MedicineWeekDay WeekDay = ByViewModel.MedicineWeekDay ?? 0;
             foreach (var Item in this.WeekDayBoxes())
             {
@@ -101,6 +102,7 @@ namespace NorreDor.HealthStewardApp
         {
             Commons.CopyFromObject(this, this._ViewModel);
             this._ViewModel.HourInterval = this.HourInterval.HasValue ? (int?)Convert.ToInt32(this.HourInterval.Value) : null;
+            this._ViewModel.Days = Convert.ToInt32(this.DosingDays ?? 0);
             MedicineWeekDay WeekDay = 0;
             foreach (var Item in this.WeekDayBoxes())
             {

@@ -56,6 +56,7 @@ namespace NorreDor.HealthStewardApp.ViewModels
     public class MedicineFrequencyViewModel : ViewModelBase
     {
         public DateTime BeginDate { get; set; }
+        public int Days { get; set; }
         public bool IsLoop { get; set; }
         public bool IsCustom { get; set; }
         public MedicineFrequencyType FrequencyType { get; set; }

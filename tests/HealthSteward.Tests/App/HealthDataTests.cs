@@ -260,6 +260,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 二甲雙胍 500mg");
             _Phone.Do("tap 7");                                   // its frequency
             _Phone.WaitFor<MedicineFrequencyPage>();
+            _Phone.Do("tap 8");                                   // 服用天數 7
             _Phone.Do("pick 17 一天兩次(早晚)");
             _Phone.Do("type 19 08:00");
             _Phone.Do("type 21 20:00");
@@ -277,6 +278,7 @@ namespace HealthSteward.Tests.App
             var Saved = _Phone.Server.Store.Find("MedicineAlarms", x => (string)x["MedicineRowId"] == "med000000000000000000000000002").Single();
             Assert.Equal("20:00:00", (string)Saved["Evening"]);
             Assert.Equal("我", (string)Saved["TakerName"]);
+            Assert.Equal(7, (int)Saved["Days"]);
             Assert.Contains("二甲雙胍 500mg", _Phone.Do("show"));
 
             PlatformStandIn.Run(() => ((FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current).RaiseNotificationAction("Taked",
@@ -284,6 +286,9 @@ namespace HealthSteward.Tests.App
 
             Assert.True(PlatformStandIn.RunUntil(() => _Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).Any()));
             Assert.Equal(1, (int)_Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).First()["MedicineTakeType"]);
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "二甲雙胍 500mg") + 1));   // its edit icon
+            _Phone.Do("tap 7");
+            Assert.True(((NorreDor.HealthStewardApp.Control.RadioBoxView)_Phone.WaitFor<MedicineFrequencyPage>().FindByName("RadioBoxView_7")).Checked);
         }
 
         [Fact]
