@@ -14,7 +14,7 @@ namespace NorreDor.HealthStewardApp
     /// "Visit" is a visit just started at the member's, "Org" one opened from the lists; the view
     /// hides the save button once the visit is finished. Saving sends the remarks, ends the visit
     /// when 記錄已完成 is ticked, books the next visit when one is picked, tells the visit lists
-    /// (message "Hi") and closes the page.
+    /// (message "Hi") and closes the page, a visit's check-in with it.
     /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class VisitDetailPage : StandardButtonPage
@@ -93,7 +93,7 @@ namespace NorreDor.HealthStewardApp
                 }
 
                 MessagingCenter.Send<VisitDetailPage, string>(this, "Hi", _MemberRowId);
-                if (Navigation.NavigationStack.Count > 1)
+                if (Navigation.NavigationStack.Count > 1 && DetailView.Mode != "Visit")
                     await Navigation.PopAsync();
                 else
                     await Navigation.PopModalAsync();

@@ -274,7 +274,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap " + (Line(Screen, "記錄已完成") - 1));     // its check box
             _Phone.Do("tap 存檔");
 
-            _Phone.WaitFor<IdCardScreenPage>();
+            _Phone.WaitFor<VisitSchedulePage>();                 // the check-in closes with the record
             var Visit = Record("Visits", "ScheduleRowId", (string)Schedule["RowId"]);
             Assert.Equal("精神良好", (string)Visit["Remarks"]);
             Assert.Equal((int)VisitScheduleStatus.Finish, (int)Visit["VisitStatus"]);
