@@ -281,14 +281,12 @@ namespace NorreDor.HealthStewardApp
                 {
                     return;
                 }
-                // The account is reloaded so that HasEmail and BindingTypes pick up the new login,
-                // and then the new email is sent for validation.
+                // The account is reloaded so that HasEmail and BindingTypes pick up the new login;
+                // the register page validates the new email.
                 if (AccountResponse.StatusCode == HttpStatusCode.OK)
                 {
                     var ViewModel = AccountResponse.Data;
                     SetDisplayByViewModel(ViewModel);
-                    ValidateEmailPage Page = new ValidateEmailPage(ViewModel.AccountRowId);
-                    await Navigation.PushModalAsync(Page);
                 }
             }
             catch (Exception Error)

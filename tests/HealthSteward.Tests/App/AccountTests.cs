@@ -247,9 +247,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 註冊");
             _Phone.WaitFor<ValidateEmailPage>();
             AccountRecord(Account)["EmailValidated"] = true;
-            // The register page and the account page each open a validation page.
-            for (int i = 0; i < 2 && PlatformStandIn.CurrentPage is ValidateEmailPage; i++)
-                _Phone.Do("tap 我已經認證了！");
+            _Phone.Do("tap 我已經認證了！");                      // once
             _Phone.Do("answer 我知道了");
 
             _Phone.WaitFor<LoginPage>();
