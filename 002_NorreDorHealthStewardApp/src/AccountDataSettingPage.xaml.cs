@@ -516,7 +516,7 @@ namespace NorreDor.HealthStewardApp
                 {
                     return;
                 }
-                await LoginServices.ValidationToken();
+                await LoginServices.ValidationToken(true);
                 _HomePage.InitializeLeftMenu();
                 await Navigation.PopAsync();
             }
@@ -636,7 +636,7 @@ namespace NorreDor.HealthStewardApp
                 CapsuleButton_LongCareVerify.IsVisible = false;
                 // Verification can change the user's permissions, so the token and the left menu
                 // are refreshed.
-                await LoginServices.ValidationToken();
+                await LoginServices.ValidationToken(true);
                 _HomePage.InitializeLeftMenu();
             }
         }

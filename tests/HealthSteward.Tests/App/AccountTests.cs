@@ -199,6 +199,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 儲存");
 
             _Phone.WaitFor<HomePage>();
+            Assert.Contains("新名字", _Phone.Do("tap 3"));       // the menu's name
             var Record = AccountRecord(Account);
             Assert.Equal("passcode2", (string)Record["Passcode"]);
             Assert.Equal("新名字", (string)Record["Name"]);
