@@ -214,6 +214,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 儲存");
 
             _Phone.WaitFor<HomePage>();
+            Assert.Contains("新名字", _Phone.Do("tap 3"));       // the menu's name
             var Record = AccountRecord(Account);
             Assert.Equal("passcode2", (string)Record["Passcode"]);
             Assert.Equal("新名字", (string)Record["Name"]);
@@ -262,9 +263,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 註冊");
             _Phone.WaitFor<ValidateEmailPage>();
             AccountRecord(Account)["EmailValidated"] = true;
-            // The register page and the account page each open a validation page.
-            for (int i = 0; i < 2 && PlatformStandIn.CurrentPage is ValidateEmailPage; i++)
-                _Phone.Do("tap 我已經認證了！");
+            _Phone.Do("tap 我已經認證了！");                      // once
             _Phone.Do("answer 我知道了");
 
             _Phone.WaitFor<LoginPage>();

@@ -98,24 +98,30 @@ namespace HealthSteward.Tests.App
             OpenBlock("BMI");
             _Phone.WaitFor<BmiAddPage>();
 
-            Assert.Contains("[25.71]", _Phone.Do("pick 15 7"));   // 165 cm, [7]0 kg
+            _Phone.Do("pick 11 5");                               // 165.[5] cm
+            _Phone.Do("pick 18 4");                               // 60.[4] kg
+            Assert.Contains("[25.70]", _Phone.Do("pick 15 7"));   // [7]0.4 kg
             _Phone.Do("tap 完成");
 
             _Phone.WaitFor<HomePage>();
             Assert.Contains("BMI | 25.7", _Phone.Do("show"));
-            Assert.Contains(_Phone.Server.Store.Find("MeasureBmis"), x => (string)x["Weight"] == "70" && (string)x["Height"] == "165");
+            Assert.Contains(_Phone.Server.Store.Find("MeasureBmis"), x => (string)x["Weight"] == "70.4" && (string)x["Height"] == "165.5");
+            OpenBlock("BMI");                                     // the newest BMI, with its decimals
+            _Phone.WaitFor<BmiAddPage>();
+            Assert.Contains("[25.70]", _Phone.Do("show"));
         }
 
         [Fact]
         public void ReadingIsEditedAndDeletedInTheHistory()
         {
-            string RowId = Guid.NewGuid().ToString("N");
-            _Phone.Server.Store.Add("MeasureBloodPressures", new JObject
-            {
-                ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["RowId"] = RowId, ["ExamineRowId"] = RowId,
-                ["MeasureDate"] = new DateTime(2023, 3, 2), ["MeasureDatetime"] = new DateTime(2023, 3, 2, 6, 45, 0),
-                ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
-            });
+            string RowId = Guid.NewGuid().ToString("N"), RowId2 = Guid.NewGuid().ToString("N");
+            foreach (var (Id, Day) in new[] { (RowId, 2), (RowId2, 3) })
+                _Phone.Server.Store.Add("MeasureBloodPressures", new JObject
+                {
+                    ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["RowId"] = Id, ["ExamineRowId"] = Id,
+                    ["MeasureDate"] = new DateTime(2023, 3, Day), ["MeasureDatetime"] = new DateTime(2023, 3, Day, 6, 45, 0),
+                    ["SystolicBloodPressure"] = "150", ["DiastolicBloodPressure"] = "95", ["Pulse"] = "80", ["SourceType"] = 1
+                });
             _Phone.SignedInHome("personal", "personal123");
             OpenBlock("血壓");
             Assert.DoesNotContain("2023/03/02", _Phone.Do("show"));   // a week's readings
@@ -136,6 +142,16 @@ namespace HealthSteward.Tests.App
 
             Assert.DoesNotContain(Record, _Phone.Do("show"));
             Assert.Empty(_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId));
+
+            Record = "2023/03/03 06:45";                          // the edit page's delete icon
+            _Phone.Do("tap " + Line(_Phone.Do("show"), Record));
+            _Phone.Do("answer 修改");
+            _Phone.WaitFor<BloodPressureAddPage>();
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "<完成>") - 1));
+            _Phone.Do("answer 好");
+            _Phone.WaitFor<BloodPressurePage>();
+            Assert.DoesNotContain(Record, _Phone.Do("show"));
+            Assert.Empty(_Phone.Server.Store.Find("MeasureBloodPressures", x => (string)x["RowId"] == RowId2));
         }
 
         [Fact]
@@ -244,6 +260,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 二甲雙胍 500mg");
             _Phone.Do("tap 7");                                   // its frequency
             _Phone.WaitFor<MedicineFrequencyPage>();
+            _Phone.Do("tap 8");                                   // 服用天數 7
             _Phone.Do("pick 17 一天兩次(早晚)");
             _Phone.Do("type 19 08:00");
             _Phone.Do("type 21 20:00");
@@ -261,6 +278,7 @@ namespace HealthSteward.Tests.App
             var Saved = _Phone.Server.Store.Find("MedicineAlarms", x => (string)x["MedicineRowId"] == "med000000000000000000000000002").Single();
             Assert.Equal("20:00:00", (string)Saved["Evening"]);
             Assert.Equal("我", (string)Saved["TakerName"]);
+            Assert.Equal(7, (int)Saved["Days"]);
             Assert.Contains("二甲雙胍 500mg", _Phone.Do("show"));
 
             PlatformStandIn.Run(() => ((FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current).RaiseNotificationAction("Taked",
@@ -268,6 +286,9 @@ namespace HealthSteward.Tests.App
 
             Assert.True(PlatformStandIn.RunUntil(() => _Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).Any()));
             Assert.Equal(1, (int)_Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).First()["MedicineTakeType"]);
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "二甲雙胍 500mg") + 1));   // its edit icon
+            _Phone.Do("tap 7");
+            Assert.True(((NorreDor.HealthStewardApp.Control.RadioBoxView)_Phone.WaitFor<MedicineFrequencyPage>().FindByName("RadioBoxView_7")).Checked);
         }
 
         [Fact]
