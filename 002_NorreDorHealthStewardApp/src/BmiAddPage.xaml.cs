@@ -117,15 +117,22 @@ namespace NorreDor.HealthStewardApp
             }
         }
 
-        /// <summary>按下刪除 (確認後)</summary>
+        /// <summary>
+        /// 刪除資料 (確認後)
+        /// </summary>
         private async void OnDeleted(object sender, EventArgs e)
         {
             var Response = await MeasureDataServices.DeleteData(MeasureDataType.Bmi, (this.BindingContext as MeasureBmiViewModel).ExamineRowId);
-            if (await this.CheckAuthorization(Response, true) == false) return;
+            if (!await CheckAuthorization(Response, true))
+            {
+                return;
+            }
             if (Response.StatusCode != System.Net.HttpStatusCode.OK)
-                await this.ShowMessage("刪除失敗");
+            {
+                await ShowMessage("刪除失敗");
+            }
             this.Completed?.Invoke(this, EventArgs.Empty);
-            await this.Navigation.PopAsync();
+            await Navigation.PopAsync();
         }
 
         #endregion
