@@ -2,7 +2,8 @@
 // an ASP.NET Core minimal API on 127.0.0.1 that answers the app's routes (the [Description] of
 // each ApiLocation member) in the DataResponse envelope that the app's WebApiClient reads: the
 // HTTP status, and a JSON body {Code, Message, Data}. Its records start from a JSON data file
-// (see Store) and live in memory; every answer comes from them or from what was posted.
+// (see Store) and live in memory, kept in a file after each answer (see Store.Save); every answer
+// comes from them or from what was posted.
 // Start(dataFile, url) runs it in the calling process (the host and the tests); Program runs it
 // alone.
 using System;
@@ -73,6 +74,7 @@ namespace HealthSteward.Server
                 }
                 var Call = new Call(ByStore, Token, Request["Data"], ByContext.Request.Headers);
                 Reply = ByRoute.NeedsAccount && Call.Account == null ? Reply.Unauthorized() : ByRoute.Handler(Call);
+                ByStore.Save();
             }
             catch (JsonException ByException)
             {

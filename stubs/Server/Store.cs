@@ -1,4 +1,5 @@
-// Part of the stand-in web API (see StewardServer.cs): its records, held in memory.
+// Part of the stand-in web API (see StewardServer.cs): its records, held in memory and kept in a
+// file in the app-data folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,13 +13,17 @@ namespace HealthSteward.Server
     /// <summary>
     /// Collections of JSON records keyed by name, started from the data file: a JSON object whose
     /// every property is a collection, an array of records ("Accounts", "PrivacyPolicies", …);
-    /// and the signed-in sessions, keyed by the token handed out at login.
+    /// and the signed-in sessions, keyed by the token handed out at login. Both are kept in
+    /// server.json in the app-data folder of the server's start (STEWARD_DATA_DIR, by default
+    /// HealthSteward under the user's local application data), which the next start reads instead
+    /// of the data file.
     /// </summary>
     public class Store
     {
         private readonly object _Gate = new object();
         private readonly Dictionary<string, List<JObject>> _Collections = new Dictionary<string, List<JObject>>();
         private readonly Dictionary<string, Session> _Sessions = new Dictionary<string, Session>();
+        private string _File;
 
         /// <summary>
         /// The server's own public key (RSA: base64 of the DER of PKCS#1 RSAPublicKey), made at start.
@@ -36,11 +41,40 @@ namespace HealthSteward.Server
         public static Store Load(string ByDataFile)
         {
             var Result = new Store();
-            foreach (var LoopProperty in JObject.Parse(File.ReadAllText(ByDataFile)).Properties())
+            string Folder = Environment.GetEnvironmentVariable("STEWARD_DATA_DIR");
+            if (string.IsNullOrEmpty(Folder))
+            {
+                Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "HealthSteward");
+            }
+            Directory.CreateDirectory(Folder);
+            Result._File = Path.Combine(Folder, "server.json");
+            var Records = JObject.Parse(File.ReadAllText(File.Exists(Result._File) ? Result._File : ByDataFile));
+            foreach (var LoopProperty in Records.Properties().Where(x => x.Name != "Sessions"))
             {
                 Result._Collections[LoopProperty.Name] = LoopProperty.Value.Children<JObject>().ToList();
             }
+            foreach (var LoopSession in Records["Sessions"]?.Children<JObject>() ?? Enumerable.Empty<JObject>())
+            {
+                var Account = Result._Collections["Accounts"].FirstOrDefault(x => (string)x["AccountRowId"] == (string)LoopSession["AccountRowId"]);
+                if (Account != null)
+                {
+                    Result._Sessions[(string)LoopSession["Token"]] = new Session(Account, ((string)LoopSession["CurrentRole"]).ToEnum());
+                }
+            }
             return Result;
+        }
+
+        /// <summary>
+        /// Writes the records and the sessions, as they are now, to the server's file.
+        /// </summary>
+        public void Save()
+        {
+            lock (_Gate)
+            {
+                var Records = JObject.FromObject(_Collections);
+                Records["Sessions"] = new JArray(_Sessions.Select(x => new JObject { ["Token"] = x.Key, ["AccountRowId"] = x.Value.Account["AccountRowId"], ["CurrentRole"] = x.Value.CurrentRole.ToString() }));
+                File.WriteAllText(_File, Records.ToString());
+            }
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using HealthSteward.Platform;
+using HealthSteward.Server;
 using NorreDor.HealthStewardApp;
 using Xunit;
 
@@ -34,16 +36,25 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StartWithASavedProfileGoesStraightHome()
         {
-            _Phone.Start();
-            _Phone.WaitFor<PrivacyPolicyPage>();
-            _Phone.Do("tap 我同意");
-            _Phone.WaitFor<LoginPage>();
-            _Phone.SignIn("personal", "personal123");
+            // The server of this app-data folder, started again before the app's second start, as the host does.
+            using (var Server = StewardServer.Start(Path.Combine(AppContext.BaseDirectory, "data.json")))
+            {
+                Environment.SetEnvironmentVariable("STEWARD_API_URL", Server.Address);
+                _Phone.Start();
+                _Phone.WaitFor<PrivacyPolicyPage>();
+                _Phone.Do("tap 我同意");
+                _Phone.WaitFor<LoginPage>();
+                _Phone.SignIn("personal", "personal123");
+            }
+            using (var Server = StewardServer.Start(Path.Combine(AppContext.BaseDirectory, "data.json")))
+            {
+                Environment.SetEnvironmentVariable("STEWARD_API_URL", Server.Address);
 
-            _Phone.Start();
+                _Phone.Start();
 
-            _Phone.WaitFor<HomePage>();
-            Assert.Equal("00000000-0000-0000-0000-000000000001", NorreDor.HealthStewardApp.App.CurrentUser.RowId);
+                _Phone.WaitFor<HomePage>();
+                Assert.Equal("00000000-0000-0000-0000-000000000001", NorreDor.HealthStewardApp.App.CurrentUser.RowId);
+            }
         }
 
         [Fact]
