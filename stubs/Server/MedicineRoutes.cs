@@ -91,7 +91,8 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// Keeps the posted medicine (MedicineAddUpdateRequestViewModel) as one of the caller's own.
+        /// Keeps the posted medicine (MedicineAddUpdateRequestViewModel) as one of the caller's own;
+        /// a change that posts no photo keeps the stored one.
         /// </summary>
         [ApiRoute("api/Medicine/Update")]
         public static Reply AddUpdateMedicine(Call ByCall)
@@ -101,6 +102,11 @@ namespace HealthSteward.Server
             {
                 Record["MedicineType"] = (int)MedicineType.Member;
                 Record["IsCustomMedicine"] = true;
+                if (string.IsNullOrEmpty((string)Record["Photo"]))
+                {
+                    string Owner = MeasureRoutes.AccountRowId(ByCall);
+                    Record["Photo"] = ByCall.Store.Find(Medicines, x => (string)x["RowId"] == (string)Record["RowId"] && (string)x["AccountRowId"] == Owner).Select(x => x["Photo"]).FirstOrDefault();
+                }
             }
             return Keep(ByCall, Medicines, Record);
         }
@@ -165,9 +171,10 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// The first time of the alarm's day (its times of the day for its frequency, or every
-        /// HourInterval hours from BeginTime to EndTime) after the moment, from its BeginDate on, on
-        /// its week days when it keeps custom ones, within its Days unless it loops.
+        /// The first time of the alarm's day (the times of the day its frequency uses: 早午晚睡,
+        /// 早午晚, 早晚 or 早; or every HourInterval hours from BeginTime to EndTime) after the moment,
+        /// from its BeginDate on, on its week days when it keeps custom ones, within its Days unless
+        /// it loops.
         /// </summary>
         private static DateTime? NextTake(MedicineAlarmResponseViewModel ByAlarm, DateTime ByNow)
         {
@@ -180,7 +187,11 @@ namespace HealthSteward.Server
             }
             else
             {
-                Times.AddRange(new[] { ByAlarm.Moring, ByAlarm.Noon, ByAlarm.Evening, ByAlarm.Night }.Where(x => x.HasValue).Select(x => x.Value));
+                var Used = ByAlarm.FrequencyType == MedicineFrequencyType.FourTimes ? new[] { ByAlarm.Moring, ByAlarm.Noon, ByAlarm.Evening, ByAlarm.Night }
+                    : ByAlarm.FrequencyType == MedicineFrequencyType.ThreeTimes ? new[] { ByAlarm.Moring, ByAlarm.Noon, ByAlarm.Evening }
+                    : ByAlarm.FrequencyType == MedicineFrequencyType.TwoTimes ? new[] { ByAlarm.Moring, ByAlarm.Evening }
+                    : ByAlarm.FrequencyType == MedicineFrequencyType.OneTimes ? new[] { ByAlarm.Moring } : new TimeSpan?[0];
+                Times.AddRange(Used.Where(x => x.HasValue).Select(x => x.Value));
             }
             if (Times.Count == 0)
             {

@@ -185,6 +185,10 @@ namespace HealthSteward.Tests.App
         public void MedicineIsAddedToTheList()
         {
             _Phone.SignedInHome("personal", "personal123");
+            string Pictures = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
+            Directory.CreateDirectory(Pictures);
+            using (var Picture = new SKBitmap(200, 150))
+                File.WriteAllBytes(Path.Combine(Pictures, "pill.png"), Picture.Encode(SKEncodedImageFormat.Png, 100).ToArray());
             OpenBlock("用藥");
             _Phone.Do("tap 3");                                   // a new alarm
             _Phone.Do("tap 4");                                   // its medicine
@@ -193,6 +197,8 @@ namespace HealthSteward.Tests.App
             _Phone.WaitFor<MedicineAddUpdatePage>();
             _Phone.Do("type 4 維他命D 1000IU");
             _Phone.Do("type 8 飯後服用");
+            _Phone.Do("tap 9");                                   // its photo
+            _Phone.Do("answer 拍照");
 
             _Phone.Do("tap 完成");
 
@@ -201,6 +207,15 @@ namespace HealthSteward.Tests.App
             var Saved = _Phone.Server.Store.Find("Medicines", x => (string)x["Name"] == "維他命D 1000IU").Single();
             Assert.Equal("00000000-0000-0000-0000-000000000001", (string)Saved["AccountRowId"]);
             Assert.Equal("飯後服用", (string)Saved["Remarks"]);
+
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "維他命D 1000IU") + 1));   // its 編輯 button, no new photo
+            _Phone.WaitFor<MedicineAddUpdatePage>();
+            _Phone.Do("type 8 早餐後服用");
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<MedicineListPage>();
+            var Changed = _Phone.Server.Store.Find("Medicines", x => (string)x["Name"] == "維他命D 1000IU").Single();
+            Assert.Equal("早餐後服用", (string)Changed["Remarks"]);
+            Assert.False(string.IsNullOrEmpty((string)Changed["Photo"]));
 
             _Phone.Do("tap " + (Line(_Phone.Do("show"), "維他命D 1000IU") + 2));   // its 刪除 button
 
@@ -262,6 +277,20 @@ namespace HealthSteward.Tests.App
             Assert.Equal("20:00:00", (string)Saved["Evening"]);
             Assert.Equal("我", (string)Saved["TakerName"]);
             Assert.Contains("二甲雙胍 500mg", _Phone.Do("show"));
+
+            // Once a day (早), at the minute just past: due tomorrow, the evening time it keeps no longer counts.
+            var Next = DateTime.Now.AddMinutes(-1).AddDays(1);
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "二甲雙胍 500mg") + 1));   // its edit button
+            _Phone.WaitFor<MedicineAlarmAddUpdatePage>();
+            _Phone.Do("tap 7");
+            _Phone.WaitFor<MedicineFrequencyPage>();
+            _Phone.Do("pick 17 一天一次(早)");
+            _Phone.Do("type 19 " + Next.ToString("HH:mm"));
+            _Phone.Do("tap 完成");
+            _Phone.Do("tap 完成");
+            _Phone.WaitFor<MedicineAlarmListPage>();
+            PlatformStandIn.RunUntilIdle();
+            Assert.Contains("二甲雙胍 500mg | " + Next.ToString("MM月dd日 HH:mm"), _Phone.Do("show"));
 
             PlatformStandIn.Run(() => ((FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current).RaiseNotificationAction("Taked",
                 new Dictionary<string, object> { ["data"] = "{\"DataType\":\"TakeMeds\",\"Data\":\"" + (string)Saved["RowId"] + "\"}" }));
