@@ -333,8 +333,9 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// The caller's care membership: a long-distance member, an application made, an old-style
-        /// member (a member with an old hospital), and where the member is cared for.
+        /// The caller's care membership: a long-distance member (a member of that kind, or an account
+        /// the SMS check made one), an application made, an old-style member (a member with an old
+        /// hospital), and where the member is cared for.
         /// </summary>
         [ApiRoute("api/Member/HospMemberData")]
         public static Reply HospMemberData(Call ByCall)
@@ -343,7 +344,7 @@ namespace HealthSteward.Server
             var Application = CareMemberRoutes.ApplicationOf(ByCall);
             return Reply.Ok(new HospMemberDataViewModel
             {
-                IsLongDistanceMember = (string)Member?["Kind"] == "LongDistanceMember",
+                IsLongDistanceMember = (string)Member?["Kind"] == "LongDistanceMember" || (bool?)ByCall.Account["LongDistanceMember"] == true,
                 CareMemberApply = Application != null,
                 IsOldCareMember = !string.IsNullOrEmpty((string)Member?["OldHospitalCode"]),
                 HospitalName = (string)(Application ?? Member)?["HospitalName"],

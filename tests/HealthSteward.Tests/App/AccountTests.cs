@@ -166,6 +166,11 @@ namespace HealthSteward.Tests.App
 
             _Phone.WaitFor<AccountDataSettingPage>();
             Assert.Contains("已認證", _Phone.Do("show"));
+            _Phone.Do("back");
+            _Phone.WaitFor<HomePage>();
+            OpenAccountDataSettingPage();
+            PlatformStandIn.RunUntilIdle();
+            Assert.Contains("已認證", _Phone.Do("tap 會員認證"));
             var Record = AccountRecord(Account);
             Assert.True((bool)Record["LongDistanceMember"]);
             Assert.Equal("A123456789", (string)Record["IdNo"]);
