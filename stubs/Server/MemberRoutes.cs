@@ -6,8 +6,10 @@
 // groups those of "CareGroups" (MemberRowIds).
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
@@ -93,6 +95,14 @@ namespace HealthSteward.Server
         {
             return !string.IsNullOrEmpty(ByAccountRowId) && ByStore.Find("AccountQRCodes", x => (string)x["Code"] == ByCode
                 && (string)x["AccountRowId"] == ByAccountRowId && (DateTime)x["ExpiredDateTime"] > DateTime.Now).Any();
+        }
+
+        /// <summary>
+        /// The [Description] of an enum member, as the app names it.
+        /// </summary>
+        public static string Text(Enum ByValue)
+        {
+            return ByValue.GetType().GetField(ByValue.ToString()).GetCustomAttribute<DescriptionAttribute>().Description;
         }
 
         public static bool Contains(JToken ByText, string ByWords)
@@ -211,7 +221,8 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// Keeps the notice sent to a member (MemberNoticeSendViewModel) in "MemberNotices".
+        /// Keeps the notice sent to a member (MemberNoticeSendViewModel) in "MemberNotices"; a member
+        /// with an account finds it in the notice centre, titled by its category (NoticeType).
         /// </summary>
         [ApiRoute("api/Member/Notice/Send")]
         public static Reply SendNotice(Call ByCall)
@@ -223,6 +234,21 @@ namespace HealthSteward.Server
             Notice["SendDateTime"] = DateTime.Now;
             Notice["SenderAccountRowId"] = Records.Me(ByCall);
             ByCall.Store.Add("MemberNotices", Notice);
+            string AccountRowId = (string)Records.Member(ByCall.Store, (string)Notice["MemberRowId"])["AccountRowId"];
+            if (!string.IsNullOrEmpty(AccountRowId))
+            {
+                ByCall.Store.Add("AppNotices", new JObject
+                {
+                    ["RowId"] = Records.NewRowId(),
+                    ["AccountRowId"] = AccountRowId,
+                    ["Category"] = AppNoticeCategory.Inform.ToString(),
+                    ["Title"] = Records.Text(Notice["NoticeType"].ToObject<HospitalMemberNotice>()),
+                    ["Content"] = (string)Notice["Subject"] + "\n" + (string)Notice["Content"],
+                    ["Target"] = AppNoticeTarget.None.ToString(),
+                    ["NoticeDatetime"] = Notice["SendDateTime"],
+                    ["Status"] = false
+                });
+            }
             return Reply.Ok();
         }
 

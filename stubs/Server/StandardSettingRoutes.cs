@@ -132,7 +132,7 @@ namespace HealthSteward.Server
                 if (Rule == null || ByRequest.DayNoticeMinorCode == DayNoticeExamineType.None)
                     return Reply.Fail(HttpStatusCode.BadRequest, "請選擇提醒天數");
                 Code = ByRequest.DayNoticeMinorCode.ToString();
-                Record["CodeName"] = Code;
+                Record["CodeName"] = Records.Text(ByRequest.DayNoticeMinorCode);
                 Record["Description"] = Rule["Description"];
                 Record["NoticeRuleMasterSeq"] = ByRequest.NoticeRuleMasterSeq;
             }

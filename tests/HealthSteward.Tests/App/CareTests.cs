@@ -119,7 +119,7 @@ namespace HealthSteward.Tests.App
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
-            _Phone.Do("tap 張伯伯");
+            _Phone.Do("tap 鄭麗娟");
             _Phone.WaitFor<MemberDataDetailPage>();
             _Phone.Do("tap 狀態設定");
             _Phone.WaitFor<MemberSetDataPage>();
@@ -134,7 +134,9 @@ namespace HealthSteward.Tests.App
             _Phone.Do("type 6 請每天早上量血壓");
             _Phone.Do("tap 發送");
             _Phone.WaitFor<MemberSetDataPage>();
-            Assert.Equal("量血壓", (string)Record("MemberNotices", "MemberRowId", "12000000-0000-0000-0000-000000000003")["Subject"]);
+            Assert.Equal("量血壓", (string)Record("MemberNotices", "MemberRowId", "12000000-0000-0000-0000-000000000005")["Subject"]);
+            var Notice = Record("AppNotices", "AccountRowId", "00000000-0000-0000-0000-000000000010");     // her account's notice centre
+            Assert.Equal(new[] { "量測資料", "量血壓\n請每天早上量血壓", "Inform" }, new[] { (string)Notice["Title"], (string)Notice["Content"], (string)Notice["Category"] });
 
             _Phone.Do("tap 個人標準值設定");
             _Phone.WaitFor<StandardSettingPage>();
@@ -149,8 +151,16 @@ namespace HealthSteward.Tests.App
             _Phone.Do("pick 12 黃燈");
             _Phone.Do("tap 存檔");
             Assert.Contains("收縮壓 | > 90 <= 130  | 黃燈", this.Screen<StandardSettingPage>());
-            var Saved = Record("StandardSettings", "MemberRowId", "12000000-0000-0000-0000-000000000003");
+            var Saved = Record("StandardSettings", "MemberRowId", "12000000-0000-0000-0000-000000000005");
             Assert.Equal(new[] { 90m, 130m }, new[] { (decimal)Saved["LowerLimit"], (decimal)Saved["UpperLimit"] });
+
+            _Phone.Do("tap 3");
+            _Phone.Do("answer 每日提醒");
+            _Phone.WaitFor<StandardSettingAddPage>();
+            _Phone.Do("pick 4 血糖");
+            _Phone.Do("pick 6 連續3天未量測");
+            _Phone.Do("tap 存檔");
+            Assert.Contains("血糖 | 連續3天未量測", this.Screen<StandardSettingPage>());
         }
 
         [Fact]
