@@ -194,8 +194,10 @@ namespace HealthSteward.Server
 
         /// <summary>
         /// The staff's decision on an application (CareMemberJoinViewModel): with a CancelReason it
-        /// is refused; else the checks and eligibility are kept, the applicant becomes a member of
-        /// "Members" (made, or the app user's record changed) and the answer is the member's RowId.
+        /// is refused; else the checks, eligibility and station are kept, and once the checks are
+        /// complete (signature, first evaluation, QR code) the applicant becomes a member of
+        /// "Members" (made, or the app user's record changed) and the answer is the member's RowId;
+        /// before that the answer is the application's.
         /// </summary>
         [ApiRoute("api/CareMember/Modify/SaveJoinSec")]
         public static Reply SaveJoin(Call ByCall)
@@ -213,19 +215,22 @@ namespace HealthSteward.Server
                 });
                 return Reply.Ok(Request.RowId);
             }
-            if (((Request.CheckFlag ?? 0) & 7) != 7)
-                return Reply.Ok(null, 1, "請先完成必填檢核項目");
-
+            bool Completing = ((Request.CheckFlag ?? 0) & 7) == 7;
             var Now = DateTime.Now;
             ByCall.Store.Update(Applications, x => (string)x["RowId"] == Request.RowId, x =>
             {
-                x["Status"] = (int)MemberCareApplyStatus.Completed;
-                x["AdministrationDateTime"] = Now;
+                if (Completing)
+                {
+                    x["Status"] = (int)MemberCareApplyStatus.Completed;
+                    x["AdministrationDateTime"] = Now;
+                }
                 x["CaseValue"] = Request.CaseValue;
                 x["CheckFlag"] = Request.CheckFlag;
                 x["HealthStationRowId"] = Request.HealthStationRowId;
                 x["HealthStationName"] = Request.HealthStationName;
             });
+            if (!Completing)
+                return Reply.Ok(Request.RowId);
 
             string AccountRowId = (string)Found["AccountRowId"];
             var Member = string.IsNullOrEmpty(AccountRowId) ? null : Records.Member(ByCall.Store, AccountRowId);

@@ -178,14 +178,21 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 完成加入");
             Assert.Equal("請先完成必填檢核項目", PlatformStandIn.Dialogs.Single().Message);
             _Phone.Do("answer 我知道了");
-            _Phone.Do("tap 手寫簽名");
-            Sign(Detail);
-            _Phone.Do("tap 確定");
-            Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap 首次評估");
             _Phone.WaitFor<EvaluationDetailPage>();
             _Phone.Do("tap 完成評估");
             _Phone.WaitFor<CareMemberDetailPage>();
+            _Phone.Do("back");                                    // the review so far is saved, the page opened again
+            _Phone.WaitFor<CareMemberListPage>();
+            Assert.True(PlatformStandIn.RunUntil(() => (int?)Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["CheckFlag"] == 2, TimeSpan.FromSeconds(10)));
+            Assert.Empty(PlatformStandIn.Dialogs);
+            _Phone.Do("tap 收案測試者");
+            Detail = _Phone.WaitFor<CareMemberDetailPage>();
+            PlatformStandIn.RunUntilIdle();
+            _Phone.Do("tap 手寫簽名");
+            Sign(Detail);
+            _Phone.Do("tap 確定");
+            Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap QR Code 認證");
             Scan(_Phone.WaitFor<CareMemberScreenPage>(), "J41-" + Account);
             _Phone.WaitFor<CareMemberDetailPage>();
