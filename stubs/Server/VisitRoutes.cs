@@ -40,14 +40,15 @@ namespace HealthSteward.Server
         }
 
         /// <summary>
-        /// The planned visits of a member (VisitRequestViewModel.MemberRowId), or of every member,
-        /// by date.
+        /// The planned visits of a member (VisitRequestViewModel.MemberRowId) but the cancelled ones,
+        /// or of every member, by date.
         /// </summary>
         [ApiRoute("api/Visit/GetVisitScheduleListData")]
         public static Reply ScheduleList(Call ByCall)
         {
             var Request = ByCall.DataAs<VisitRequestViewModel>() ?? new VisitRequestViewModel();
-            return Reply.Ok(ByCall.Store.Find(Schedules, x => string.IsNullOrEmpty(Request.MemberRowId) || (string)x["MemberRowId"] == Request.MemberRowId)
+            return Reply.Ok(ByCall.Store.Find(Schedules, x => string.IsNullOrEmpty(Request.MemberRowId)
+                || (string)x["MemberRowId"] == Request.MemberRowId && StatusOf(x["Status"]) != VisitScheduleStatus.Cancel)
                 .OrderBy(x => (DateTime)x["ScheduleDate"]).Select(Schedule).ToList());
         }
 

@@ -1,12 +1,15 @@
 // A stand-in for the Xamarin.Essentials package's Location, Geolocation, Geocoding and UnitConverters,
 // written for this project. The phone's position is a setting: environment variable STEWARD_LOCATION
-// as "latitude,longitude" (no fix when unset); the geocoder names that place's area from
-// STEWARD_COUNTRY (default Taiwan) and finds any address there.
+// as "latitude,longitude" (no fix when unset); the geocoder knows the places of the JSON file named
+// by STEWARD_PLACES (default places.json beside the program): [{"Address", "Latitude", "Longitude",
+// "AdminArea", "SubAdminArea"}].
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
 
 namespace Xamarin.Essentials
 {
@@ -57,28 +60,35 @@ namespace Xamarin.Essentials
     public static class Geocoding
     {
         /// <summary>
-        /// One placemark whose areas (the phone's Android and iOS geocoders fill AdminArea and
-        /// SubAdminArea) are STEWARD_COUNTRY, default Taiwan.
+        /// The areas (the phone's Android and iOS geocoders fill AdminArea and SubAdminArea) of the
+        /// known place nearest to the location; none when no place is known.
         /// </summary>
         public static Task<IEnumerable<Placemark>> GetPlacemarksAsync(Location location)
         {
-            var Area = Environment.GetEnvironmentVariable("STEWARD_COUNTRY");
-            if (string.IsNullOrWhiteSpace(Area))
-            {
-                Area = "Taiwan";
-            }
-            IEnumerable<Placemark> Result = new[] { new Placemark { AdminArea = Area, SubAdminArea = Area } };
+            IEnumerable<Placemark> Result = Places()
+                .OrderBy(x => UnitConverters.CoordinatesToKilometers(location.Latitude, location.Longitude, (double)x["Latitude"], (double)x["Longitude"]))
+                .Take(1).Select(x => new Placemark { AdminArea = (string)x["AdminArea"], SubAdminArea = (string)x["SubAdminArea"] }).ToList();
             return Task.FromResult(Result);
         }
 
         /// <summary>
-        /// The one place this geocoder knows, STEWARD_LOCATION; none when it is unset.
+        /// The position of the known place of that address; null for an address it does not know.
         /// </summary>
         public static Task<IEnumerable<Location>> GetLocationsAsync(string address)
         {
-            var Place = Geolocation.SettingLocation();
-            IEnumerable<Location> Result = Place == null ? Enumerable.Empty<Location>() : new[] { Place };
-            return Task.FromResult(Result);
+            IEnumerable<Location> Result = Places().Where(x => (string)x["Address"] == address)
+                .Select(x => new Location((double)x["Latitude"], (double)x["Longitude"])).ToList();
+            return Task.FromResult(Result.Any() ? Result : null);
+        }
+
+        private static IEnumerable<JObject> Places()
+        {
+            var Setting = Environment.GetEnvironmentVariable("STEWARD_PLACES");
+            if (string.IsNullOrWhiteSpace(Setting))
+            {
+                Setting = Path.Combine(AppContext.BaseDirectory, "places.json");
+            }
+            return File.Exists(Setting) ? JArray.Parse(File.ReadAllText(Setting)).Children<JObject>() : Enumerable.Empty<JObject>();
         }
     }
 

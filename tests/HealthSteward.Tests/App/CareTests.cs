@@ -256,7 +256,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StaffSchedulesAVisitChecksInByTheIdCardAndRecordsIt()
         {
-            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; });
+            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; x["Address"] = "無此路1號"; });
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
@@ -270,6 +270,19 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 確定");
             var Schedule = Record("VisitSchedules", "MemberRowId", (string)Member["RowId"]);
             Assert.Equal(DateTime.Today, ((DateTime)Schedule["ScheduleDate"]).Date);
+            _Phone.Do("tap 路徑規劃");
+            Assert.Equal("找不到這個地址的座標位置", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+
+            _Phone.Do("tap 新增預定訪視日期");
+            _Phone.Do("type " + (Line(_Phone.Do("show"), "新增預約訪視資料") + 3) + " 將取消的訪視");   // its remark
+            _Phone.Do("tap 確定");
+            _Phone.Do("tap " + (Line(Showing("將取消的訪視"), "將取消的訪視") + 1));   // its 取消 button
+            _Phone.Do("type " + (Line(_Phone.Do("show"), "請輸入取消原因") + 1) + " 會員住院");
+            _Phone.Do("tap 確定");
+            PlatformStandIn.RunUntil(() => (int?)Record("VisitSchedules", "MemberRowId", (string)Member["RowId"])["Status"] == (int)VisitScheduleStatus.Cancel, TimeSpan.FromSeconds(10));
+            PlatformStandIn.RunUntilIdle();
+            Assert.DoesNotContain("將取消的訪視", _Phone.Do("show"));
 
             _Phone.Do("tap 訪視備忘錄");
             _Phone.Do("answer 是");

@@ -93,6 +93,7 @@ namespace HealthSteward.Tests.App
                 _Phone.SignedInHome("personal", "personal123");
                 _Phone.Do("tap " + (Line(_Phone.Do("show"), "空氣品質") + 1));
                 string Weather = _Phone.Do("show");
+                Assert.Contains("臺北市", Weather);                 // the area of the nearest known place
                 Assert.Contains("16℃ ~ 21℃", Weather);
                 Assert.Contains("東北風", Weather);
 
