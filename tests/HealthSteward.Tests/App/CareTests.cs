@@ -119,7 +119,7 @@ namespace HealthSteward.Tests.App
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
-            _Phone.Do("tap 張伯伯");
+            _Phone.Do("tap 鄭麗娟");
             _Phone.WaitFor<MemberDataDetailPage>();
             _Phone.Do("tap 狀態設定");
             _Phone.WaitFor<MemberSetDataPage>();
@@ -134,7 +134,9 @@ namespace HealthSteward.Tests.App
             _Phone.Do("type 6 請每天早上量血壓");
             _Phone.Do("tap 發送");
             _Phone.WaitFor<MemberSetDataPage>();
-            Assert.Equal("量血壓", (string)Record("MemberNotices", "MemberRowId", "12000000-0000-0000-0000-000000000003")["Subject"]);
+            Assert.Equal("量血壓", (string)Record("MemberNotices", "MemberRowId", "12000000-0000-0000-0000-000000000005")["Subject"]);
+            var Notice = Record("AppNotices", "AccountRowId", "00000000-0000-0000-0000-000000000010");     // her account's notice centre
+            Assert.Equal(new[] { "量測資料", "量血壓\n請每天早上量血壓", "Inform" }, new[] { (string)Notice["Title"], (string)Notice["Content"], (string)Notice["Category"] });
 
             _Phone.Do("tap 個人標準值設定");
             _Phone.WaitFor<StandardSettingPage>();
@@ -149,8 +151,16 @@ namespace HealthSteward.Tests.App
             _Phone.Do("pick 12 黃燈");
             _Phone.Do("tap 存檔");
             Assert.Contains("收縮壓 | > 90 <= 130  | 黃燈", this.Screen<StandardSettingPage>());
-            var Saved = Record("StandardSettings", "MemberRowId", "12000000-0000-0000-0000-000000000003");
+            var Saved = Record("StandardSettings", "MemberRowId", "12000000-0000-0000-0000-000000000005");
             Assert.Equal(new[] { 90m, 130m }, new[] { (decimal)Saved["LowerLimit"], (decimal)Saved["UpperLimit"] });
+
+            _Phone.Do("tap 3");
+            _Phone.Do("answer 每日提醒");
+            _Phone.WaitFor<StandardSettingAddPage>();
+            _Phone.Do("pick 4 血糖");
+            _Phone.Do("pick 6 連續3天未量測");
+            _Phone.Do("tap 存檔");
+            Assert.Contains("血糖 | 連續3天未量測", this.Screen<StandardSettingPage>());
         }
 
         [Fact]
@@ -168,14 +178,21 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 完成加入");
             Assert.Equal("請先完成必填檢核項目", PlatformStandIn.Dialogs.Single().Message);
             _Phone.Do("answer 我知道了");
-            _Phone.Do("tap 手寫簽名");
-            Sign(Detail);
-            _Phone.Do("tap 確定");
-            Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap 首次評估");
             _Phone.WaitFor<EvaluationDetailPage>();
             _Phone.Do("tap 完成評估");
             _Phone.WaitFor<CareMemberDetailPage>();
+            _Phone.Do("back");                                    // the review so far is saved, the page opened again
+            _Phone.WaitFor<CareMemberListPage>();
+            Assert.True(PlatformStandIn.RunUntil(() => (int?)Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["CheckFlag"] == 2, TimeSpan.FromSeconds(10)));
+            Assert.Empty(PlatformStandIn.Dialogs);
+            _Phone.Do("tap 收案測試者");
+            Detail = _Phone.WaitFor<CareMemberDetailPage>();
+            PlatformStandIn.RunUntilIdle();
+            _Phone.Do("tap 手寫簽名");
+            Sign(Detail);
+            _Phone.Do("tap 確定");
+            Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap QR Code 認證");
             Scan(_Phone.WaitFor<CareMemberScreenPage>(), "J41-" + Account);
             _Phone.WaitFor<CareMemberDetailPage>();
@@ -239,7 +256,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void StaffSchedulesAVisitChecksInByTheIdCardAndRecordsIt()
         {
-            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; });
+            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; x["Address"] = "無此路1號"; });
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
@@ -253,6 +270,19 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 確定");
             var Schedule = Record("VisitSchedules", "MemberRowId", (string)Member["RowId"]);
             Assert.Equal(DateTime.Today, ((DateTime)Schedule["ScheduleDate"]).Date);
+            _Phone.Do("tap 路徑規劃");
+            Assert.Equal("找不到這個地址的座標位置", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+
+            _Phone.Do("tap 新增預定訪視日期");
+            _Phone.Do("type " + (Line(_Phone.Do("show"), "新增預約訪視資料") + 3) + " 將取消的訪視");   // its remark
+            _Phone.Do("tap 確定");
+            _Phone.Do("tap " + (Line(Showing("將取消的訪視"), "將取消的訪視") + 1));   // its 取消 button
+            _Phone.Do("type " + (Line(_Phone.Do("show"), "請輸入取消原因") + 1) + " 會員住院");
+            _Phone.Do("tap 確定");
+            PlatformStandIn.RunUntil(() => (int?)Record("VisitSchedules", "MemberRowId", (string)Member["RowId"])["Status"] == (int)VisitScheduleStatus.Cancel, TimeSpan.FromSeconds(10));
+            PlatformStandIn.RunUntilIdle();
+            Assert.DoesNotContain("將取消的訪視", _Phone.Do("show"));
 
             _Phone.Do("tap 訪視備忘錄");
             _Phone.Do("answer 是");
