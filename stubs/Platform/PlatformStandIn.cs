@@ -7,10 +7,11 @@
 // test pumps (Run, RunUntil, RunUntilIdle); between pumps the phone stands still.
 // While it pumps, it does the renderers' part: the page that comes into view (MainPage, the top
 // modal page, a container's current page) gets Appearing, the one that leaves it Disappearing.
-// The helpers below stand for the user's fingers: click, tap, type, pick, back, answer.
+// The helpers below stand for the user's fingers: click, tap, type, pick, draw, back, answer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using NorreDor.HealthStewardApp.Control;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -125,6 +126,8 @@ namespace HealthSteward.Platform
                 visual.IsPlatformEnabled = true;
                 if (visual is NorreDor.HealthStewardApp.Control.CameraView camera)
                     AttachCamera(camera);
+                if (visual is ZXing.Net.Mobile.Forms.ZXingScannerView scanner)
+                    AttachScanner(scanner);
             }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Render(child);
@@ -141,9 +144,16 @@ namespace HealthSteward.Platform
 
         public static void Click(IButtonController button) => Run(button.SendClicked);
 
-        // Taps the element where a finger would: the nearest tap gesture on it or an element holding it.
+        // Taps the element where a finger would: the tap gestures of a label's spans, else the nearest
+        // tap gesture on it or an element holding it.
         public static void Tap(Element element)
         {
+            var spans = (element as Label)?.FormattedText?.Spans.SelectMany(span => span.GestureRecognizers.OfType<TapGestureRecognizer>()).ToList();
+            if (spans?.Count > 0)
+            {
+                Run(() => spans.ForEach(gesture => gesture.SendTapped((View)element)));
+                return;
+            }
             var view = element;
             while (view != null && !(view is View withGestures && withGestures.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
                 view = view.Parent;
@@ -153,6 +163,18 @@ namespace HealthSteward.Platform
             {
                 foreach (var gesture in tapped.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
                     gesture.SendTapped(tapped);
+            });
+        }
+
+        // A finger's stroke across the element, through its touch effect (a signature pad).
+        public static void Draw(Element element)
+        {
+            var touch = (element as VisualElement)?.Effects.OfType<TouchEffect>().FirstOrDefault() ?? throw new ArgumentException("Nothing to draw on there.");
+            Run(() =>
+            {
+                touch.OnTouchAction(element, new TouchActionEventArgs(1, TouchActionType.Pressed, new Point(10, 10), true));
+                touch.OnTouchAction(element, new TouchActionEventArgs(1, TouchActionType.Moved, new Point(60, 40), true));
+                touch.OnTouchAction(element, new TouchActionEventArgs(1, TouchActionType.Released, new Point(60, 40), false));
             });
         }
 

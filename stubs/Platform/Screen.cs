@@ -1,7 +1,7 @@
 // The stood-in phone's screen as text, and the user's commands on it (stubs/Host reads them from
 // standard input). Show() prints the page in view: its title, its toolbar items, then each
-// visible label, entry, editor, button, picker, date/time picker, switch, check box, list header
-// and item, and tappable element in tree order, numbered so that commands can name them, and last
+// visible label, entry, editor, button, picker, date/time picker, switch, check box, signature pad,
+// list header and item, and tappable element in tree order, numbered so that commands can name them, and last
 // the dialogs waiting for an answer. Nothing is laid out: everything visible is on the screen.
 using System;
 using System.Collections;
@@ -10,13 +10,15 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using NorreDor.HealthStewardApp.Control;
+using Plugin.FirebasePushNotification;
 using Xamarin.Forms;
 
 namespace HealthSteward.Platform
 {
     public sealed class Screen
     {
-        public const string Commands = "commands: tap N|text, type N text, pick N item, answer text, back, link URL, sleep, resume, show, quit";
+        public const string Commands = "commands: tap N|text, type N text, pick N item, draw N, answer text, back, link URL, push [button] JSON, sleep, resume, show, quit";
 
         readonly List<(string Text, Element Element, Action Tap)> shown = new List<(string, Element, Action)>();
         readonly ConditionalWeakTable<ItemsView, Dictionary<object, View>> itemViews = new ConditionalWeakTable<ItemsView, Dictionary<object, View>>();
@@ -44,7 +46,7 @@ namespace HealthSteward.Platform
             }
             foreach (var dialog in PlatformStandIn.Dialogs)
                 screen.AppendLine("!! " + dialog.Kind + ": " + string.Join(" - ", new[] { dialog.Title, dialog.Message }.Where(text => !string.IsNullOrEmpty(text)))
-                    + "  " + string.Join(" ", dialog.Buttons.Select(button => "<" + button + ">")));
+                    + "  " + string.Join(" ", dialog.Buttons.Select(button => "<" + button.Replace("\n", "\\n") + ">")));
             return screen.ToString();
         }
 
@@ -68,8 +70,11 @@ namespace HealthSteward.Platform
                         var (picker, item) = Numbered(argument);
                         PlatformStandIn.Pick(picker as Picker ?? throw new ArgumentException("That is no picker."), item);
                         break;
+                    case "draw":
+                        PlatformStandIn.Draw(Find(argument).Element);
+                        break;
                     case "answer":
-                        PlatformStandIn.Answer(argument);
+                        PlatformStandIn.Answer(argument.Replace("\\n", "\n"));
                         break;
                     case "back":
                         if (!PlatformStandIn.Back())
@@ -77,6 +82,9 @@ namespace HealthSteward.Platform
                         break;
                     case "link":
                         PlatformStandIn.Run(() => application.SendOnAppLinkRequestReceived(new Uri(argument)));
+                        break;
+                    case "push":
+                        Push(argument);
                         break;
                     case "sleep":
                         PlatformStandIn.Sleep();
@@ -99,6 +107,22 @@ namespace HealthSteward.Platform
                 return "! " + (e is ArgumentException || e is FormatException ? e.Message : e.ToString()) + "\n" + Show();
             }
             return Show();
+        }
+
+        // A notification whose data (the "data" JSON the app reads) is the argument, opened; or, named
+        // before the JSON, one of its action buttons pressed (push Taked {...}).
+        static void Push(string argument)
+        {
+            string button = argument.StartsWith("{") ? null : argument.Split(' ', 2)[0];
+            var data = new Dictionary<string, object> { ["data"] = argument.Substring(button?.Length ?? 0).Trim() };
+            var notifications = (FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current;
+            PlatformStandIn.Run(() =>
+            {
+                if (button == null)
+                    notifications.RaiseNotificationOpened(data);
+                else
+                    notifications.RaiseNotificationAction(button, data);
+            });
         }
 
         void Type(string argument)
@@ -157,7 +181,8 @@ namespace HealthSteward.Platform
             if (element is VisualElement visual && !visual.IsVisible)
                 return;
             string text = Describe(element);
-            bool tappable = element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
+            bool tappable = element is View view && (view.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+                || view is Label { FormattedText: not null } label && label.FormattedText.Spans.Any(span => span.GestureRecognizers.OfType<TapGestureRecognizer>().Any()));
             if (tappable)
                 text = (text ?? "(" + element.GetType().Name + ")") + " (tap)";
             if (text != null && (!inItem || tappable || TakesAFinger(element)))
@@ -218,6 +243,8 @@ namespace HealthSteward.Platform
                     return busy.IsRunning ? "(busy)" : null;
                 case WebView web:
                     return "(web page " + ((web.Source as UrlWebViewSource)?.Url ?? "") + ")";
+                case View touched when touched.Effects.OfType<TouchEffect>().Any():
+                    return "(signature pad)";
                 default:
                     return null;
             }
@@ -258,7 +285,7 @@ namespace HealthSteward.Platform
             Add(depth, mark + string.Join(" | ", texts.Where(text => !string.IsNullOrEmpty(text))), content,
                 tappable ? () => PlatformStandIn.Tap(view) : select);
             if (view != null)
-                foreach (var child in ((IElementController)view).LogicalChildren)
+                foreach (var child in TakesAFinger(view) ? new Element[] { view } : ((IElementController)view).LogicalChildren.ToArray())
                     Walk(child, depth + 1, true);
         }
 

@@ -1,8 +1,8 @@
 // A stand-in for the Plugin.FirebasePushNotification package, written for this project. No push
 // service reaches this machine: the token is a per-install value kept in the file push-token.txt in
-// the app-data folder, and a notification comes in when the host or a test calls one of the Raise
-// methods of FirebasePushNotificationImplementation
-// (CrossFirebasePushNotification.Current cast to it).
+// the app-data folder, and a notification is opened when the host's push command calls one of the
+// Raise methods of FirebasePushNotificationImplementation (CrossFirebasePushNotification.Current
+// cast to it). None arrives unopened: OnNotificationReceived is never raised.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -92,15 +92,7 @@ namespace Plugin.FirebasePushNotification
         }
 
         /// <summary>
-        /// A notification arrives while the app runs; data holds its payload (the app reads the "data" entry).
-        /// </summary>
-        public void RaiseNotificationReceived(IDictionary<string, object> data)
-        {
-            OnNotificationReceived?.Invoke(this, new FirebasePushNotificationDataEventArgs(data));
-        }
-
-        /// <summary>
-        /// The user taps the notification.
+        /// The user taps the notification; data holds its payload (the app reads the "data" entry).
         /// </summary>
         public void RaiseNotificationOpened(IDictionary<string, object> data)
         {

@@ -1,8 +1,8 @@
 // Part of the stand-in web API (see StewardServer.cs): the routes of online consultation
-// (api/Consult/…): the list of questions, a conversation page by page, asking, replying and
-// rating, read marks, one question's head and the consultation phone. Questions are the records
-// of "ConsultHeads" (AccountRowId: who asked), their messages those of "ConsultBodies"
-// (AccountRowId: who wrote); "ConsultPhones" holds each member's consultation phone.
+// (api/Consult/…): the list of questions, a conversation page by page, asking, replying (a staff
+// reply's push printed) and rating, read marks, one question's head and the consultation phone.
+// Questions are the records of "ConsultHeads" (AccountRowId: who asked), their messages those of
+// "ConsultBodies" (AccountRowId: who wrote); "ConsultPhones" holds each member's consultation phone.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -116,6 +116,12 @@ namespace HealthSteward.Server
                     x["RateDateTime"] = DateTime.Now;
                 }
             });
+            if (IsStaff(ByCall) && !string.IsNullOrEmpty(Request.Content))
+            {
+                // The push that would tell the asker of the reply, for the host's push command.
+                Console.WriteLine("[push] to " + ByCall.Store.Find("Accounts", x => (string)x["AccountRowId"] == (string)Head["AccountRowId"]).FirstOrDefault()?["Account"] + ": 諮詢有新回覆 "
+                    + new JObject { ["DataType"] = nameof(PushNotificationDataType.ConsultNew), ["Data"] = Request.HeadRowId }.ToString(Newtonsoft.Json.Formatting.None));
+            }
             return Reply.Ok(string.IsNullOrEmpty(Request.Content) ? null : Body(ByCall, AddBody(ByCall, Request.HeadRowId, Request.Content)));
         }
 

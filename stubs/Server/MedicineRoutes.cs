@@ -1,5 +1,5 @@
 // Part of the stand-in web API (see StewardServer.cs): the routes of the medicine list (藥單) and
-// the medicine alarms: list, get, add or update, delete; the relatives who keep medicines; a dose
+// the medicine alarms: list, get, add or update (its reminder push printed), delete; the relatives who keep medicines; a dose
 // reported taken, put off or skipped. Medicines and alarms are records of "Medicines" and
 // "MedicineAlarms" that name their member by AccountRowId.
 using System;
@@ -50,7 +50,14 @@ namespace HealthSteward.Server
         [ApiRoute("api/Medicine/AlarmUpdate")]
         public static Reply AddUpdateAlarm(Call ByCall)
         {
-            return Keep(ByCall, Alarms, ByCall.Data as JObject);
+            var Result = Keep(ByCall, Alarms, ByCall.Data as JObject);
+            if (Result.Status == HttpStatusCode.OK)
+            {
+                // The alarm's reminder that the push service would send, for the host's push command.
+                Console.WriteLine("[push] to " + ByCall.Account["Account"] + ": 用藥提醒 (Taked, Delay, Cancel) "
+                    + new JObject { ["DataType"] = nameof(PushNotificationDataType.TakeMeds), ["Data"] = (string)Result.Data }.ToString(Newtonsoft.Json.Formatting.None));
+            }
+            return Result;
         }
 
         [ApiRoute("api/Medicine/DeleteAlarm")]

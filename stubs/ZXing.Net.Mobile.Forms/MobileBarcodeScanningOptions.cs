@@ -1,6 +1,7 @@
 // A stand-in for the package ZXing.Net.Mobile.Forms, written for this project: the scanner's
-// options. PossibleFormats and TryHarder steer the decoding; the others choose and pace the camera,
-// which this stand-in does not have, so they are only kept.
+// options. PossibleFormats and TryHarder steer the decoding; DelayBetweenContinuousScans paces the
+// frames after a find (stubs/Platform's scanner renderer); the others choose the camera, which this
+// stand-in does not have, so they are only kept.
 using System;
 using System.Collections.Generic;
 
