@@ -213,7 +213,8 @@ namespace HealthSteward.Platform
         }
 
         static bool TakesAFinger(Element element) => element is IButtonController || element is InputView || element is Picker
-            || element is DatePicker || element is TimePicker || element is Switch || element is CheckBox;
+            || element is DatePicker || element is TimePicker || element is Switch || element is CheckBox
+            || element is View view && view.Effects.OfType<TouchEffect>().Any();
 
         static string Describe(Element element)
         {

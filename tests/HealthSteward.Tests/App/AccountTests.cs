@@ -80,6 +80,7 @@ namespace HealthSteward.Tests.App
             ShowLoginPage();
             _Phone.Do("tap 註冊新帳號");
             _Phone.WaitFor<RegisterPage>();
+            Assert.Contains("「醫療小管家App」隱私權保護政策", _Phone.Do("tap 隱私權政策"));
             _Phone.Do("type 4 " + Email);
             _Phone.Do("type 6 " + Passcode);
             _Phone.Do("type 9 " + Passcode);

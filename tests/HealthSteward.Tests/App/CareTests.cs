@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using SkiaSharp;
 using NorreDor.HealthSteward;
 using NorreDor.HealthStewardApp;
-using NorreDor.HealthStewardApp.Control;
 using Xamarin.Forms;
 using Xunit;
 
@@ -123,6 +122,9 @@ namespace HealthSteward.Tests.App
             _Phone.WaitFor<MemberDataDetailPage>();
             _Phone.Do("tap 狀態設定");
             _Phone.WaitFor<MemberSetDataPage>();
+            _Phone.Do("type 5 0912345003");
+            _Phone.Do("tap 存檔");
+            Assert.Equal("0912345003", (string)Record("Members", "RowId", "12000000-0000-0000-0000-000000000003")["MemberPhone"]);
 
             _Phone.Do("tap 發送提醒事項");
             _Phone.WaitFor<MemberNoticeSendPage>();
@@ -163,13 +165,13 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 新申請");
             _Phone.WaitFor<CareMemberListPage>();
             _Phone.Do("tap 收案測試者");
-            var Detail = _Phone.WaitFor<CareMemberDetailPage>();
+            _Phone.WaitFor<CareMemberDetailPage>();
 
             _Phone.Do("tap 完成加入");
             Assert.Equal("請先完成必填檢核項目", PlatformStandIn.Dialogs.Single().Message);
             _Phone.Do("answer 我知道了");
             _Phone.Do("tap 手寫簽名");
-            Sign(Detail);
+            Sign();
             _Phone.Do("tap 確定");
             Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap 首次評估");
@@ -177,8 +179,10 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 完成評估");
             _Phone.WaitFor<CareMemberDetailPage>();
             _Phone.Do("tap QR Code 認證");
-            Scan(_Phone.WaitFor<CareMemberScreenPage>(), "J41-" + Account);
+            _Phone.WaitFor<CareMemberScreenPage>();
+            Scan("J41-" + Account);
             _Phone.WaitFor<CareMemberDetailPage>();
+            PlatformStandIn.RunUntilIdle();
             _Phone.Do("tap 完成加入");
             _Phone.Do("answer 確定");
 
@@ -237,9 +241,11 @@ namespace HealthSteward.Tests.App
         }
 
         [Fact]
-        public void StaffSchedulesAVisitChecksInByTheIdCardAndRecordsIt()
+        public void StaffSchedulesAVisitChecksInBySignatureIdCardAndQRCodeAndRecordsIt()
         {
-            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; });
+            string Account = Guid.NewGuid().ToString();
+            var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; x["AccountRowId"] = Account; });
+            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "J43-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
@@ -257,9 +263,23 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 訪視備忘錄");
             _Phone.Do("answer 是");
             _Phone.WaitFor<SignScreenPage>();
+            Scan("J43-" + Account);
+            _Phone.WaitFor<VisitDetailPage>();
+            Assert.Equal("QrCode", (string)Record("Visits", "ScheduleRowId", (string)Schedule["RowId"])["BeginCheckIn"]);
+            APicture();                                           // the code leaves the camera
+            _Phone.Do("back");
+            _Phone.WaitFor<VisitSchedulePage>();
+            _Phone.Do("tap 訪視備忘錄");
+            _Phone.Do("answer 是");
+            _Phone.WaitFor<SignScreenPage>();
+            _Phone.Do("tap 手寫簽名");
+            Sign();
+            _Phone.Do("tap 確認");
+            _Phone.WaitFor<VisitDetailPage>();
+            _Phone.Do("back");
+            _Phone.WaitFor<SignScreenPage>();
             _Phone.Do("tap 掃描健保卡");
             _Phone.WaitFor<IdCardScreenPage>();
-            APicture();
             Environment.SetEnvironmentVariable("STEWARD_OCR_TEXT", "B223456780");     // another's card
             _Phone.Do("tap 截取");
             _Phone.Do("answer 正確");
@@ -298,6 +318,18 @@ namespace HealthSteward.Tests.App
 
             _Phone.Do("tap 動態");
             _Phone.WaitFor<CareCircleDynamicPage>();
+            _Phone.Do("tap 13");                                  // the details icon
+            _Phone.WaitFor<CareCircleDynamicDetailView>();
+            PlatformStandIn.RunUntilIdle();
+            _Phone.Do("tap 撥號");
+            var Dialed = new StringWriter();
+            var Out = Console.Out;
+            Console.SetOut(Dialed);
+            _Phone.Do("answer 本人 \\n王小明 (手機)  0912000001");
+            Console.SetOut(Out);
+            Assert.Contains("[PhoneDialer] dial   0912000001", Dialed.ToString());
+            _Phone.Do("back");
+            _Phone.WaitFor<CareCircleDynamicPage>();
             _Phone.Do("tap 3");                                   // the add button
             _Phone.Do("answer 血壓");
             _Phone.WaitFor<BloodPressureAddPage>();
@@ -329,7 +361,8 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 3");                                   // the add button
             _Phone.WaitFor<CareCircleAddPage>();
             _Phone.Do("tap 掃描關注碼");
-            Scan(_Phone.WaitFor<CareCircleJoinScreenPage>(), Code);
+            _Phone.WaitFor<CareCircleJoinScreenPage>();
+            Scan(Code);
             _Phone.WaitFor<CareCircleAddPage>();
             _Phone.Do("type 6 阿公");
             _Phone.Do("tap 加入");
@@ -360,7 +393,7 @@ namespace HealthSteward.Tests.App
             var Me = AddAccount("申請者");
             _Phone.SignedInHome((string)Me["Account"], Passcode);
             _Phone.Do("tap " + (Line(Showing("加入體系照護會員"), "加入體系照護會員") + 1));
-            var Apply = _Phone.WaitFor<ApplyCareMemberPage>();
+            _Phone.WaitFor<ApplyCareMemberPage>();
             _Phone.Do("tap 5");                                   // 我已詳細閱讀並同意
             _Phone.Do("tap 下一步");
             _Phone.Do("tap 8");                                   // 女
@@ -382,7 +415,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 下一步");
             _Phone.Do("tap 13");                                  // 高血壓
             _Phone.Do("tap 下一步");
-            Sign(Apply);
+            Sign();
             _Phone.Do("tap 送出");
             _Phone.Do("answer 我知道了");
             _Phone.WaitFor<HomePage>();
@@ -486,24 +519,18 @@ namespace HealthSteward.Tests.App
         }
 
         /// <summary>
-        /// Signs on the signature canvas in view with a finger: a stroke across it.
+        /// Signs on the signature pad in view with a finger (the host's draw).
         /// </summary>
-        private static void Sign(Element ByPage)
+        private void Sign()
         {
-            var Canvas = Descendants(ByPage).OfType<FingerPaintCanvas>().First(x => x.IsVisible && ((VisualElement)x.Parent).IsVisible);
-            var Touch = Canvas.Effects.OfType<TouchEffect>().Single();
-            PlatformStandIn.Run(() =>
-            {
-                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Pressed, new Point(10, 10), true));
-                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Moved, new Point(60, 40), true));
-                Touch.OnTouchAction(Canvas, new TouchActionEventArgs(1, TouchActionType.Released, new Point(60, 40), false));
-            });
+            _Phone.Do("draw " + Line(_Phone.Do("show"), "(signature pad)"));
         }
 
         /// <summary>
-        /// Holds a QR code of the text before the scanner of the page.
+        /// Holds a QR code of the text before the phone's camera: the newest picture of Pictures,
+        /// which a scanner in view reads.
         /// </summary>
-        private static void Scan(Element ByPage, string ByText)
+        private static void Scan(string ByText)
         {
             var Matrix = new ZXing.QrCode.QRCodeWriter().encode(ByText, ZXing.BarcodeFormat.QR_CODE, 200, 200);
             using (var Bitmap = new SKBitmap(Matrix.Width, Matrix.Height))
@@ -511,9 +538,9 @@ namespace HealthSteward.Tests.App
                 for (int X = 0; X < Matrix.Width; X++)
                     for (int Y = 0; Y < Matrix.Height; Y++)
                         Bitmap.SetPixel(X, Y, Matrix[X, Y] ? SKColors.Black : SKColors.White);
-                byte[] Png = Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray();
-                var Scanner = Descendants(ByPage).OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single();
-                PlatformStandIn.Run(() => Assert.NotNull(Scanner.ScanImage(Png)));
+                string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
+                Directory.CreateDirectory(Folder);
+                File.WriteAllBytes(Path.Combine(Folder, "code.png"), Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
             }
         }
 

@@ -1,12 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using HealthSteward.Platform;
 using NorreDor.HealthStewardApp;
 using Newtonsoft.Json.Linq;
 using Plugin.BLE.Meters;
-using Plugin.FirebasePushNotification;
 using SkiaSharp;
 using Xunit;
 
@@ -263,8 +261,7 @@ namespace HealthSteward.Tests.App
             Assert.Equal("我", (string)Saved["TakerName"]);
             Assert.Contains("二甲雙胍 500mg", _Phone.Do("show"));
 
-            PlatformStandIn.Run(() => ((FirebasePushNotificationImplementation)CrossFirebasePushNotification.Current).RaiseNotificationAction("Taked",
-                new Dictionary<string, object> { ["data"] = "{\"DataType\":\"TakeMeds\",\"Data\":\"" + (string)Saved["RowId"] + "\"}" }));
+            _Phone.Do("push Taked {\"DataType\":\"TakeMeds\",\"Data\":\"" + (string)Saved["RowId"] + "\"}");
 
             Assert.True(PlatformStandIn.RunUntil(() => _Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).Any()));
             Assert.Equal(1, (int)_Phone.Server.Store.Find("MedicineAteRecords", x => (string)x["AlarmRowId"] == (string)Saved["RowId"]).First()["MedicineTakeType"]);
