@@ -318,7 +318,7 @@ namespace HealthSteward.Tests.App
 
             _Phone.Do("tap 動態");
             _Phone.WaitFor<CareCircleDynamicPage>();
-            _Phone.Do("tap 13");                                  // the details icon
+            _Phone.Do("tap " + _Phone.Do("show").Split('\n').Last(x => x.Contains("(SvgCachedImage) (tap)")).Trim().Split(' ')[0]);   // the details icon, last
             _Phone.WaitFor<CareCircleDynamicDetailView>();
             PlatformStandIn.RunUntilIdle();
             _Phone.Do("tap 撥號");
