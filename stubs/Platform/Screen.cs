@@ -1,8 +1,9 @@
 // The stood-in phone's screen as text, and the user's commands on it (stubs/Host reads them from
 // standard input). Show() prints the page in view: its title, its toolbar items, then each
 // visible label, entry, editor, button, picker, date/time picker, switch, check box, signature pad,
-// list header and item, and tappable element in tree order, numbered so that commands can name them, and last
-// the dialogs waiting for an answer. Nothing is laid out: everything visible is on the screen.
+// list header and item, and tappable element in tree order, numbered so that commands can name
+// them, and last the dialogs waiting for an answer. Nothing is laid out: everything visible is on
+// the screen.
 using System;
 using System.Collections;
 using System.Collections.Generic;

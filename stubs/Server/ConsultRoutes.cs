@@ -1,8 +1,8 @@
 // Part of the stand-in web API (see StewardServer.cs): the routes of online consultation
-// (api/Consult/…): the list of questions, a conversation page by page, asking, replying (a staff
-// reply's push printed) and rating, read marks, one question's head and the consultation phone.
-// Questions are the records of "ConsultHeads" (AccountRowId: who asked), their messages those of
-// "ConsultBodies" (AccountRowId: who wrote); "ConsultPhones" holds each member's consultation phone.
+// (api/Consult/…): the list of questions, a conversation page by page, asking, replying and
+// rating, read marks, one question's head and the consultation phone. Questions are the records
+// of "ConsultHeads" (AccountRowId: who asked), their messages those of "ConsultBodies"
+// (AccountRowId: who wrote); "ConsultPhones" holds each member's consultation phone.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Part of the stand-in web API (see StewardServer.cs): the routes of the medicine list (藥單) and
-// the medicine alarms: list, get, add or update (its reminder push printed), delete; the relatives who keep medicines; a dose
+// the medicine alarms: list, get, add or update, delete; the relatives who keep medicines; a dose
 // reported taken, put off or skipped. Medicines and alarms are records of "Medicines" and
 // "MedicineAlarms" that name their member by AccountRowId.
 using System;
