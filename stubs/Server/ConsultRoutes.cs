@@ -116,6 +116,12 @@ namespace HealthSteward.Server
                     x["RateDateTime"] = DateTime.Now;
                 }
             });
+            if (IsStaff(ByCall) && !string.IsNullOrEmpty(Request.Content))
+            {
+                // The push that would tell the asker of the reply, for the host's push command.
+                Console.WriteLine("[push] to " + ByCall.Store.Find("Accounts", x => (string)x["AccountRowId"] == (string)Head["AccountRowId"]).FirstOrDefault()?["Account"] + ": 諮詢有新回覆 "
+                    + new JObject { ["DataType"] = nameof(PushNotificationDataType.ConsultNew), ["Data"] = Request.HeadRowId }.ToString(Newtonsoft.Json.Formatting.None));
+            }
             return Reply.Ok(string.IsNullOrEmpty(Request.Content) ? null : Body(ByCall, AddBody(ByCall, Request.HeadRowId, Request.Content)));
         }
 

@@ -50,7 +50,14 @@ namespace HealthSteward.Server
         [ApiRoute("api/Medicine/AlarmUpdate")]
         public static Reply AddUpdateAlarm(Call ByCall)
         {
-            return Keep(ByCall, Alarms, ByCall.Data as JObject);
+            var Result = Keep(ByCall, Alarms, ByCall.Data as JObject);
+            if (Result.Status == HttpStatusCode.OK)
+            {
+                // The alarm's reminder that the push service would send, for the host's push command.
+                Console.WriteLine("[push] to " + ByCall.Account["Account"] + ": 用藥提醒 (Taked, Delay, Cancel) "
+                    + new JObject { ["DataType"] = nameof(PushNotificationDataType.TakeMeds), ["Data"] = (string)Result.Data }.ToString(Newtonsoft.Json.Formatting.None));
+            }
+            return Result;
         }
 
         [ApiRoute("api/Medicine/DeleteAlarm")]
