@@ -1,6 +1,6 @@
 // The stood-in phone's screen as text, and the user's commands on it (stubs/Host reads them from
 // standard input). Show() prints the page in view: its title, its toolbar items, then each
-// visible label, entry, editor, button, picker, date/time picker, switch, check box, signature pad,
+// visible label, entry, editor, button, picker, date/time picker, switch, check box (the app's own too), signature pad,
 // list header and item, and tappable element in tree order, numbered so that commands can name
 // them, and last the dialogs waiting for an answer. Nothing is laid out: everything visible is on
 // the screen.
@@ -241,6 +241,8 @@ namespace HealthSteward.Platform
                     return toggle.IsToggled ? "(on)" : "(off)";
                 case CheckBox check:
                     return check.IsChecked ? "[x]" : "[ ]";
+                case CheckableItemView box:
+                    return box.Checked ? "[x]" : "[ ]";
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;
                 case WebView web:
