@@ -470,11 +470,8 @@ namespace HealthSteward.Tests.App
         /// </summary>
         private static void PlacePicture()
         {
-            string Folder = System.IO.Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
-            System.IO.Directory.CreateDirectory(Folder);
             using (var Bitmap = new SkiaSharp.SKBitmap(40, 40))
-            using (var Data = SkiaSharp.SKImage.FromBitmap(Bitmap).Encode(SkiaSharp.SKEncodedImageFormat.Png, 100))
-                System.IO.File.WriteAllBytes(System.IO.Path.Combine(Folder, "face.png"), Data.ToArray());
+                Picture(Bitmap);
         }
 
         private async Task Post(string ByRoute, object ByData)

@@ -5,6 +5,7 @@ using System.Linq;
 using NorreDor.HealthStewardApp;
 using NorreDor.HealthStewardApp.Services;
 using NorreDor.HealthStewardApp.ViewModels;
+using SkiaSharp;
 using Xamarin.Forms;
 using HealthSteward.Platform;
 using HealthSteward.Server;
@@ -118,6 +119,17 @@ namespace HealthSteward.Tests.App
                 WaitFor<PrivacyPolicyPage>();
                 Do("tap 我同意");
                 return WaitFor<HomePage>();
+            }
+
+            /// <summary>
+            /// Puts the picture where the phone's camera, gallery and scanner take it from: the
+            /// newest of Pictures in the app-data folder (stubs/Plugin.Media, stubs/Platform).
+            /// </summary>
+            public static void Picture(SKBitmap ByBitmap)
+            {
+                string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
+                Directory.CreateDirectory(Folder);
+                File.WriteAllBytes(Path.Combine(Folder, "picture.png"), ByBitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
             }
 
             /// <summary>

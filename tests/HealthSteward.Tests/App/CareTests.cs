@@ -585,9 +585,7 @@ namespace HealthSteward.Tests.App
                 for (int X = 0; X < Matrix.Width; X++)
                     for (int Y = 0; Y < Matrix.Height; Y++)
                         Bitmap.SetPixel(X, Y, Matrix[X, Y] ? SKColors.Black : SKColors.White);
-                string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
-                Directory.CreateDirectory(Folder);
-                File.WriteAllBytes(Path.Combine(Folder, "code.png"), Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+                Picture(Bitmap);
             }
         }
 
@@ -596,12 +594,10 @@ namespace HealthSteward.Tests.App
         /// </summary>
         private static void APicture()
         {
-            string Folder = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
-            Directory.CreateDirectory(Folder);
             using (var Bitmap = new SKBitmap(16, 16))
             {
                 Bitmap.Erase(SKColors.Red);
-                File.WriteAllBytes(Path.Combine(Folder, "picture.png"), Bitmap.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+                Picture(Bitmap);
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using HealthSteward.Platform;
 using NorreDor.HealthStewardApp;
@@ -199,10 +198,8 @@ namespace HealthSteward.Tests.App
         public void MedicineIsAddedToTheList()
         {
             _Phone.SignedInHome("personal", "personal123");
-            string Pictures = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
-            Directory.CreateDirectory(Pictures);
-            using (var Picture = new SKBitmap(200, 150))
-                File.WriteAllBytes(Path.Combine(Pictures, "pill.png"), Picture.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+            using (var Bitmap = new SKBitmap(200, 150))
+                Picture(Bitmap);
             OpenBlock("用藥");
             _Phone.Do("tap 3");                                   // a new alarm
             _Phone.Do("tap 4");                                   // its medicine
@@ -349,10 +346,8 @@ namespace HealthSteward.Tests.App
         public void MealIsRecordedByPhotoWithItsCalories()
         {
             _Phone.SignedInHome("personal", "personal123");
-            string Pictures = Path.Combine(Environment.GetEnvironmentVariable("STEWARD_DATA_DIR"), "Pictures");
-            Directory.CreateDirectory(Pictures);
-            using (var Picture = new SKBitmap(200, 150))
-                File.WriteAllBytes(Path.Combine(Pictures, "meal.png"), Picture.Encode(SKEncodedImageFormat.Png, 100).ToArray());
+            using (var Bitmap = new SKBitmap(200, 150))
+                Picture(Bitmap);
             OpenBlock("飲食");
             _Phone.Do("tap 拍照記錄");
             _Phone.WaitFor<DietPhotoPage>();
