@@ -355,8 +355,6 @@ namespace NorreDor.HealthStewardApp
                         {
                             return;
                         }
-                        // Only the button text is reset. _ViewModel.BindingTypes is left as it
-                        // was.
                         ChangeBindingLabelDisplay(ButtonType, true);
                     }
                     catch (Exception Error)
@@ -429,6 +427,11 @@ namespace NorreDor.HealthStewardApp
         /// <param name="IsLogout">是否為登出</param>
         private void ChangeBindingLabelDisplay(AccountBindingType ByType, bool IsLogout)
         {
+            // The buttons decide from BindingTypes whether to bind or unbind, so it follows the text.
+            if (IsLogout)
+                _ViewModel.BindingTypes.Remove(ByType);
+            else if (!_ViewModel.BindingTypes.Contains(ByType))
+                _ViewModel.BindingTypes.Add(ByType);
             // True means a binding was removed. The button then goes back to its login label, and
             // None and Signin have no button to change.
             if (IsLogout)

@@ -75,10 +75,10 @@ namespace NorreDor.HealthStewardApp
         {
             _ViewModel = ByViewModel;
             BindingContext = _ViewModel;
-            _StatementView = new CareMemberStatementView();
-            _BasicDataView = new CareMemberBasicDataView { Page = this };
-            _HealthAssessmentView = new CareMemberHealthAssessmentView();
-            _SignatureView = new CareMemberSignatureView();
+            _StatementView = new CareMemberStatementView { BindingContext = _ViewModel };
+            _BasicDataView = new CareMemberBasicDataView { Page = this, BindingContext = _ViewModel };
+            _HealthAssessmentView = new CareMemberHealthAssessmentView { BindingContext = _ViewModel };
+            _SignatureView = new CareMemberSignatureView { BindingContext = _ViewModel };
             ShowStep(0);
         }
 

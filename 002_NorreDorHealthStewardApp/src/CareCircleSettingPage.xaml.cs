@@ -23,7 +23,7 @@ namespace NorreDor.HealthStewardApp
         static DateTime? _QRCodeExpiredDateTime;
 
         /// <summary>
-        /// Called at logout, so the next account never shows this account's code.
+        /// Called by UserProfile.Clear, so the next account never shows this account's code.
         /// </summary>
         public static void ClearQRCode()
         {

@@ -148,6 +148,7 @@ namespace NorreDor.HealthStewardApp
                 TempPropertyManager.Set("iOSUploadPedometerData", false);
             }
             SQLiteConnector.RemoveAllCache();
+            CareCircleSettingPage.ClearQRCode();
         }
 
         public async Task Save()

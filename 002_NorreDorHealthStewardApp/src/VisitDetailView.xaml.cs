@@ -214,6 +214,7 @@ namespace NorreDor.HealthStewardApp
             if (Data != null)
             {
                 VisitRequestViewModel.RowId = VisitRowId;
+                VisitRequestViewModel.ToDoRowId = null;
                 VisitRequestViewModel.ToDoContent = Data.Text;
                 VisitRequestViewModel.ToDoCheck = false;
                 try

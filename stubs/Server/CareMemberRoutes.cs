@@ -194,9 +194,10 @@ namespace HealthSteward.Server
 
         /// <summary>
         /// The staff's decision on an application (CareMemberJoinViewModel): with a CancelReason it
-        /// is refused; else the checks, eligibility and station are kept, and once the checks are
-        /// complete (signature, first evaluation, QR code) the applicant becomes a member of
-        /// "Members" (made, or the app user's record changed) and the answer is the member's RowId;
+        /// is refused; else the checks, eligibility and station are kept, and once all four checks
+        /// are set (signature, first evaluation, QR code, eligibility: 15, as 完成加入 sends) the
+        /// applicant becomes a member of "Members" (made, or the app user's record changed) and the
+        /// answer is the member's RowId;
         /// before that the answer is the application's.
         /// </summary>
         [ApiRoute("api/CareMember/Modify/SaveJoinSec")]
@@ -215,7 +216,7 @@ namespace HealthSteward.Server
                 });
                 return Reply.Ok(Request.RowId);
             }
-            bool Completing = ((Request.CheckFlag ?? 0) & 7) == 7;
+            bool Completing = ((Request.CheckFlag ?? 0) & 15) == 15;
             var Now = DateTime.Now;
             ByCall.Store.Update(Applications, x => (string)x["RowId"] == Request.RowId, x =>
             {

@@ -150,7 +150,6 @@ namespace NorreDor.HealthStewardApp.Services
                     Logs.LogOfExceptionAsync(ByException, true);
                 }
                 UserProfile.Clear();
-                CareCircleSettingPage.ClearQRCode();
             }
         }
 

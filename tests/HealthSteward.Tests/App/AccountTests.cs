@@ -238,14 +238,14 @@ namespace HealthSteward.Tests.App
             ReturnFromTheCardSite("EvrivexCardbyBinding", AccountDataSettingPage.EvrivexCardRequestCode, "G123456789");
             Assert.Single(Bindings(Account));
             Assert.Contains("<解除綁定>", _Phone.Do("show"));
-            // The page unbinds what it read as bound when it opened.
-            _Phone.Do("back");
-            OpenAccountDataSettingPage();
-            _Phone.Do("tap 解除綁定");
+            _Phone.Do("tap 解除綁定");                            // on the same page
             _Phone.Do("answer 我確定");
 
             Assert.Empty(Bindings(Account));
             Assert.Contains("< 市民卡 >", _Phone.Do("show"));
+            _Phone.Do("tap 市民卡");
+            ReturnFromTheCardSite("EvrivexCardbyBinding", AccountDataSettingPage.EvrivexCardRequestCode, "G123456789");
+            Assert.Single(Bindings(Account));
         }
 
         [Fact]

@@ -200,6 +200,13 @@ namespace HealthSteward.Tests.App
             Scan("J41-" + Account);
             _Phone.WaitFor<CareMemberDetailPage>();
             PlatformStandIn.RunUntilIdle();
+            _Phone.Do("back");                                    // the three checks alone do not enrol
+            _Phone.WaitFor<CareMemberListPage>();
+            Assert.True(PlatformStandIn.RunUntil(() => (int?)Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["CheckFlag"] == 7, TimeSpan.FromSeconds(10)));
+            Assert.Equal((int)MemberCareApplyStatus.Apply, (int)Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Status"]);
+            _Phone.Do("tap 收案測試者");
+            _Phone.WaitFor<CareMemberDetailPage>();
+            PlatformStandIn.RunUntilIdle();
             _Phone.Do("tap 完成加入");
             _Phone.Do("answer 確定");
 
@@ -320,6 +327,12 @@ namespace HealthSteward.Tests.App
             _Phone.Do("answer 正確");
             Environment.SetEnvironmentVariable("STEWARD_OCR_TEXT", null);
             Screen = this.Screen<VisitDetailPage>();
+            _Phone.Do("type " + Line(Screen, "[()]") + " 量體重");      // a to-do, ticked, then another
+            _Phone.Do("tap 新增");
+            _Phone.Do("tap " + (Line(_Phone.Do("show"), "量體重") - 1));
+            _Phone.Do("type " + Line(Screen, "[()]") + " 回診");
+            _Phone.Do("tap 新增");
+            Screen = _Phone.Do("show");
             _Phone.Do("type " + Line(Screen, "(訪視備忘錄)") + " 精神良好");
             _Phone.Do("tap " + (Line(Screen, "記錄已完成") - 1));     // its check box
             _Phone.Do("tap 存檔");
@@ -328,6 +341,7 @@ namespace HealthSteward.Tests.App
             var Visit = Record("Visits", "ScheduleRowId", (string)Schedule["RowId"]);
             Assert.Equal("精神良好", (string)Visit["Remarks"]);
             Assert.Equal((int)VisitScheduleStatus.Finish, (int)Visit["VisitStatus"]);
+            Assert.Equal(new[] { "量體重 Finish", "回診 NotFinish" }, Visit["ToDos"].Select(x => x["Content"] + " " + (ToDoStatus)(int)x["Status"]));
         }
 
         [Fact]
@@ -417,10 +431,9 @@ namespace HealthSteward.Tests.App
             Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Me["AccountRowId"])["Code"], _Phone.Do("show"));
 
             _Phone.Do("back");
-            _Phone.Do("back");
-            _Phone.Do("tap 3");                                   // the menu
-            _Phone.Do("tap 登出");
-            _Phone.Do("answer 我確定");
+            _Phone.Server.Store.CloseSession(NorreDor.HealthStewardApp.App.CurrentUser.Token);   // the login times out
+            _Phone.Do("tap 追蹤");
+            _Phone.Do("answer 我知道了");
             _Phone.WaitFor<LoginPage>();
             _Phone.Do("type 4 " + Follower["Account"]);
             _Phone.Do("type 6 " + Passcode);
@@ -471,7 +484,7 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap " + (Line(Screen, "體系照護會員申請進度") + 1));
             _Phone.WaitFor<ApplyCareMemberProgressPage>();
             var Saved = Record("CareMemberApplications", "AccountRowId", (string)Me["AccountRowId"]);
-            Assert.Equal(new[] { "A223456781", "C001", "林小華" }, new[] { (string)Saved["IdNo"], (string)Saved["OrganizationCode"], (string)Saved["ContactPersonName"] });
+            Assert.Equal(new[] { "A223456781", "C001", "林小華", "子女" }, new[] { (string)Saved["IdNo"], (string)Saved["OrganizationCode"], (string)Saved["ContactPersonName"], (string)Saved["ContactPersonRelation"] });
             _Phone.Do("tap 取消本次申請");
             _Phone.Do("tap 是，取消本次申請");
             Assert.Equal("取消成功", PlatformStandIn.Dialogs.Single().Message);
