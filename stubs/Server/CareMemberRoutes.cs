@@ -197,8 +197,7 @@ namespace HealthSteward.Server
         /// is refused; else the checks, eligibility and station are kept, and once all four checks
         /// are set (signature, first evaluation, QR code, eligibility: 15, as 完成加入 sends) the
         /// applicant becomes a member of "Members" (made, or the app user's record changed) and the
-        /// answer is the member's RowId;
-        /// before that the answer is the application's.
+        /// answer is the member's RowId; before that the answer is the application's.
         /// </summary>
         [ApiRoute("api/CareMember/Modify/SaveJoinSec")]
         public static Reply SaveJoin(Call ByCall)

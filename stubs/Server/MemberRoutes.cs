@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Net;
-using System.Reflection;
+using DralaTix;
 using Newtonsoft.Json.Linq;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
@@ -95,14 +95,6 @@ namespace HealthSteward.Server
         {
             return !string.IsNullOrEmpty(ByAccountRowId) && ByStore.Find("AccountQRCodes", x => (string)x["Code"] == ByCode
                 && (string)x["AccountRowId"] == ByAccountRowId && (DateTime)x["ExpiredDateTime"] > DateTime.Now).Any();
-        }
-
-        /// <summary>
-        /// The [Description] of an enum member, as the app names it.
-        /// </summary>
-        public static string Text(Enum ByValue)
-        {
-            return ByValue.GetType().GetField(ByValue.ToString()).GetCustomAttribute<DescriptionAttribute>().Description;
         }
 
         public static bool Contains(JToken ByText, string ByWords)
@@ -242,7 +234,7 @@ namespace HealthSteward.Server
                     ["RowId"] = Records.NewRowId(),
                     ["AccountRowId"] = AccountRowId,
                     ["Category"] = AppNoticeCategory.Inform.ToString(),
-                    ["Title"] = Records.Text(Notice["NoticeType"].ToObject<HospitalMemberNotice>()),
+                    ["Title"] = Notice["NoticeType"].ToObject<HospitalMemberNotice>().GetAttribute<DescriptionAttribute>().Description,
                     ["Content"] = (string)Notice["Subject"] + "\n" + (string)Notice["Content"],
                     ["Target"] = AppNoticeTarget.None.ToString(),
                     ["NoticeDatetime"] = Notice["SendDateTime"],

@@ -6,8 +6,10 @@
 // "NoticeRules".
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net;
+using DralaTix;
 using Newtonsoft.Json.Linq;
 using NorreDor.HealthSteward;
 using NorreDor.HealthSteward.ViewModels;
@@ -132,7 +134,7 @@ namespace HealthSteward.Server
                 if (Rule == null || ByRequest.DayNoticeMinorCode == DayNoticeExamineType.None)
                     return Reply.Fail(HttpStatusCode.BadRequest, "請選擇提醒天數");
                 Code = ByRequest.DayNoticeMinorCode.ToString();
-                Record["CodeName"] = Records.Text(ByRequest.DayNoticeMinorCode);
+                Record["CodeName"] = ByRequest.DayNoticeMinorCode.GetAttribute<DescriptionAttribute>().Description;
                 Record["Description"] = Rule["Description"];
                 Record["NoticeRuleMasterSeq"] = ByRequest.NoticeRuleMasterSeq;
             }
