@@ -11,9 +11,7 @@ namespace NorreDor.HealthSteward
         [DataMember]
         public string Title { get; set; }
 
-        /// <summary>
-        /// Without DataMember, both DataContractSerializer and Newtonsoft.Json skip Content.
-        /// </summary>
+        [DataMember]
         public string Content { get; set; }
     }
 }
