@@ -1,7 +1,7 @@
 namespace NorreDor.HealthSteward
 {
     /// <summary>
-    /// Every member has the value 0, so Taken, Canceled and Delayed equal NotTaken and cannot be
+    /// Every member has a distinct value, so Taken, Canceled, Delayed and NotTaken can be
     /// told apart once stored or compared.
     /// </summary>
     public enum MedicineTakeStatus
@@ -14,16 +14,16 @@ namespace NorreDor.HealthSteward
         /// <summary>
         /// 已經服用
         /// </summary>
-        Taken = MedicineTakeStatus.NotTaken,
+        Taken,
 
         /// <summary>
         /// 已經取消
         /// </summary>
-        Canceled = MedicineTakeStatus.NotTaken,
+        Canceled,
 
         /// <summary>
         /// 已經延遲
         /// </summary>
-        Delayed = MedicineTakeStatus.NotTaken
+        Delayed
     }
 }
