@@ -25,6 +25,9 @@ namespace NorreDor.HealthStewardApp
         /// <summary>ViewModel</summary>
         private MeasureBmiRequestViewModel _ViewModel;
 
+        /// <summary>Whether the last save completed</summary>
+        private bool _IsSaved;
+
         #endregion
 
         #region -----// PrivateEvents: Private and internal events. //-----
@@ -112,8 +115,8 @@ namespace NorreDor.HealthStewardApp
             {
                 await this.SaveData();
                 // SaveData catches its own exceptions and returns early on refused authorisation,
-                // so the page is popped in those cases too.
-                await this.Navigation.PopAsync();
+                // so the page is popped only when the save completed.
+                if (this._IsSaved) await this.Navigation.PopAsync();
             }
         }
 
@@ -182,6 +185,7 @@ namespace NorreDor.HealthStewardApp
         public async Task SaveData()
         {
             this.ShowLoadingUI = true;
+            this._IsSaved = false;
 
             try
             {
@@ -196,6 +200,8 @@ namespace NorreDor.HealthStewardApp
                     }
                 }
                 else if (await this.CheckAuthorization(responseValue, true) == false) return;
+
+                this._IsSaved = true;
 
                 // Completed: Fire completed event.
                 this.Completed?.Invoke(this, EventArgs.Empty);
