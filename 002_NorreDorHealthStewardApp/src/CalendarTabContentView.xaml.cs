@@ -362,33 +362,41 @@ namespace NorreDor.HealthStewardApp
         /// <param name="ByRowId"></param>
         public async void LinkTarget(string ByRowId)
         {
-            var mResponse = await CalendarServices.GetEvent(ByRowId);
-            // Any status other than OK silently ends the jump. This path does no authorization
-            // check and shows no error.
-            if (mResponse.StatusCode != HttpStatusCode.OK) { return; }
-
-            var mViewModel = mResponse.Data;
-            if (mViewModel == null) { return; }
-
-            // The calendar moves to the linked event's day before the range test. The test then
-            // decides whether this month's range is still valid.
-            DateSelectorView_Calendar.SelectedDate = mViewModel.EventDate;
-
-            // 設定好數據時間範圍
-            if (DateSelectorView_Calendar.SelectedDate >= _CurrentDateBegin && DateSelectorView_Calendar.SelectedDate <= _CurrentDateEnd)
+            try
             {
-                await RefreshEvents(DateSelectorView_Calendar.SelectedDate);
-            }
-            else
-            {
-                // The range is moved to the month of the linked event so that the following
-                // LoadData fetches marks for that month.
-                _CurrentDateBegin = new DateTime(DateSelectorView_Calendar.SelectedDate.Year, DateSelectorView_Calendar.SelectedDate.Month, 1);
-                _CurrentDateEnd = _CurrentDateBegin.AddMonths(1).AddDays(-1);
-            }
+                var mResponse = await CalendarServices.GetEvent(ByRowId);
+                // Any status other than OK silently ends the jump. This path does no authorization
+                // check and shows no error.
+                if (mResponse.StatusCode != HttpStatusCode.OK) { return; }
 
-            // 更新月曆小紅點
-            await LoadData();
+                var mViewModel = mResponse.Data;
+                if (mViewModel == null) { return; }
+
+                // The calendar moves to the linked event's day before the range test. The test then
+                // decides whether this month's range is still valid.
+                DateSelectorView_Calendar.SelectedDate = mViewModel.EventDate;
+
+                // 設定好數據時間範圍
+                if (DateSelectorView_Calendar.SelectedDate >= _CurrentDateBegin && DateSelectorView_Calendar.SelectedDate <= _CurrentDateEnd)
+                {
+                    await RefreshEvents(DateSelectorView_Calendar.SelectedDate);
+                }
+                else
+                {
+                    // The range is moved to the month of the linked event so that the following
+                    // LoadData fetches marks for that month.
+                    _CurrentDateBegin = new DateTime(DateSelectorView_Calendar.SelectedDate.Year, DateSelectorView_Calendar.SelectedDate.Month, 1);
+                    _CurrentDateEnd = _CurrentDateBegin.AddMonths(1).AddDays(-1);
+                }
+
+                // 更新月曆小紅點
+                await LoadData();
+            }
+            catch (Exception e)
+            {
+                Logs.LogOfExceptionAsync(e);
+                await base.HomePage.ShowErrorMessage(e);
+            }
         }
 
         #endregion
