@@ -81,7 +81,10 @@ namespace NorreDor.HealthStewardApp
             // Must run first, because the account lookup uses AccountMasterRowId from the
             // authorization record.
             await LoadAuthorizationData();
-            await LoadAccountInfoData();
+            if (_ResponseViewModel != null)
+            {
+                await LoadAccountInfoData();
+            }
         }
 
         /// <summary>
@@ -118,8 +121,8 @@ namespace NorreDor.HealthStewardApp
             DataResponse<CareCircleMasterResponseViewModel> DataResponse = await CareCircleServices.GetCareCircleMasterByRowId(_CurrentRowId);
 
             // On any status other than OK, _ResponseViewModel and the switches stay as they were.
-            // Before the first successful load it is still null, and LoadAccountInfoData reads it
-            // next.
+            // Before the first successful load it is still null, and LoadData then skips
+            // LoadAccountInfoData.
             if (DataResponse.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 _LoadingData = true;
@@ -152,7 +155,7 @@ namespace NorreDor.HealthStewardApp
         {
             // Assigning IsToggled in LoadAuthorizationData fires this handler; the flag keeps
             // those programmatic changes from saving and reloading again in a loop.
-            if (!_LoadingData)
+            if (!_LoadingData && this._ResponseViewModel != null)
             {
                 bool _CanAddMeasure = Switch_AddMeasureData.IsToggled;
                 bool _CanAddReminder = Switch_AddReminderData.IsToggled;

@@ -426,6 +426,10 @@ namespace HealthSteward.Tests.App
             Assert.Equal((int)(CareCircleAuthorizationType.AllowView | CareCircleAuthorizationType.AllowAddMeasureData),
                 (int)Record("CareCircles", "AccountMasterRowId", (string)Follower["AccountRowId"])["AuthFunctoin"]);
             _Phone.Do("back");
+            _Phone.Server.Store.Remove("CareCircles", x => (string)x["AccountMasterRowId"] == (string)Follower["AccountRowId"]);   // the follower stops meanwhile
+            _Phone.Do("tap 授權");
+            _Phone.Do("tap " + (Line(this.Screen<CareCircleAuthorizationPage>(), "幫我新增量測記錄") + 1));
+            _Phone.Do("back");
             _Phone.Do("tap QR Code");
             PlatformStandIn.RunUntilIdle();
             Assert.Contains("關注碼：" + (string)Record("TraceCodes", "AccountRowId", (string)Me["AccountRowId"])["Code"], _Phone.Do("show"));
