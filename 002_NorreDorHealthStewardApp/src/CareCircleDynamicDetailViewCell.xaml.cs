@@ -99,7 +99,10 @@ namespace NorreDor.HealthStewardApp
                                 var _CurrentItem = _NameData.Where(x => x.ExamineDate == Date).OrderByDescending(x => x.ExamineDateTime).FirstOrDefault();
                                 if (_CurrentItem != null) {
                                     _ChartData.Add(_CurrentItem);
-                                    double _CurrentValue = Convert.ToDouble(_CurrentItem.Value);
+                                    double _CurrentValue;
+                                    if (!double.TryParse(_CurrentItem.Value, out _CurrentValue)) {
+                                        continue;
+                                    }
                                     if (_CurrentValue > _MaxValue) {
                                         _MaxValue = _CurrentValue;
                                     }
@@ -250,7 +253,10 @@ namespace NorreDor.HealthStewardApp
 
                 // Axis top is the tallest stacked bar plus one, leaving room above it: daily
                 // totals of 3 and 5 give a maximum of 6.
-                _Axis.Maximum = _List.Select(x => x.Value).Max() + 1;
+                if (_List.Count > 0)
+                {
+                    _Axis.Maximum = _List.Select(x => x.Value).Max() + 1;
+                }
                 // Bar heights are counts read from the inside labels, so the axis numbers are
                 // hidden.
                 _Axis.LabelFormatter = (ByValue) =>
