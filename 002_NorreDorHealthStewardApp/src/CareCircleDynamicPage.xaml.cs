@@ -165,6 +165,9 @@ namespace NorreDor.HealthStewardApp
 					_RequestData.AccountMasterRowId = string.Empty;
 					this.Label_NoCareCircleData.IsVisible = true;
 					_CanAddMeasure = false;
+					_CurrentMasterIndex = -1;
+					this.ListView_MeasureData.ItemsSource = null;
+					this.StackLayout_CareCircleData.Children.Clear();
 					_Loading = false;
 					this.ShowLoadingUI = false;
 					return;
@@ -250,6 +253,10 @@ namespace NorreDor.HealthStewardApp
 
 		private async void OnListLoadMeasureMore(object sender, ItemVisibilityEventArgs e)
 		{
+			if (_Loading)
+			{
+				return;
+			}
 			_Loading = true;
 			this.ShowLoadingUI = true;
 			// Advance optimistically; an empty page rolls the index back so the next scroll
