@@ -105,13 +105,13 @@ namespace NorreDor.HealthStewardApp
         protected override async Task DoWork()
         {
             List<string> LinkTelList = new List<string>();
-            if (!string.IsNullOrEmpty(_MemberReponseViewModel.MemberTel))
+            if (!string.IsNullOrEmpty(_MemberReponseViewModel?.MemberTel))
             {
                 string Tel = "本人 \n" + _MemberReponseViewModel.MemberName +" (市話)  "
                         + _MemberReponseViewModel.MemberTel;
                 LinkTelList.Add(Tel);
             }
-            if (!string.IsNullOrEmpty(_MemberReponseViewModel.MemberPhone))
+            if (!string.IsNullOrEmpty(_MemberReponseViewModel?.MemberPhone))
             {
                 string Tel = "本人 \n" + _MemberReponseViewModel.MemberName + " (手機)  "
                     + _MemberReponseViewModel.MemberPhone;
@@ -167,8 +167,8 @@ namespace NorreDor.HealthStewardApp
                 _CareMemberDetailView.CloseWindow();
                 return Task.FromResult(false);
             }
-            // Nothing is saved when both values are zero.
-            if (_CareMemberDetailView.CaseValue != 0 || _CareMemberDetailView.CheckValue != 0)
+            // Nothing is saved when the member did not load or both values are zero.
+            if (_MemberReponseViewModel != null && (_CareMemberDetailView.CaseValue != 0 || _CareMemberDetailView.CheckValue != 0))
             {
                 CareMemberJoinViewModel CareMemberJoinViewModel = new CareMemberJoinViewModel()
                 {
