@@ -102,11 +102,11 @@ namespace NorreDor.HealthStewardApp
             this.ShowLoadingUI = true;
             try
             {
-                // The keyword is read from the entry on each call, so later pages use whatever
-                // text is in the box now.
+                // The keyword is taken from the last request, so later pages use the same filter
+                // as page one.
                 _RequestData = new MemberRequestViewModel()
                 {
-                    KeyWords = this.KeyWords.Text,
+                    KeyWords = _RequestData.KeyWords,
                     PageIndex = _CurrentPage,
                 };
                 var Response = await CareMemberServices.GetCareMemberList(_RequestData);
