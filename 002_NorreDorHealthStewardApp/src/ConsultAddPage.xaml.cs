@@ -123,7 +123,7 @@ namespace NorreDor.HealthStewardApp
         {
             if (_Loading)
             {
-                return false;
+                return true;
             }
             return base.OnBackButtonPressed();
         }
