@@ -105,6 +105,11 @@ namespace NorreDor.HealthStewardApp
                 }
 
                 var AddResponse = await AddContent();
+                if (AddResponse == null)
+                {
+                    RefreshConversation(AddResponse);
+                    return;
+                }
 
                 // Completed is raised before any navigation, so the owner is notified even when
                 // the page is popped right after.
@@ -177,6 +182,11 @@ namespace NorreDor.HealthStewardApp
                 }
 
                 var AddResponse = await AddContent();
+                if (AddResponse == null)
+                {
+                    RefreshConversation(AddResponse);
+                    return;
+                }
 
                 // Same flow as SendButton_Clicked: a message that carries a score ends the
                 // consultation and closes the page.
@@ -229,6 +239,7 @@ namespace NorreDor.HealthStewardApp
             try
             {
                 _Phone = await GetPhone();
+                _ViewModel.CurrentPage = 1;
                 // The conversation request and the mark-as-read request run at the same time. The
                 // phone number is awaited before either starts.
                 var GetConversationsTask = GetPageData();
@@ -393,19 +404,24 @@ namespace NorreDor.HealthStewardApp
                 ConversationEntity.RateScore = (short)this.OuterRatingBar.Score;
             }
 
-            this.ContentEditor.Text = string.Empty;
             var Response = await Services.ConsultServices.AddConsultContent(ConversationEntity);
             if(Response.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 await this.ShowMessage("發送失敗");
                 return null;
             }
+            this.ContentEditor.Text = string.Empty;
 
             ViewModels.ConsultMessageViewModel Addition = null;
             if (Response.Data != null)
             {
                 Addition = new ViewModels.ConsultMessageViewModel();
                 Addition.CopyFromObject(Response.Data);
+            }
+            else if (ConversationEntity.RateScore > 0)
+            {
+                // A rating sent without text is answered with no message, yet it succeeded.
+                Addition = new ViewModels.ConsultMessageViewModel();
             }
             return Addition;
         }
