@@ -114,14 +114,13 @@ namespace NorreDor.HealthStewardApp
                                 string number;
                                 if (Device.RuntimePlatform == Device.iOS)
                                 {
-                                    var xs = items.Number.Split(new string[] { "stringValue", "initialCountryCode" }, StringSplitOptions.RemoveEmptyEntries);
+                                    var xs = item.Split(new string[] { "stringValue", "initialCountryCode" }, StringSplitOptions.RemoveEmptyEntries);
                                     // On iOS the raw text is split on the "stringValue" and
                                     // "initialCountryCode" markers; with more than two pieces, the
                                     // second piece is trimmed and loses its first character and
                                     // its second-to-last character. With two or fewer pieces the
-                                    // plain trimmed entry is used. The split reads items.Number,
-                                    // not the loop's item, so every entry of one contact goes
-                                    // through the same text.
+                                    // plain trimmed entry is used. The split reads the loop's
+                                    // item, so each entry of one contact goes through its own text.
                                     number = (xs.Length > 2) ? xs[1].Trim().Remove(0, 1).Remove(xs[1].Trim().Length - 2, 1).Trim() : item.Trim();
                                 }
                                 else
