@@ -48,6 +48,7 @@ namespace NorreDor.HealthStewardApp.Control
         public void Clear()
         {
             CheckboxListPool.Children.Clear();
+            this._CheckBoxItem.Clear();
         }
 
         #region Constructors
