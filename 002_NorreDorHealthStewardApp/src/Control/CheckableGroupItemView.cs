@@ -243,9 +243,9 @@ namespace NorreDor.HealthStewardApp.Control
                             }
                         }
                     }
-                    if(Values.Count > 0) {
-                        // Any non-enum checked value switches the result to a "|"-joined string;
-                        // when nothing is checked the long zero is stored instead.
+                    if(Values.Count > 0 || !InternalValueType.IsEnum) {
+                        // Non-enum types store a "|"-joined string, which is empty when nothing
+                        // is checked.
                         SelectedValue = string.Join("|", Values);
                     }
                     else {
