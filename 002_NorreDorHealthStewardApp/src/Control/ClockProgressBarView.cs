@@ -104,9 +104,9 @@ namespace NorreDor.HealthStewardApp.Control
 
             var min = Math.Min(imageInfo.Width, imageInfo.Height);
             var max = Math.Max(imageInfo.Width, imageInfo.Height);
-            // Places a square of side min centred horizontally; on a 300×200 surface it starts at
+            // Places a square of side min centred in the surface; on a 300×200 surface it starts at
             // x = 50.
-            canvas.Translate((max - min) / 2, 0);
+            canvas.Translate((imageInfo.Width - min) / 2, (imageInfo.Height - min) / 2);
             canvas.Clear();
             canvas.Save();
             canvas.RotateDegrees(0, min / 2, min / 2);
