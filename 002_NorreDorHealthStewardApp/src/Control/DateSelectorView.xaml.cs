@@ -341,11 +341,12 @@ namespace NorreDor.HealthStewardApp.Control
         private void OnMaximumDateChanged()
         {
             dateNavigationView.MaximumDate = MaximumDate;
-            // Clamping goes through SelectedDate's validation, which moves the calendar. Otherwise
-            // redraw here so newly out-of-range days are hidden.
+            // Clamping goes through SelectedDate's validation, which only restyles the blocks when
+            // the month stays, so the calendar is redrawn either way to hide newly out-of-range days.
             if (SelectedDate > MaximumDate)
             {
                 SelectedDate = MaximumDate;
+                RefreshCalendarBlock();
             }
             else
             {
@@ -360,6 +361,7 @@ namespace NorreDor.HealthStewardApp.Control
             if (SelectedDate < MinimumDate)
             {
                 SelectedDate = MinimumDate;
+                RefreshCalendarBlock();
             }
             else
             {
