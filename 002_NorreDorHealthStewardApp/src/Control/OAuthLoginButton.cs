@@ -75,12 +75,11 @@ namespace NorreDor.HealthStewardApp.Control
                     break;
             }
 
-            // A manager is kept only once one is found, so each change to a listed type adds
-            // another Completed handler and earlier subscriptions are never removed.
+            // A manager is kept only once one is found; its Completed event is subscribed only
+            // while a login started by this button is pending.
             if (manager != null)
             {
                 _SignInManager = manager;
-                _SignInManager.Completed += this.SignInManager_Completed;
             }
 
             return;
@@ -139,6 +138,8 @@ namespace NorreDor.HealthStewardApp.Control
                 return;
             }
 
+            manager.Completed -= this.SignInManager_Completed;
+            manager.Completed += this.SignInManager_Completed;
             manager.Login();
 
             return;
@@ -151,6 +152,7 @@ namespace NorreDor.HealthStewardApp.Control
             {
                 return;
             }
+            manager.Completed -= this.SignInManager_Completed;
 
             // A handler may remain subscribed to a manager from an earlier Type, so results are
             // passed on only when the sender matches the current Type.
