@@ -43,11 +43,22 @@ namespace NorreDor.HealthStewardApp
 
         private async void Initialize()
         {
-            ShowLoadingUI = true;
-            _ViewModel = new DietDateRecordViewModel();
-            await QueryData();
-            BindingContext = _ViewModel;
-            ShowLoadingUI = false;
+            try
+            {
+                ShowLoadingUI = true;
+                _ViewModel = new DietDateRecordViewModel();
+                await QueryData();
+                BindingContext = _ViewModel;
+            }
+            catch (Exception ex)
+            {
+                Logs.LogOfExceptionAsync(ex, false);
+                await ShowErrorMessage(ex);
+            }
+            finally
+            {
+                ShowLoadingUI = false;
+            }
         }
 
         private async System.Threading.Tasks.Task QueryData()
