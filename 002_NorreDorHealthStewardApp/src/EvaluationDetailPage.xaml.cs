@@ -121,6 +121,10 @@ namespace NorreDor.HealthStewardApp
         protected async override Task DoWork()
         {
             EvaluationDataViewModel Save = this.BindingContext as EvaluationDataViewModel;
+            if (Save == null)
+            {
+                return;
+            }
             // The member id wins. RowId and VisitRowId are sent only when no member id was given.
             if (!string.IsNullOrEmpty(_MemberRowId))
             {
