@@ -184,8 +184,8 @@ namespace NorreDor.HealthStewardApp
                     {
                         #region Web
                         // The online service is used only when the local cache has no categories.
-                        // Each category and food fetched is inserted into SQLite, so later loads
-                        // read from the cache.
+                        // Each category and food fetched is inserted into SQLite once all downloads
+                        // succeed, so later loads read from the cache.
                         var CategoriesResponse = await DietServices.DietCategoryList();
                         List<DietCategoryResponseViewModel> Categories = CategoriesResponse.Data;
                         if (Categories == null || Categories.Count == 0)
@@ -197,9 +197,14 @@ namespace NorreDor.HealthStewardApp
                         }
                         else
                         {
+                            List<ComFoodCategoryMaster> CategoryCachesToInsert = new List<ComFoodCategoryMaster>();
+                            List<ComFoodMaster> FoodCachesToInsert = new List<ComFoodMaster>();
+                            bool AllDownloaded = true;
                             foreach (var CategoryViewModel in Categories)
                             {
                                 var SubCategoryResponse = await DietServices.DietFoodList(CategoryViewModel.RowId);
+                                if (SubCategoryResponse.StatusCode != System.Net.HttpStatusCode.OK)
+                                    AllDownloaded = false;
                                 if (SubCategoryResponse.Data != null && SubCategoryResponse.Data.Count > 0)
                                 {
                                     _CategoryList.Add(CategoryViewModel.RowId, CategoryViewModel.Name);
@@ -208,7 +213,7 @@ namespace NorreDor.HealthStewardApp
                                     ComFoodCategoryMaster FoodCategoryCache = new ComFoodCategoryMaster();
                                     FoodCategoryCache.Name = CategoryViewModel.Name;
                                     FoodCategoryCache.RowId = CategoryViewModel.RowId;
-                                    await SQLiteConnector.Insert<ComFoodCategoryMaster>(FoodCategoryCache);
+                                    CategoryCachesToInsert.Add(FoodCategoryCache);
 
                                     foreach (var FoodViewModel in SubCategoryResponse.Data)
                                     {
@@ -221,9 +226,18 @@ namespace NorreDor.HealthStewardApp
                                         FoodCache.RowId = FoodViewModel.RowId;
                                         FoodCache.UnitCalorie = FoodViewModel.UnitCalorie;
                                         FoodCache.Weight = FoodViewModel.Weight;
-                                        await SQLiteConnector.Insert(FoodCache);
+                                        FoodCachesToInsert.Add(FoodCache);
                                     }
                                 }
+                            }
+
+                            // The cache is written only after every category has been downloaded.
+                            if (AllDownloaded)
+                            {
+                                foreach (var FoodCache in FoodCachesToInsert)
+                                    await SQLiteConnector.Insert(FoodCache);
+                                foreach (var FoodCategoryCache in CategoryCachesToInsert)
+                                    await SQLiteConnector.Insert<ComFoodCategoryMaster>(FoodCategoryCache);
                             }
                         }
                         #endregion
