@@ -211,7 +211,14 @@ namespace NorreDor.HealthStewardApp
                 case GovermentResourceCategory.FastDial:
                 case GovermentResourceCategory.ServiceStation:
                     // For these two categories Url carries the number to dial, not a link.
-                    PhoneDialer.Open(DataContext.Url);
+                    try
+                    {
+                        PhoneDialer.Open(DataContext.Url);
+                    }
+                    catch (Exception ex)
+                    {
+                        HealthSteward.Logs.LogOfExceptionAsync(ex, false);
+                    }
                     break;
                 case GovermentResourceCategory.Website:
                 case GovermentResourceCategory.Line:
