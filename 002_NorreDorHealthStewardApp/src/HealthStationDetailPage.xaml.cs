@@ -250,6 +250,11 @@ namespace NorreDor.HealthStewardApp
                     var options = new MapLaunchOptions() { NavigationMode = NavigationMode.Driving };
                     await Xamarin.Essentials.Map.OpenAsync(location, options);
                 }
+                catch (Exception error)
+                {
+                    Logs.LogOfExceptionAsync(error, false);
+                    await ShowErrorMessage(error);
+                }
                 finally
                 {
                     // Reset in finally so a failed launch does not leave the route button blocked
