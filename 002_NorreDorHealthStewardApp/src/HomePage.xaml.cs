@@ -222,8 +222,7 @@ namespace NorreDor.HealthStewardApp
         {
             TaskCompletionSource<Tuple<string, DateTime>> Source = new TaskCompletionSource<Tuple<string, DateTime>>();
             LoadQRCode(Source);
-            // If LoadQRCode fails, it never completes Source, so this await never returns and the
-            // view keeps its old code.
+            // If LoadQRCode fails, it completes Source with null, and the view keeps its old code.
             await Source.Task;
 
             Device.BeginInvokeOnMainThread(() =>
@@ -790,8 +789,8 @@ namespace NorreDor.HealthStewardApp
 
         /// <summary>
         /// Fetches a QR code, passing the current one along. Only on success does it store the code
-        /// and expiry and complete BySource. On failure the loading indicator stays on and BySource
-        /// stays incomplete.
+        /// and expiry and complete BySource with it. On failure the loading indicator is turned off
+        /// and BySource completes with null.
         /// </summary>
         private async void LoadQRCode(TaskCompletionSource<Tuple<String, DateTime>> BySource)
         {
@@ -799,6 +798,8 @@ namespace NorreDor.HealthStewardApp
             var DataResponse = await AccountServices.GetQRCode(_CurrentQRCode);
             if (DataResponse.StatusCode != HttpStatusCode.OK)
             {
+                _QRCodeView.ShowLoading = false;
+                BySource?.TrySetResult(null);
                 await ShowMessage("無法取得條碼資料"); return;
             }
             _QRCodeView.ShowLoading = false;
@@ -826,12 +827,18 @@ namespace NorreDor.HealthStewardApp
                 {
                     // Runs before Initialize clears the dictionary, while the old current view can
                     // still be found.
-                    _TabContentViews[_CurrentTab].IsVisible = false;
+                    if (_TabContentViews.ContainsKey(_CurrentTab))
+                        _TabContentViews[_CurrentTab].IsVisible = false;
                     Initialize();
                     {
                         TabItemView TabItemView;
                         // Every role built in Initialize has a News tab. A role that builds no
-                        // tabs would throw here.
+                        // tabs leaves no tab selected.
+                        if (!_TabItemViews.ContainsKey(TabType.News))
+                        {
+                            _CurrentTab = TabType.None;
+                            return;
+                        }
                         TabItemView = _TabItemViews[TabType.News];
                         var DataResponse = await NewsServices.GetBadge();
                         if (!await CheckAuthorization(DataResponse, true))
@@ -888,7 +895,8 @@ namespace NorreDor.HealthStewardApp
                     {
                         TaskCompletionSource<Tuple<String, DateTime>> Source = new TaskCompletionSource<Tuple<String, DateTime>>();
                         LoadQRCode(Source);
-                        await Source.Task;
+                        if ((await Source.Task) == null)
+                            return;
                     }
                 }
                 catch (Exception E)

@@ -299,7 +299,7 @@ namespace HealthSteward.Tests.App
         [Fact]
         public void SwitchingRoleRebuildsTheTabsForTheRoleChosen()
         {
-            var Account = AddAccount(false, "Family", "Personal");
+            var Account = AddAccount(false, "Family", "Personal", "Caregiver");
             SignIn(Account);
             Assert.Contains("會員", _Phone.Do("show"));
 
@@ -311,6 +311,12 @@ namespace HealthSteward.Tests.App
             string Screen = _Phone.Do("show");
             Assert.Contains("親友", Screen);
             Assert.DoesNotContain("會員", Screen);
+
+            // A role that builds no tabs leaves none.
+            OpenMenuItem("切換角色");
+            _Phone.Do("answer Caregiver");
+            Assert.Equal(Role.Caregiver, NorreDor.HealthStewardApp.App.CurrentUser.CurrentRole);
+            Assert.DoesNotContain("親友", _Phone.Do("show"));
         }
 
         [Fact]
