@@ -121,8 +121,8 @@ namespace NorreDor.HealthStewardApp
                 return;
 
             _Loading = true;
-            // The page number is advanced before the request and is not rolled back on failure or
-            // empty data, so a failed fetch skips that page on the next scroll.
+            // The page number is advanced before the request and is rolled back on failure or an
+            // expired login, but not on empty data.
             _CurrentPage++;
 
             await SetLoadingVisibleAsync(true);
@@ -131,21 +131,17 @@ namespace NorreDor.HealthStewardApp
             {
                 try
                 {
-                    // Keyword and eligibility are reread from the filter controls on every scroll,
-                    // so edits made without pressing search still apply to later pages.
-                    _RequestData.KeyWords = KeyWords.Text;
+                    // Keyword and eligibility stay those of the last search, so later pages use the
+                    // same filter as page one.
                     _RequestData.PageIndex = _CurrentPage;
-
-                    HealthSteward.ViewModels.MemberShipViewModel MemberShipViewModel = CaseValue.SelectedItem as HealthSteward.ViewModels.MemberShipViewModel;
-                    // With no eligibility selected, the previous CaseValue on _RequestData is kept
-                    // rather than cleared.
-                    if (MemberShipViewModel != null)
-                        _RequestData.CaseValue = MemberShipViewModel.CaseValue;
 
                     DataResponse<List<MemberViewModel>> DataResponse = await MemberServices.GetMemberList(_RequestData);
 
-                    if (await CheckAuthorization(DataResponse) == false)
+                    if (await CheckAuthorization(DataResponse) == false || DataResponse.StatusCode != System.Net.HttpStatusCode.OK)
+                    {
+                        _CurrentPage--;
                         return;
+                    }
 
                     List<MemberViewModel> DataList = DataResponse.Data;
 
@@ -158,6 +154,7 @@ namespace NorreDor.HealthStewardApp
                 }
                 catch (Exception ex)
                 {
+                    _CurrentPage--;
                     HealthSteward.Logs.LogOfExceptionAsync(ex);
 
                     await ShowErrorMessage(ex);
@@ -177,9 +174,9 @@ namespace NorreDor.HealthStewardApp
 
         private async void StandardButton_Clicked(object sender, EventArgs e)
         {
-            // A fresh request drops the old keyword, eligibility and IsAPP value, so only what is
-            // currently entered is sent.
-            _RequestData = new HealthSteward.ViewModels.MemberRequestViewModel();
+            // A fresh request drops the old keyword and eligibility but keeps the IsAPP value, so
+            // only what is currently entered is sent.
+            _RequestData = new HealthSteward.ViewModels.MemberRequestViewModel { IsAPP = _RequestData.IsAPP };
             int ChkValue = 0;
 
             HealthSteward.ViewModels.MemberShipViewModel MemberShipViewModel = CaseValue.SelectedItem as HealthSteward.ViewModels.MemberShipViewModel;

@@ -66,6 +66,13 @@ namespace HealthSteward.Tests.App
         {
             var Newest = Copy("MeasureBloodPressures", "RowId", "bp0000000000000000000000000001", x => { x["MeasureDatetime"] = DateTime.Now.AddHours(1); x["SystolicBloodPressure"] = "147"; });
             _Phone.SignedInHome("carer", "carer123");
+            // The members who use the app are still the only ones listed after a search.
+            _Phone.Do("tap 使用APP");
+            _Phone.WaitFor<HospitalMemberListPage>();
+            _Phone.Do("tap 3");
+            _Phone.Do("tap 搜尋");
+            Assert.DoesNotContain("陳阿婆", _Phone.Do("show"));
+            _Phone.Do("back");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
             _Phone.Do("tap 王小明");
