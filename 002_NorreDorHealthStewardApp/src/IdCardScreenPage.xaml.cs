@@ -234,7 +234,7 @@ namespace NorreDor.HealthStewardApp
 
         /// <summary>
         /// Closes the page the same way it was opened, modal when _IsBegin is true, and returns
-        /// false so the default back handling still runs.
+        /// true so the default back handling does not run.
         /// </summary>
         protected override bool OnBackButtonPressed()
         {
@@ -246,7 +246,7 @@ namespace NorreDor.HealthStewardApp
             {
                 Navigation.PopAsync();
             }
-            return false;
+            return true;
         }
 
         async void overlayView_alertMessage(object sender, string e)
