@@ -88,7 +88,7 @@ namespace NorreDor.HealthStewardApp
             var ProviderLongitude = ByEndLocation.Longitude;
             // The argument order matches the template: end is filled into daddr and start into
             // saddr.
-            Launcher.OpenAsync(new Uri(String.Format(zFormat, ClientLatitude, ClientLongitude, ProviderLatitude, ProviderLongitude)));
+            Launcher.OpenAsync(new Uri(String.Format(zFormat, ProviderLatitude, ProviderLongitude, ClientLatitude, ClientLongitude)));
         }
 
         public static async Task<String> GetCountry()
