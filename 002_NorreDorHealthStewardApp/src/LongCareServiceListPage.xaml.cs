@@ -95,6 +95,10 @@ namespace NorreDor.HealthStewardApp
                         // Services the member uses get a new entry with the same code and name, a
                         // yellow background and the server's remark.
                         var index = this._DataList.FindIndex(x => x.ServiceCode == item.serviceCode);
+                        if (index < 0)
+                        {
+                            continue;
+                        }
                         this._DataList[index] = new LongCareServiceViewModel()
                         {
                             ServiceCode = _DataList[index].ServiceCode,
