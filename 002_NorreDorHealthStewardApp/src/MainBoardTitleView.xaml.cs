@@ -51,6 +51,8 @@ namespace NorreDor.HealthStewardApp
         }
                                                               );
 
+        public static readonly BindableProperty SvgIconProperty = ImageSourceProperty;
+
         public ImageSource SvgIcon
         {
             get
