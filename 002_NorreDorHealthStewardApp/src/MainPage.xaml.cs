@@ -266,6 +266,10 @@ namespace NorreDor.HealthStewardApp
                             PrivacyPolicyPage_Accept(null, null);
                         }
                     }
+                    else
+                    {
+                        PrivacyPolicyPage_Accept(null, null);
+                    }
                 }
                 //=================================================
                 //準備載入中
