@@ -164,6 +164,7 @@ namespace NorreDor.HealthStewardApp
                 if (Response.StatusCode != HttpStatusCode.OK)
                 {
                     await this.ShowMessage(Message + "失敗");
+                    return;
                 }
 
                 // 通知更新完成
