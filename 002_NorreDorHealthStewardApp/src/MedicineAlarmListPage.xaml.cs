@@ -53,12 +53,23 @@ namespace NorreDor.HealthStewardApp
         /// </summary>
         private async void Initialize()
         {
-            // The loading UI is turned off only after the query finishes; an exception in
-            // QueryData leaves it shown.
-            ShowLoadingUI = true;
-            ShowAddButton = true;
-            await QueryData();
-            ShowLoadingUI = false;
+            // The loading UI is turned off after the query finishes, whether or not
+            // QueryData throws.
+            try
+            {
+                ShowLoadingUI = true;
+                ShowAddButton = true;
+                await QueryData();
+            }
+            catch (Exception ex)
+            {
+                Logs.LogOfExceptionAsync(ex, false);
+                await ShowErrorMessage(ex);
+            }
+            finally
+            {
+                ShowLoadingUI = false;
+            }
         }
         private async Task QueryData()
         {
