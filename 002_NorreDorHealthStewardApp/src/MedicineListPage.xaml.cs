@@ -52,8 +52,7 @@ namespace NorreDor.HealthStewardApp
         #endregion
         #region Private
         /// <summary>
-        /// Called on every OnShown, so coming back to this page fetches again with the current
-        /// request, keeping any search name and page number.
+        /// Called once, on the first OnShown; fetches with the current request.
         /// </summary>
         private async void Initialize()
         {
@@ -133,30 +132,34 @@ namespace NorreDor.HealthStewardApp
                 // Load Completed
                 return;
             }
+            var PreviousPage = _Request.CurrentPage;
+            var PreviousList = _ViewModel.List;
             try
             {
                 await SetLoadingVisibleAsync(true);
-                // The page number is raised before the fetch, so if GetData throws, the next
-                // scroll asks for the page after the one that failed.
+                // The page number is raised before the fetch and restored if the fetch fails, so
+                // the next scroll asks for the same page again.
                 _Request.CurrentPage += 1;
                 await GetData();
+                if (_ViewModel.List == PreviousList)
+                {
+                    _Request.CurrentPage = PreviousPage;
+                    return;
+                }
                 // ItemsSource is always set by SetData as an ObservableCollection, so this cast
                 // holds while SetData is the only writer of ItemsSource.
                 var BindingList = (ObservableCollection<MedicineViewModel>)StandardListView_MedicineList.ItemsSource;
                 // The new page is appended to the existing collection rather than replacing it,
                 // because GetData replaced _ViewModel.List with only the entries of the page just
                 // fetched.
-                var Task = new Task(() =>
+                foreach (MedicineViewModel Medicine in _ViewModel.List)
                 {
-                    foreach (MedicineViewModel Medicine in _ViewModel.List)
-                    {
-                        BindingList.Add(Medicine);
-                    }
-                });
-                Task.Start();
+                    BindingList.Add(Medicine);
+                }
             }
             catch (Exception ex)
             {
+                _Request.CurrentPage = PreviousPage;
                 HealthSteward.Logs.LogOfExceptionAsync(ex);
                 await ShowErrorMessage(ex);
             }
@@ -179,8 +182,8 @@ namespace NorreDor.HealthStewardApp
                 // The add/edit page passes the saved medicine name as the sender, so after an
                 // update the list is filtered to that name.
                 _Request.Name = (string)sender;
-                // This fetch uses the current CurrentPage, which may be above 1 after scrolling,
-                // so the reloaded list can show only a later page.
+                // The reload starts again from page 1.
+                _Request.CurrentPage = 1;
                 await GetData();
                 SetData();
             }
@@ -238,6 +241,7 @@ namespace NorreDor.HealthStewardApp
                 }
                 else
                 {
+                    _Request.CurrentPage = 1;
                     await GetData();
                     SetData();
                 }
@@ -304,9 +308,9 @@ namespace NorreDor.HealthStewardApp
 
         private async void OnSearchButtonPressed(object sender, EventArgs e)
         {
-            // Setting Name does not reset CurrentPage, so a search sent after scrolling asks for
-            // the same page number.
+            // A new search always starts again from page 1.
             _Request.Name = searchBar.Text;
+            _Request.CurrentPage = 1;
             await GetData(_Request);
             SetData();
         }
