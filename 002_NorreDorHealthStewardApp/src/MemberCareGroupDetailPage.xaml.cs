@@ -154,8 +154,9 @@ namespace NorreDor.HealthStewardApp
 						{
 							// Clearing before LoadData is needed because LoadData only appends;
 							// without it the refreshed page would be added after the old rows.
-							// PageIndex is left as it was, so after paging on, only that later
-							// page is shown again.
+							// Paging restarts at the first page so the list is rebuilt from the top.
+							_CurrentPage = 1;
+							_RequestModel.PageIndex = 1;
 							_SearchListData.Clear();
 							await LoadData();
 						}
@@ -244,8 +245,10 @@ namespace NorreDor.HealthStewardApp
 					}
 					else
 					{
-						// Same as after a removal: LoadData appends, so the list must be emptied
-						// first or rows would appear twice.
+						// Same as after a removal: paging restarts at the first page, and LoadData
+						// appends, so the list must be emptied first or rows would appear twice.
+						_CurrentPage = 1;
+						_RequestModel.PageIndex = 1;
 						_SearchListData.Clear();
 						await LoadData();
 					}
@@ -306,6 +309,8 @@ namespace NorreDor.HealthStewardApp
 						}
 						else
 						{
+							_CurrentPage = 1;
+							_RequestModel.PageIndex = 1;
 							_SearchListData.Clear();
 							await LoadData();
 						}
