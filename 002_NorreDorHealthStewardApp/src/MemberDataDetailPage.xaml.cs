@@ -83,7 +83,12 @@ namespace NorreDor.HealthStewardApp
             var PhoneData = new CallPhoneViewModel();
 
             // Reads the response loaded by LoadData; if this runs before a load has succeeded,
-            // _MemberReponseViewModel is still null here.
+            // _MemberReponseViewModel is still null here and nothing is done.
+            if (_MemberReponseViewModel == null)
+            {
+                return;
+            }
+
             if (!string.IsNullOrEmpty(_MemberReponseViewModel.MemberTel))
             {
                 PhoneData = new CallPhoneViewModel();
@@ -203,9 +208,14 @@ namespace NorreDor.HealthStewardApp
                 }
 
                 // Each block label is written only when its value is present or positive;
-                // otherwise the label keeps whatever text it already had, so a count that drops to
-                // zero keeps showing the earlier figure.
+                // otherwise the label shows "--".
                 _BlockData = DataResponse.Data;
+                VisitServiceContent.Text = "--";
+                OnlineAnsContent.Text = "--";
+                LongCareContent.Text = "--";
+                GDSContent.Text = "--";
+                DementiaContent.Text = "--";
+                ExamineContent.Text = "--";
                 if (_BlockData != null)
                 {
 
