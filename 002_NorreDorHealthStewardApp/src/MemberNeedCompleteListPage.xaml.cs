@@ -149,7 +149,7 @@ namespace NorreDor.HealthStewardApp
                             CollectionSource.Add(item);
                         }
                     });
-                    Task.Start();
+                    Task.Start(TaskScheduler.FromCurrentSynchronizationContext());
                 }
             }
             catch(Exception ex)
