@@ -166,8 +166,8 @@ namespace NorreDor.HealthStewardApp
 
             // The list is rebuilt from scratch on every tab switch. Items of the other brand must
             // not remain.
-            this._ListItemsSource.Clear();
             var ComPeripheralPairedRecords = await this._SQLiteConnector.Query< ComPeripheralPairedRecord >();
+            this._ListItemsSource.Clear();
             foreach ( var Record in ComPeripheralPairedRecords )
             {
                 // Records are matched by stored name, not by a live device. This lets paired
@@ -264,6 +264,9 @@ namespace NorreDor.HealthStewardApp
             // cost no lookup. A paired device is skipped because the paired pass already lists it.
             var Record = await this._SQLiteConnector.FirstOrDefault< ComPeripheralPairedRecord >( x => x.Id == Id );
             if ( Record != null ) return;
+
+            // 清單在等待期間可能已重建並包含此裝置
+            if ( this._ListItemsSource.Any( x => x.Id == Id ) ) return;
 
             var ListItem = new ListItemViewModel( this, e.Peripheral.Id );
             this._ListItemsSource.Add( ListItem );
