@@ -162,12 +162,13 @@ namespace NorreDor.HealthStewardApp
 
             // Null when authorization fails or the load throws; the rest of the update is then
             // skipped and the page keeps its previous binding.
-            _CurrentNews = await LoadData(ByViewModel.RowId);
+            NewsViewModel LoadedNews = await LoadData(ByViewModel.RowId);
 
             
 
-            if (_CurrentNews != null)
+            if (LoadedNews != null)
             {
+                _CurrentNews = LoadedNews;
                 int BadgeNumber = await SetReadAndGetBadge(ByViewModel.RowId);
                 _NewsTabContentView.Badge = BadgeNumber;
                 
