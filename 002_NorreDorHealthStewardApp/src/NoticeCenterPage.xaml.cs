@@ -34,6 +34,10 @@ namespace NorreDor.HealthStewardApp
         /// 讀取中
         /// </summary>
         private bool _Loading;
+        /// <summary>
+        /// 目前的讀取序號
+        /// </summary>
+        private int _LoadVersion;
         #endregion
         public NoticeCenterPage()
         {
@@ -140,6 +144,7 @@ namespace NorreDor.HealthStewardApp
         /// <returns></returns>
         private async Task LoadData()
         {
+            int Version = ++_LoadVersion;
             ShowLoadingUI = true;
             // Every reload starts again at page 1, and the old list is cleared first so rows from
             // the previous tab are not shown while the fetch runs.
@@ -148,6 +153,8 @@ namespace NorreDor.HealthStewardApp
             try
             {
                 var DataList = await LoadPageData();
+                if (Version != _LoadVersion)
+                    return;
                 // A null (failed or unauthorized) result and an empty first page are both treated
                 // as "no notices".
                 if (DataList == null || DataList.Count == 0)
@@ -176,7 +183,8 @@ namespace NorreDor.HealthStewardApp
             }
             finally
             {
-                ShowLoadingUI = false;
+                if (Version == _LoadVersion)
+                    ShowLoadingUI = false;
             }
         }
         /// <summary>
@@ -214,6 +222,7 @@ namespace NorreDor.HealthStewardApp
             if (_Loading)
                 return;
             _Loading = true;
+            int Version = _LoadVersion;
             // Advance the page before fetching, because LoadPageData always requests _CurrentPage;
             // the step is undone below when nothing comes back.
             _CurrentPage++;
@@ -221,6 +230,8 @@ namespace NorreDor.HealthStewardApp
             try
             {
                 var DataList = await LoadPageData();
+                if (Version != _LoadVersion)
+                    return;
                 if (DataList == null || DataList.Count == 0)
                 {
                     // Roll back so the next scroll asks for the same page again; for example, if
@@ -245,7 +256,8 @@ namespace NorreDor.HealthStewardApp
             }
             finally
             {
-                ShowLoadingUI = false;
+                if (Version == _LoadVersion)
+                    ShowLoadingUI = false;
                 _Loading = false;
             }
         }
