@@ -438,6 +438,11 @@ namespace NorreDor.HealthStewardApp
                     }
                 }
             }
+            catch (Exception ex)
+            {
+                HealthSteward.Logs.LogOfExceptionAsync(ex);
+                await this.ShowErrorMessage(ex);
+            }
             finally
             {
                 await this.SetLoadingVisibleAsync(false);
@@ -493,6 +498,7 @@ namespace NorreDor.HealthStewardApp
         async void OnListViewLoadMore(object sender, EventArgs e)
         {
             await this.SetLoadingVisibleAsync(true);
+            int PreviousPage = this._CurrentPage;
 
             try
             {
@@ -539,6 +545,12 @@ namespace NorreDor.HealthStewardApp
                         this._ListItemsSource.Add(Item);
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                this._CurrentPage = PreviousPage;
+                HealthSteward.Logs.LogOfExceptionAsync(ex);
+                await this.ShowErrorMessage(ex);
             }
             finally
             {
