@@ -34,21 +34,20 @@ namespace NorreDor.HealthStewardApp
                 this.ApiText = await GetPicText(e);
                 PhotoTesseracted?.Invoke(e, this.ApiText);
                 Console.WriteLine(DateTime.Now.ToString());
-                // Cleared only on the non-null path, so a null stream leaves the button locked.
-                _IsTesserating = false;
             }
+            _IsTesserating = false;
         }
 
         private async void OverlayBtnView_PhotoCapturedEvent(object sender, byte[] e)
         {
-            // A null array throws here before the length check.
-            if (e.Length != 0)
+            // A null or empty array skips recognition.
+            if (e != null && e.Length != 0)
             {
                 this.ApiText = await GetPicText(e);
                 PhotoTesseracted?.Invoke(e, this.ApiText);
                 Console.WriteLine(DateTime.Now.ToString());
-                _IsTesserating = false;
             }
+            _IsTesserating = false;
         }
 
         public async Task<string> GetPicText(byte[] PicByte)
@@ -131,8 +130,8 @@ namespace NorreDor.HealthStewardApp
 
         /// <summary>
         /// Set on capture and cleared only after recognition finishes, so a second tap during
-        /// capture or OCR is ignored. If a capture handler skips its body (null stream, empty
-        /// bytes), this stays true and the button stops working.
+        /// capture or OCR is ignored. Both capture handlers clear it even when they skip
+        /// recognition (null stream, empty bytes).
         /// </summary>
         bool _IsTesserating = false;
         private void Button_Clicked(object sender, EventArgs e)
