@@ -237,6 +237,7 @@ namespace NorreDor.HealthStewardApp
                         // On success the page closes itself; every other result keeps it open with
                         // a message.
                         await this.Navigation.PopModalAsync();
+                        this.OnCompleted();
 
                         #endregion
                         break;
