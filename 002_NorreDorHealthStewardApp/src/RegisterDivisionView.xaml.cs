@@ -161,10 +161,9 @@ namespace NorreDor.HealthStewardApp
                 {
                     RegisterDivisionGroupViewModel VM = new RegisterDivisionGroupViewModel(g.Key.MajorName.Trim());
 
-                    // The raw MajorName is compared with the group's Name, which was trimmed, so a
-                    // name with leading or trailing spaces never matches and its group never
-                    // expands.
-                    if (g.Key.MajorName.Equals(SenderGroupName))
+                    // The MajorName is trimmed before it is compared with the group's Name, which
+                    // was trimmed too, so a name with leading or trailing spaces still matches.
+                    if (g.Key.MajorName.Trim().Equals(SenderGroupName))
                     {
                         if (PrevExpanded)
                         {
@@ -176,7 +175,7 @@ namespace NorreDor.HealthStewardApp
 
                             // Entries sharing both MinorCode and MinorName collapse into one row,
                             // so duplicate server rows show once.
-                            foreach (var x in g.ToList().Where(m => m.MajorName.Equals(SenderGroupName)).GroupBy(m => new { Code = m.MinorCode, Name = m.MinorName }).Select(g => g))
+                            foreach (var x in g.ToList().Where(m => m.MajorName.Trim().Equals(SenderGroupName)).GroupBy(m => new { Code = m.MinorCode, Name = m.MinorName }).Select(g => g))
                             {
                                 RegisterDivisionViewModel m = new RegisterDivisionViewModel();
 
