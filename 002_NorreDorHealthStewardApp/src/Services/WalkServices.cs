@@ -273,7 +273,9 @@ namespace NorreDor.HealthStewardApp.Services
 						StepsList.Add(new WalkBodyResponseViewModel
 						{
 							Hour = item.Hour,
-							TotalSteps = Convert.ToInt64(item.List.Sum(x => x.TotalSteps))
+							TotalSteps = Convert.ToInt64(item.List.Max(x => x.TotalSteps)
+								- _Result.Where(x => x.WriteDateTime.Hour < item.Hour)
+									.Select(x => x.TotalSteps).DefaultIfEmpty(0).Max())
 						});
                     }
 				}
