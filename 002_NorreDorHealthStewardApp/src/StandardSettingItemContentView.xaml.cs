@@ -149,7 +149,14 @@ namespace NorreDor.HealthStewardApp
                     if(_StandardSettingPage != null)
                         _StandardSettingPage.ShowLoadingUI = true;
 
-                    await StandardSettingServices.RemoveExamineStandardItem(RequestViewModel);
+                    try
+                    {
+                        await StandardSettingServices.RemoveExamineStandardItem(RequestViewModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        HealthSteward.Logs.LogOfExceptionAsync(ex);
+                    }
 
                     // Raised only after the server call completes, so a reload sees the removal.
                     if (ReLoadedData != null)
