@@ -316,7 +316,7 @@ namespace NorreDor.HealthStewardApp
                 // already present from the visited list.
                 if (NoVisitCount.Count != 0)
                 {
-                    noVisitSeries.Items.Add(new ColumnItem(NoVisitCount.Count));
+                    noVisitSeries.Items.Add(new ColumnItem(NoVisitCount.Count, cnt2));
                     cnt2++;
 
                     if (sumData.ContainsKey(NoVisitCount.Month))
@@ -368,6 +368,10 @@ namespace NorreDor.HealthStewardApp
                     var dataPoint = new DataPoint(xi, tempCount);
                     followSeries.Points.Add(dataPoint);
                 }
+                if (maxY < tempCount)
+                    maxY = Convert.ToInt32(tempCount);
+                if (minY > tempCount)
+                    minY = Convert.ToInt32(tempCount);
 
                 count = ByViewModel.FollowedCountList[cpt - 1].Count;
                 if (Double.TryParse(count.ToString(), out tempCount))
@@ -376,7 +380,7 @@ namespace NorreDor.HealthStewardApp
                     followedSeries.Points.Add(dataPoint);
                 }
 
-                // The range uses tempCount from the followed series, the value assigned last in
+                // The range also uses tempCount from the followed series, the value assigned last in
                 // this iteration.
                 if (maxY < tempCount)
                     maxY = Convert.ToInt32(tempCount);
