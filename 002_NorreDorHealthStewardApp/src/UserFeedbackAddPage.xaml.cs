@@ -16,6 +16,8 @@ namespace NorreDor.HealthStewardApp
 
         UserFeedbackRequestViewModel _ViewModel;
 
+        bool _SaveSucceeded;
+
         public UserFeedbackAddPage()
         {
             InitializeComponent();
@@ -66,6 +68,7 @@ namespace NorreDor.HealthStewardApp
                     // Every later child is a photo tile added by OnUploadPictureTapped. Pictures
                     // are gathered only here, at send time, so tiles removed earlier are never
                     // sent.
+                    _ViewModel.Pictures.Clear();
                     for (int i = 1; i < FlexLayout_Pictures.Children.Count; i++)
                     {
                         PictureItemView item = FlexLayout_Pictures.Children[i] as PictureItemView;
@@ -74,7 +77,10 @@ namespace NorreDor.HealthStewardApp
 
                     await SaveData();
 
-                    await Navigation.PopAsync();
+                    if (_SaveSucceeded)
+                    {
+                        await Navigation.PopAsync();
+                    }
                 }
 
             }
@@ -95,6 +101,7 @@ namespace NorreDor.HealthStewardApp
         public async Task SaveData()
         {
             ShowLoadingUI = true;
+            _SaveSucceeded = false;
 
             const string SUCC_TITLE = "發送成功";
             const string SUCC_MESSAGE = "感謝您的提問，系統已收到您的問題，待處理人員了解問題後會盡快回覆您。";
@@ -107,6 +114,8 @@ namespace NorreDor.HealthStewardApp
                 // instead.
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
+
+                    _SaveSucceeded = true;
 
                     await DisplayAlert(SUCC_TITLE, SUCC_MESSAGE, "我知道了");
 
