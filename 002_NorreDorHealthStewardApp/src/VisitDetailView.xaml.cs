@@ -250,11 +250,11 @@ namespace NorreDor.HealthStewardApp
             // Tick changes are not saved until a visit row id is known.
             if (Data != null && !string.IsNullOrEmpty(VisitRowId))
             {
-                VisitRequestViewModel.RowId = VisitRowId;
-                VisitRequestViewModel.ToDoRowId = Data.ItemValue.ToString();
-                VisitRequestViewModel.ToDoCheck = Data.Checked;
                 try
                 {
+                    VisitRequestViewModel.RowId = VisitRowId;
+                    VisitRequestViewModel.ToDoRowId = Data.ItemValue.ToString();
+                    VisitRequestViewModel.ToDoCheck = Data.Checked;
                     var Result = await Services.VisitServices.SaveToDoData(VisitRequestViewModel);
                     if (!await ParentPage.CheckAuthorization(Result, true))
                     {
