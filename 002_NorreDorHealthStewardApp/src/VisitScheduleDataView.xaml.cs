@@ -45,6 +45,8 @@ namespace NorreDor.HealthStewardApp
         /// </summary>
         private List<DateTime> _RedDatetimes;
 
+        private int _LoadVersion;
+
 
         public VisitSchedulePage ParentPage { get; set; }
 
@@ -80,6 +82,7 @@ namespace NorreDor.HealthStewardApp
 
         private async Task LoadData()
         {
+            var loadVersion = ++_LoadVersion;
             ParentPage.ShowLoadingUI = true;
             try
             {
@@ -91,7 +94,7 @@ namespace NorreDor.HealthStewardApp
                 var Response = await VisitServices.GetVisitScheduleListData(_VisitRequestViewModel);
                 // Returning early still runs the finally block, so the loading indicator is
                 // cleared.
-                if (await ParentPage.CheckAuthorization(Response, true) == false)
+                if (await ParentPage.CheckAuthorization(Response, true) == false || loadVersion != _LoadVersion)
                 {
                     return;
                 }
@@ -133,7 +136,7 @@ namespace NorreDor.HealthStewardApp
                 VisitDateSelect.RedDotDateList = _RedDatetimes;
                 //load Visit
                 var ApiVisitResponse = await VisitServices.GetVisitDataList(_VisitRequestViewModel);
-                if (await ParentPage.CheckAuthorization(ApiVisitResponse, true) == false)
+                if (await ParentPage.CheckAuthorization(ApiVisitResponse, true) == false || loadVersion != _LoadVersion)
                 {
                     return;
                 }
@@ -165,7 +168,10 @@ namespace NorreDor.HealthStewardApp
             }
             finally
             {
-                ParentPage.ShowLoadingUI = false;
+                if (loadVersion == _LoadVersion)
+                {
+                    ParentPage.ShowLoadingUI = false;
+                }
             }
         }
 
