@@ -169,7 +169,7 @@ namespace NorreDor.HealthStewardApp
                 VisitRequestViewModel.QrCode = e.Text;
                 VisitRequestViewModel.IsBegin = true;
                 var DataResponse = await Services.VisitServices.VisitAuthQrCode(VisitRequestViewModel);
-                Device.BeginInvokeOnMainThread(async () =>
+                await Device.InvokeOnMainThreadAsync(async () =>
                 {
                     try
                     {
