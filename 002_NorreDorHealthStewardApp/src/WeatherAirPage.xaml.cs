@@ -102,8 +102,8 @@ namespace NorreDor.HealthStewardApp
 						// finishes is retried on the next switch.
 						_WeatherPreLoadDateTime = DateTime.Now;
 					}
-					// The view is shown only after any awaited reload.
-					_WeatherView.IsVisible = true;
+					// The view is shown only after any awaited reload, and only if its tab is still current.
+					_WeatherView.IsVisible = _CurrentTab == TabType.Weather;
 					break;
 				case TabType.AirQuantitiy:
 					Title = "空氣品質";
@@ -133,7 +133,7 @@ namespace NorreDor.HealthStewardApp
 						await _AirQunatityView.Refresh();
 						_AirQuantityPreLoadDateTime = DateTime.Now;
 					}
-					_AirQunatityView.IsVisible = true;
+					_AirQunatityView.IsVisible = _CurrentTab == TabType.AirQuantitiy;
 					break;
 			}
 		}
