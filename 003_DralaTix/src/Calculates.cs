@@ -205,9 +205,8 @@ namespace DralaTix
                     break;
                 case AgeCalculateMode.RealAge:
                     {
-                        // Same 45-day span gives 2 here, since the month number is used as it
-                        // stands.
-                        MonthOfCount = new DateTime(ResultTimeSpan.Ticks).Month;
+                        // Same 45-day span gives 1 here as well.
+                        MonthOfCount = new DateTime(ResultTimeSpan.Ticks).Month - 1;
                     }
                     break;
                 case AgeCalculateMode.NominalAge2:
@@ -233,11 +232,11 @@ namespace DralaTix
                 AgeOfCount3 = AgeOfCount + 1;
             }
 
-            // This second nominal age adds two when the valid date's day and month are each at or
-            // past the birth day and month, and the valid date is before next year's lunisolar New
-            // Year. Day and month are tested apart, so 2024-07-10 against a birth on the 15th of
-            // June does not qualify.
-            if (ByValidDate.Day >= ByBirthDate.Day && ByValidDate.Month >= ByBirthDate.Month && ByValidDate.Date < VaildDateOfYearDayMax)
+            // This second nominal age adds two when the valid date's month and day are at or
+            // past the birth month and day, and the valid date is before next year's lunisolar New
+            // Year. Month and day are compared together, so 2024-07-10 against a birth on the 15th of
+            // June qualifies.
+            if ((ByValidDate.Month > ByBirthDate.Month || (ByValidDate.Month == ByBirthDate.Month && ByValidDate.Day >= ByBirthDate.Day)) && ByValidDate.Date < VaildDateOfYearDayMax)
 
                 AgeOfCount3 = AgeOfCount + 2;
 
@@ -277,8 +276,8 @@ namespace DralaTix
                     ReturnValue = ReturnValue + "歲";
                     break;
                 case AgeExpressStyle.OfAgeAndMonth:
-                    // The month figure follows the mode's reckoning above, so a nominal age can
-                    // show a month one lower than the real age would for the same dates.
+                    // The month figure follows the mode's reckoning above, so the second nominal age
+                    // can show a month one higher than the real age would for the same dates.
                     ReturnValue = ReturnValue + "歲" + Convert.ToString(MonthOfCount) + "個月";
                     break;
                 default:
@@ -405,7 +404,7 @@ namespace DralaTix
                     break;
                 case AgeCalculateMode.RealAge:
                     {
-                        MonthOfCount = new DateTime(ResultTimeSpan.Ticks).Month;
+                        MonthOfCount = new DateTime(ResultTimeSpan.Ticks).Month - 1;
                     }
                     break;
                 case AgeCalculateMode.NominalAge2:
@@ -429,7 +428,7 @@ namespace DralaTix
                 AgeOfCount3 = AgeOfCount + 1;
             }
 
-            if (ByValidDate.Day >= ByBirthDate.Day && ByValidDate.Month >= ByBirthDate.Month && ByValidDate.Date < VaildDateOfYearDayMax)
+            if ((ByValidDate.Month > ByBirthDate.Month || (ByValidDate.Month == ByBirthDate.Month && ByValidDate.Day >= ByBirthDate.Day)) && ByValidDate.Date < VaildDateOfYearDayMax)
 
                 AgeOfCount3 = AgeOfCount + 2;
 
