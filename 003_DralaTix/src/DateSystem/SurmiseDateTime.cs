@@ -55,12 +55,14 @@ namespace DralaTix.DateSystem
         public SurmiseDateTime(SurmiseDateTimeMode BySurmiseMode, DateTime? ByStandardDateTime)
         {
             // A null reference falls back to the current time in Initialize, which also restarts
-            // the stopwatch. The difference and comparison are not derived from the reference
-            // here. Only the DateTime setter computes them, so _TimeSpan starts at zero.
+            // the stopwatch. A given reference is passed to the DateTime setter, which derives
+            // the difference and comparison from it.
             _StandardDateTime = ByStandardDateTime;
             _Stopwatch = Stopwatch.StartNew();
             _SurmiseDateTimeMode = BySurmiseMode;
             Initialize();
+            if (ByStandardDateTime != null)
+                DateTime = ByStandardDateTime;
         }
         #endregion
 
