@@ -210,6 +210,12 @@ namespace DralaTix
 
                 int Month = Value.Month;
                 int Day = Value.Day;
+                if (Day > DateTime.DaysInMonth(TroubleshootingYear, Month))
+                {
+                    ByValue = DateTime.MinValue;
+                    return false;
+                }
+
                 // The shifted year is stored in the year field of an ordinary Gregorian DateTime.
                 // Weekday and leap-year rules on the result follow that number, not the real date.
                 ByValue = new DateTime(TroubleshootingYear, Month, Day);
