@@ -313,7 +313,7 @@ namespace DralaTix
         {
             double DpDensity = PxToDpByDensityInternal(ByPx, ByDensity);
             double DensityScaleRatio = GetDensityScaleRatioByDensityInternal(ByDensity, ByScaledDensity);
-            return DpDensity * DensityScaleRatio;
+            return DpDensity / DensityScaleRatio;
         }
 
         /// <summary>
