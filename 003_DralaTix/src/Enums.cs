@@ -83,6 +83,7 @@ namespace DralaTix
             // ToString yields the member name, which is then looked up as a public static field of
             // the enum.
             enumField = enumType.GetField(ByEnumMember.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.Static);
+            if (enumField == null) return default(System.Attribute);
             // The false argument means only attributes declared directly on the member are read,
             // not inherited ones.
             attributes = enumField.GetCustomAttributes(ByAttributeType, false);
