@@ -168,7 +168,7 @@ namespace DralaTix
         {
             float Factor = ByValue % 1;
 
-            if (Factor > 0)
+            if (Factor != 0)
             {
                 return true;
             }
@@ -187,7 +187,7 @@ namespace DralaTix
         {
             double Factor = ByValue % 1;
 
-            if (Factor > 0)
+            if (Factor != 0)
             {
                 return true;
             }
@@ -206,7 +206,7 @@ namespace DralaTix
         {
             decimal Factor = ByValue % decimal.One;
 
-            if (Factor > decimal.Zero)
+            if (Factor != decimal.Zero)
             {
                 return true;
             }
@@ -318,7 +318,12 @@ namespace DralaTix
         /// </returns>
         public static long Factorial(int ByStep)
         {
-            if (ByStep == 0 || ByStep == 1 || ByStep == -1)
+            if (ByStep == 0)
+            {
+                return 1;
+            }
+
+            if (ByStep == 1 || ByStep == -1)
             {
                 return ByStep;
             }
@@ -454,12 +459,12 @@ namespace DralaTix
                     }
                 case var case1 when 10 <= TargetValue && TargetValue <= 18:
                     {
-                        return 7 + TargetValue.ToString();
+                        return ((char)('A' + TargetValue - 10)).ToString();
                     }
 
                 case var case2 when 19 <= TargetValue && TargetValue <= 34:
                     {
-                        return 56 + TargetValue.ToString();
+                        return ((char)('A' + TargetValue - 9)).ToString();
                     }
 
                 default:
