@@ -45,12 +45,12 @@ namespace DralaTix
             {
                 ResultString += "Identify = Array\r\n\r\nValue = \r\n";
 
-                object[] TargetArray = (object[])ByObject;
+                Array TargetArray = (Array)ByObject;
                 int TargetArrayLength = TargetArray.Length - 1;
 
                 for (int I = 0; I <= TargetArrayLength; I++)
                 {
-                    ResultString += "(" + I.ToString() + ")" + TargetArray[I].ToString();
+                    ResultString += "(" + I.ToString() + ")" + TargetArray.GetValue(I).ToString();
                     if (I != 0)
                         ResultString += "\r\n";
                 }
@@ -116,7 +116,7 @@ namespace DralaTix
 
                 //目錄檢驗
                 string WorkingDirectory = System.IO.Path.GetDirectoryName(ByPath);
-                if (!System.IO.Directory.Exists(WorkingDirectory))
+                if (!string.IsNullOrEmpty(WorkingDirectory) && !System.IO.Directory.Exists(WorkingDirectory))
                     System.IO.Directory.CreateDirectory(WorkingDirectory);
 
                 FileStream Stream;
@@ -164,7 +164,7 @@ namespace DralaTix
 
                 //目錄檢驗
                 string WorkingDirectory = System.IO.Path.GetDirectoryName(ByPath);
-                if (!System.IO.Directory.Exists(WorkingDirectory))
+                if (!string.IsNullOrEmpty(WorkingDirectory) && !System.IO.Directory.Exists(WorkingDirectory))
                     System.IO.Directory.CreateDirectory(WorkingDirectory);
 
                 FileStream Stream;
@@ -387,7 +387,7 @@ namespace DralaTix
 
                 //目錄檢驗
                 string WorkingDirectory = System.IO.Path.GetDirectoryName(ByPath);
-                if (!System.IO.Directory.Exists(WorkingDirectory))
+                if (!string.IsNullOrEmpty(WorkingDirectory) && !System.IO.Directory.Exists(WorkingDirectory))
                     System.IO.Directory.CreateDirectory(WorkingDirectory);
 
                 FileStream Stream;
@@ -435,7 +435,7 @@ namespace DralaTix
 
                 //目錄檢驗
                 string WorkingDirectory = System.IO.Path.GetDirectoryName(ByPath);
-                if (!System.IO.Directory.Exists(WorkingDirectory))
+                if (!string.IsNullOrEmpty(WorkingDirectory) && !System.IO.Directory.Exists(WorkingDirectory))
                     System.IO.Directory.CreateDirectory(WorkingDirectory);
 
                 FileStream Stream;
