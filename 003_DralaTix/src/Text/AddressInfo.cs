@@ -606,11 +606,11 @@ namespace DralaTix.Text
                     vilageName = "村"; VillageIndex = FindPart(ByAddressInfo, vilageName);
                     if (VillageIndex != -1 && ByAddressInfo.ResolvedPartInfos != null && ByAddressInfo.ResolvedPartInfos.Count > 0)
                     {
-                        // Max needs at least one resolved part that ends before 村. Accepting 村
+                        // With no resolved part ending before 村, the end is taken as -1. Accepting 村
                         // only when that end is exactly three characters earlier leaves a
                         // two-character name. Example: an area ending at 5 and 村 at 8 give a name
                         // at 6-8.
-                        int maxEndIndex = ByAddressInfo.ResolvedPartInfos.Values.Where(x => x.EndIndex < VillageIndex).Max(x => x.EndIndex);
+                        int maxEndIndex = ByAddressInfo.ResolvedPartInfos.Values.Where(x => x.EndIndex < VillageIndex).Select(x => x.EndIndex).DefaultIfEmpty(-1).Max();
                         if (maxEndIndex != (VillageIndex - 3))
                         {
                             VillageIndex = -1;
@@ -881,12 +881,11 @@ namespace DralaTix.Text
                 int HamletIndex = FindPart(ByAddressInfo, Hamlet);
                 if (!(HamletIndex == -1))
                 {
-                    // Max throws InvalidOperationException when parts exist but none ends before
-                    // 村. The catch below rethrows it, which aborts the whole parse.
+                    // When parts exist but none ends before 村, the search starts at 0.
                     if (ByAddressInfo.ResolvedPartInfos != null && ByAddressInfo.ResolvedPartInfos.Count > 0)
                         preEndIndex = (from m in ByAddressInfo.ResolvedPartInfos.Values
                                        where m.EndIndex < HamletIndex
-                                       select m).Max(x => x.EndIndex) + 1;
+                                       select m.EndIndex).DefaultIfEmpty(-1).Max() + 1;
                     for (int i = preEndIndex; i < HamletIndex; i++)
                     {
                         matchCount = 0;
@@ -986,9 +985,8 @@ namespace DralaTix.Text
                         if (i == 0)
                         {
                             // On the first iteration the loop jumps to just past the nearest
-                            // preceding part. This needs at least one part ending before 棟, or Max
-                            // throws.
-                            i = ByAddressInfo.ResolvedPartInfos.Values.Where(x => x.EndIndex < SectionIndex).Max(x => x.EndIndex) + 1;
+                            // preceding part. With no part ending before 棟, it stays at 0.
+                            i = ByAddressInfo.ResolvedPartInfos.Values.Where(x => x.EndIndex < SectionIndex).Select(x => x.EndIndex).DefaultIfEmpty(-1).Max() + 1;
                         }
                         
                         foreach (var item in ByAddressInfo.ResolvedPartInfos)
@@ -1016,11 +1014,11 @@ namespace DralaTix.Text
                         string str = null;
                         if (StartIndex > pos)
                         {
-                            str = keyString.Substring(0, StartIndex);
+                            str = keyString.Substring(0, pos);
                         }
                         else
                         {
-                            str = keyString.Substring(StartIndex, pos-StartIndex+1);
+                            str = keyString.Substring(0, pos + 1);
                         }
                     }
                     else
@@ -1646,8 +1644,8 @@ namespace DralaTix.Text
         }
 
         /// <summary>
-        /// Room text is searched for after the end of the furthest-right resolved part, not just
-        /// the nearest preceding one. 房 is tried only when no free 室 exists.
+        /// Room text is searched for after the end of the nearest resolved part ending before the
+        /// room keyword. 房 is tried only when no free 室 exists.
         /// </summary>
         private static AddressResolveResult ResolveRoom(AddressInfo ByAddressInfo)
         {
@@ -1656,15 +1654,16 @@ namespace DralaTix.Text
             string Room = "室";
             int preEndIndex = 0;
             int matchCount = 0;
-            if (ByAddressInfo.ResolvedPartInfos != null && ByAddressInfo.ResolvedPartInfos.Values.Count > 0)
-                preEndIndex = (from m in ByAddressInfo.ResolvedPartInfos.Values
-                               select m).Max(x => x.EndIndex) + 1;
             int RoomIndex = FindPart(ByAddressInfo, Room);
             if (RoomIndex == -1)
             {
                 Room = "房";
                 RoomIndex = FindPart(ByAddressInfo, Room);
             }
+            if (ByAddressInfo.ResolvedPartInfos != null && ByAddressInfo.ResolvedPartInfos.Values.Count > 0)
+                preEndIndex = (from m in ByAddressInfo.ResolvedPartInfos.Values
+                               where m.EndIndex < RoomIndex
+                               select m.EndIndex).DefaultIfEmpty(-1).Max() + 1;
             if (!(RoomIndex == -1))
             {
                 for (int i = preEndIndex; i < RoomIndex; i++)
