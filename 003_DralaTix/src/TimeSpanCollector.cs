@@ -200,7 +200,7 @@ namespace DralaTix {
 				Int64 AvgTotalMillisecond = 0;
 				// Math.Round rounds halves to even: 1000 ms over 3 runs gives 333 ms, and 5 ms
 				// over 2 runs gives 2 ms, not 3.
-				AvgTotalMillisecond = Convert.ToInt64(System.Math.Round(TotalTimeSpan.TotalMilliseconds / CollectNode.Count));
+				if (CollectNode.Count > 0) AvgTotalMillisecond = Convert.ToInt64(System.Math.Round(TotalTimeSpan.TotalMilliseconds / CollectNode.Count));
 
 				TimeSpan AvgTimeSpan;
 				AvgTimeSpan = new TimeSpan ();
