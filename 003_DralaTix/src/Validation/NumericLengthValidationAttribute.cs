@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace DralaTix.Validation
 {
@@ -80,10 +81,10 @@ namespace DralaTix.Validation
                 }
 
                 // 整數部分
-                Int32 Integer = Convert.ToInt32(Digit);
+                Double Integer = Math.Truncate(Digit) + 0d;
 
                 // The minus sign counts toward the length, so -12 has length 3.
-                if(Integer.ToString().Length > _IntegerLength)
+                if(Integer.ToString("F0", CultureInfo.InvariantCulture).Length > _IntegerLength)
                 {
                     if(AppendFailureMessage)
                     {
@@ -95,12 +96,12 @@ namespace DralaTix.Validation
                 if(_AllowDecimal)
                 {
                     // 小數部分
+                    decimal Fraction = Digit - Integer == 0 ? 0m : Math.Abs(Convert.ToDecimal(Digit) % 1m);
                     Digit -= Integer;
 
                     // The digits are taken from the remainder's string form; for 1.25 the
-                    // remainder 0.25 gives "25". Floating-point error can add digits, and a
-                    // negative remainder keeps its sign.
-                    String Decimal = Digit.ToString().Replace("0.", String.Empty);
+                    // remainder 0.25 gives "25". The remainder is taken without its sign.
+                    String Decimal = Fraction.ToString(CultureInfo.InvariantCulture).Replace("0.", String.Empty);
 
                     if(_DecimalLength.HasValue && Decimal.Length > _DecimalLength.Value)
                     {
