@@ -28,7 +28,7 @@ namespace DralaTix.Validation
         /// <returns>驗證是否成功</returns>
         protected override bool Validate(ValidationContext ByContext, IList<string> ByFailureMessages, bool AppendFailureMessage)
         {
-            bool Result = base.Validate(ByContext, ByFailureMessages, AppendFailureMessage);
+            bool Result = base.Validate(ByContext, ByFailureMessages, false);
             // A filled value passes at once; only an empty one needs the other property.
             if (Result) return true;
 
@@ -60,8 +60,8 @@ namespace DralaTix.Validation
             string PropertyName = ByContext.GetDisplayName(this._ComparePropertyName, true);
             if (AppendFailureMessage)
             {
-                // The base check has already added its "不可空白" message, so a failure leaves two
-                // messages for this field.
+                // The base check was run without adding its "不可空白" message, so a failure leaves
+                // one message for this field.
                 string Msg = FormatErrorMessage(ByContext, $"{{0}} 與 {PropertyName} 必須填入其中一項");
                 ByFailureMessages.Add(Msg);
             }
