@@ -548,9 +548,9 @@ namespace DralaTix.Validation
                                      .Select(t => t.Item2);
 
                     var Messages = new List<string>();
-                    // Looked up by name on the runtime type; a property declared only on an
-                    // interface might not be found here.
-                    var Property = ObjectType.GetProperty(Name);
+                    // Looked up by name on the runtime type, then on its interfaces.
+                    var Property = ObjectType.GetProperty(Name)
+                                   ?? Interfaces.Select(i => i.GetProperty(Name)).FirstOrDefault(p => p != null);
                     var Context = new ValidationContext(ByObject, Property);
 
                     foreach (var Item in Items)
