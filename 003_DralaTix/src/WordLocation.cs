@@ -73,9 +73,9 @@ namespace DralaTix
                 throw (ex);
             }
 
-            // Rejects only a null or empty word at character 0; a word at position 0 with text, or
-            // an empty word at position 1 or more, is accepted.
-            if (ByCharacterOf == 0 & string.IsNullOrEmpty(ByWord))
+            // Rejects only a word with text at character 0; a null or empty word at position 0, or
+            // any word at position 1 or more, is accepted.
+            if (ByCharacterOf == 0 & !string.IsNullOrEmpty(ByWord))
             {
                 string m = "當字元位置為 0 時，文字內容應為 System.Empty 或 Nothing";
                 ArgumentException ex = new ArgumentException(m, "ByWord");
@@ -221,14 +221,14 @@ namespace DralaTix
 
                 string[] Array = _Word.Split(new string[] { _NewLine }, StringSplitOptions.None);
 
-                // Both branches read the last piece; for a single line that piece is Array[0]. The
-                // first line's CharacterOf offset is added even when the last line is a later one.
+                // Both branches read the last piece; for a single line that piece is Array[0]. A
+                // later last line starts at column 1, so the first line's CharacterOf offset is not added.
                 if (Array.Length == 1)
                     return _CharacterOf + Array[0].Length - 1;
                 else
                 {
                     int LastIndex = Array.Length - 1;
-                    return _CharacterOf + Array[LastIndex].Length - 1;
+                    return Array[LastIndex].Length;
                 }
             }
         }
@@ -252,6 +252,7 @@ namespace DralaTix
                 {
                     int LastIndex = Array.Length - 1;
                     Width = Texts.MeasureLength(Array[LastIndex], _HalfWidth, _FullWidth);
+                    return Width;
                 }
 
                 // Same inclusive rule in display width: a last line of one full-width character at
