@@ -138,9 +138,8 @@ namespace DralaTix.MaterialDesign
         /// <summary>
         /// 取得或設定背景色彩
         /// </summary>
-        private MaterialColor Background
+        public MaterialColor Background
         {
-            // Background is private, so callers cannot read or replace it after construction.
             get
             {
                 return _Background;
