@@ -54,19 +54,22 @@ namespace DralaTix.Meter.Fora
             _IHB = (byte)((byte)(Frame1.Data3 << 1) >> 6);
             _Avg = (byte)((Frame1.Data3 >> 7));
 
-            // Both glucose and pressure fields are always decoded from the same Frame2 bytes; only
-            // the PG bit says which set is meaningful. Data0 is the low byte.
-            _Glucose = BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0);
-            _GlucoseAmbientTemperature = Frame2.Data2;
-            // Keeps the low 6 bits of Data3, while the type below uses the top 2 bits.
-            _GlucoseCode = (byte)((byte)(Frame2.Data3 << 2) >> 2);
-            _GlucoseType = (byte)((Frame2.Data3 >> 6));
+            if (Frame2 != null)
+            {
+                // Both glucose and pressure fields are decoded from the same Frame2 bytes; only
+                // the PG bit says which set is meaningful. Data0 is the low byte.
+                _Glucose = BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0);
+                _GlucoseAmbientTemperature = Frame2.Data2;
+                // Keeps the low 6 bits of Data3, while the type below uses the top 2 bits.
+                _GlucoseCode = (byte)((byte)(Frame2.Data3 << 2) >> 2);
+                _GlucoseType = (byte)((Frame2.Data3 >> 6));
 
-            // Requires a second frame; with the single-frame constructor, Frame2 is null and this
-            // throws.
-            _Systolic = BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0);
-            _Pulse = Frame2.Data3;
-            _Diastolic = Frame2.Data2;
+                // Requires a second frame; with the single-frame constructor, Frame2 is null and
+                // these fields stay 0.
+                _Systolic = BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0);
+                _Pulse = Frame2.Data3;
+                _Diastolic = Frame2.Data2;
+            }
         }
         /// <summary>
         /// ToString
