@@ -36,9 +36,8 @@ namespace DralaTix.Meter.Fora
 
         private void Initialize()
         {
-            // Unlike the other fields, no mask is applied, so IHB takes the top 3 bits of Data2
-            // and therefore overlaps the Avg bit.
-            _IHB = (byte)((byte)(Frame1.Data2 >> 5));
+            // IHB takes bits 5-6 of Data2, just below the Avg bit.
+            _IHB = (byte)((byte)(Frame1.Data2 >> 5) & 0x03);
             _Avg = (byte)((Frame1.Data2 >> 7));
 
             // Each pressure value is one unsigned byte, 0..255, with no unit scaling applied.
