@@ -54,6 +54,6 @@ namespace DralaTix.Meter
         /// <summary>
         /// 體重計。
         /// </summary>
-        WeightMeter = 5
+        WeightMeter = 8
     }
 }
