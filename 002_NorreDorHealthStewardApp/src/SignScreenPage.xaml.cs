@@ -14,7 +14,8 @@ namespace NorreDor.HealthStewardApp
     /// <summary>
     /// The check-in of a home visit, by the member's QR code (the default) or the member's
     /// handwritten signature; the middle tab goes to the ID-card reading (IdCardScreenPage). A
-    /// scanned code goes to the Completed handlers when the opener gave some, else it is checked
+    /// scanned code goes to the Completed handlers when the opener gave some, which answer with
+    /// a message to show or null (BarcodeScanCompletedEventArgs.AlertMessage), else it is checked
     /// here like a signature: the server answers with the visit record's row id, which opens the
     /// record (IsBegin), or tells the visit lists (message "Hi2") and closes the page.
     /// </summary>
@@ -83,7 +84,21 @@ namespace NorreDor.HealthStewardApp
             {
                 if (Completed != null)
                 {
-                    Completed(this, e);
+                    // As with Check, a code seen again while the last one is answered is skipped.
+                    if (_Checking)
+                        return;
+                    _Checking = true;
+                    try
+                    {
+                        Completed(this, e);
+                        var Message = await e.AlertMessage.Task;
+                        if (Message != null)
+                            await DisplayAlert("", Message, "我知道了");
+                    }
+                    finally
+                    {
+                        _Checking = false;
+                    }
                     return;
                 }
                 await Check(() => VisitServices.VisitAuthQrCode(CreateRequest(x => x.QrCode = e.Text)));

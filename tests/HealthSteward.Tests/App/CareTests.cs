@@ -307,6 +307,11 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 訪視備忘錄");
             _Phone.Do("answer 是");
             _Phone.WaitFor<SignScreenPage>();
+            Scan("J43-過期");
+            var Deadline = DateTime.UtcNow.AddSeconds(10);                       // the camera keeps the phone busy
+            PlatformStandIn.RunUntil(() => PlatformStandIn.Dialogs.Count > 0 || DateTime.UtcNow > Deadline);
+            Assert.Equal("條碼過期或無效，請重新產生條碼後再試一次。", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
             Scan("J43-" + Account);
             _Phone.WaitFor<VisitDetailPage>();
             Assert.Equal("QrCode", (string)Record("Visits", "ScheduleRowId", (string)Schedule["RowId"])["BeginCheckIn"]);
