@@ -58,6 +58,8 @@ namespace NorreDor.HealthStewardApp
         }
 
         private MeasureBloodGlucoseRequestViewModel _ViewModel;
+        /// <summary>Whether the last save completed</summary>
+        private bool _IsSaved;
         public event EventHandler Completed;
 
         protected override async void OnConfirmClicked(object sender, EventArgs e)
@@ -97,10 +99,10 @@ namespace NorreDor.HealthStewardApp
             {
                 return;
             }
-            // SaveData catches its own exceptions, so the page closes even after a failed save.
+            // SaveData catches its own exceptions, so the page closes only when the save completed.
             await SaveData();
 
-            await Navigation.PopAsync();
+            if (_IsSaved) await Navigation.PopAsync();
         }
 
         /// <summary>
@@ -130,6 +132,7 @@ namespace NorreDor.HealthStewardApp
         public async Task SaveData()
         {
             ShowLoadingUI = true;
+            _IsSaved = false;
             try
             {
                 Tuple<bool, DataResponse> IsSuccess = await MeasureDataServices.SaveData(_ViewModel);
@@ -144,14 +147,14 @@ namespace NorreDor.HealthStewardApp
                 }
                 else
                 {
-                    // Returning here skips Completed, but OnConfirmClicked still pops the page
-                    // afterwards.
+                    // Returning here skips Completed, and OnConfirmClicked leaves the page open.
                     if (!await CheckAuthorization(IsSuccess.Item2, true))
                     {
                         return;
                     }
                 }
 
+                _IsSaved = true;
                 if (Completed != null)
                 {
                     Completed(this, EventArgs.Empty);

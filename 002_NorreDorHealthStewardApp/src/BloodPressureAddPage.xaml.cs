@@ -16,6 +16,8 @@ namespace NorreDor.HealthStewardApp
         private string _RowId;
         private AddMeasureSourceType _AddMeasureSourceType;
         private MeasureBloodPressureRequestViewModel _ViewModel;
+        /// <summary>Whether the last save completed</summary>
+        private bool _IsSaved;
 
         public event EventHandler Completed;
 
@@ -97,9 +99,8 @@ namespace NorreDor.HealthStewardApp
             if (await this.TryValidateObject(this._ViewModel, true))
             {
                 await SaveData();
-                // The page closes even if SaveData returned early on a failed authorization check
-                // or caught an error, since SaveData reports neither to this method.
-                await Navigation.PopAsync();
+                // The page closes only when the save completed.
+                if (_IsSaved) await Navigation.PopAsync();
             }
         }
 
@@ -124,6 +125,7 @@ namespace NorreDor.HealthStewardApp
         private async Task SaveData()
         {
             ShowLoadingUI = true;
+            _IsSaved = false;
             try
             {
                 var tResult = await MeasureDataServices.SaveData(this._ViewModel);
@@ -145,6 +147,7 @@ namespace NorreDor.HealthStewardApp
                     }
                 }
 
+                _IsSaved = true;
                 if (this.Completed != null)
                 {
                     this.Completed(this, EventArgs.Empty);
