@@ -28,6 +28,7 @@ namespace NorreDor.HealthStewardApp
         private NewsTabType _CurrentTab;
         private int _CurrentPage;
         private bool _Loading;
+        private int _LoadVersion;
         public string CurrentKeyword;
 
         #endregion 宣告變數
@@ -255,6 +256,7 @@ namespace NorreDor.HealthStewardApp
 
         private async Task LoadData(string ByKeyword)
         {
+            int Version = ++_LoadVersion;
             HomePage.ShowLoadingUI = true;
             // Every full load starts again from page 1. Load-more increments from here.
             _CurrentPage = 1;
@@ -265,6 +267,8 @@ namespace NorreDor.HealthStewardApp
             try
             {
                 var NewsList = await LoadPageData(ByKeyword);
+                if (Version != _LoadVersion)
+                    return;
 
                 if (NewsList == null || NewsList.Count == 0)
                 {
@@ -296,7 +300,8 @@ namespace NorreDor.HealthStewardApp
             }
             finally
             {
-                HomePage.ShowLoadingUI = false;
+                if (Version == _LoadVersion)
+                    HomePage.ShowLoadingUI = false;
             }
         }
 
@@ -372,6 +377,7 @@ namespace NorreDor.HealthStewardApp
             if (_Loading) return;
 
             _Loading = true;
+            int Version = _LoadVersion;
             // The page is advanced before the fetch and rolled back when nothing comes back. For
             // example, an empty page 3 returns the counter to 2, so the next scroll asks for page
             // 3 again.
@@ -380,6 +386,8 @@ namespace NorreDor.HealthStewardApp
             try
             {
                 var _NewsList = await LoadPageData(CurrentKeyword);
+                if (Version != _LoadVersion)
+                    return;
 
                 if (_NewsList == null || _NewsList.Count == 0)
                 {
@@ -400,7 +408,8 @@ namespace NorreDor.HealthStewardApp
             }
             finally
             {
-                HomePage.ShowLoadingUI = false;
+                if (Version == _LoadVersion)
+                    HomePage.ShowLoadingUI = false;
                 _Loading = false;
             }
         }
