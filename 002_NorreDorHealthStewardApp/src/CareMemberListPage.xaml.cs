@@ -96,8 +96,8 @@ namespace NorreDor.HealthStewardApp
             // a page is in flight, and page 0 means no first page has loaded yet.
             if (this._Loading || _CurrentPage == 0) { return; }
             this._Loading = true;
-            // The page number is advanced before the request and stays advanced even if the
-            // request fails or authorization is refused.
+            // The page number is advanced before the request and is rolled back if the request
+            // fails or authorization is refused.
             _CurrentPage++;
             this.ShowLoadingUI = true;
             try
@@ -110,8 +110,9 @@ namespace NorreDor.HealthStewardApp
                     PageIndex = _CurrentPage,
                 };
                 var Response = await CareMemberServices.GetCareMemberList(_RequestData);
-                if (!(await this.CheckAuthorization(Response, true)))
+                if (!(await this.CheckAuthorization(Response, true)) || Response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
+                    _CurrentPage--;
                     return;
                 }
                 // _SearchData stays null until the first LoadData runs.
@@ -125,6 +126,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception ex)
             {
+                _CurrentPage--;
                 Logs.LogOfExceptionAsync(ex, false);
                 await ShowErrorMessage(ex);
             }

@@ -124,9 +124,9 @@ namespace NorreDor.HealthStewardApp
 
             _Loading = true;
 
-            // The page counter moves before the request and is not rolled back when the fetch
-            // fails or returns nothing, so the next scroll asks for the following page. The first
-            // scroll requests PageIndex 1, the second 2.
+            // The page counter moves before the request and is rolled back when the fetch fails or
+            // the login is refused, but not when it returns nothing. The first scroll requests
+            // PageIndex 1, the second 2.
             _CurrentPage++;
 
             var RequestData = new NorreDor.HealthSteward.ViewModels.VisitRequestViewModel();
@@ -139,8 +139,9 @@ namespace NorreDor.HealthStewardApp
             {
                 var Response = await NorreDor.HealthStewardApp.Services.VisitServices.GetEvaluationDataList(RequestData);
 
-                if (!await CheckAuthorization(Response, true))
+                if (!await CheckAuthorization(Response, true) || Response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
+                    _CurrentPage--;
                     return;
                 }
 
@@ -162,6 +163,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception ex)
             {
+                _CurrentPage--;
                 NorreDor.HealthSteward.Logs.LogOfExceptionAsync(ex, false);
 
                 await ShowErrorMessage(ex);

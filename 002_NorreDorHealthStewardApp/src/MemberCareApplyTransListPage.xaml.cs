@@ -76,8 +76,8 @@ namespace NorreDor.HealthStewardApp
                 return;
 
             _Loading = true;
-            // The page number advances before the request and is not rolled back on failure or an
-            // authorization return, so a failed page is skipped on the next scroll.
+            // The page number advances before the request and is rolled back on failure or an
+            // authorization return, so a failed page is asked for again on the next scroll.
             _CurrentPage++;
             this.ShowLoadingUI = true;
             try
@@ -87,8 +87,11 @@ namespace NorreDor.HealthStewardApp
                 _RequestData.PageIndex = _CurrentPage;
 
                 var Response = await CareMemberServices.GetCareMemberList(_RequestData);
-                if (!await CheckAuthorization(Response, true))
+                if (!await CheckAuthorization(Response, true) || Response.StatusCode != System.Net.HttpStatusCode.OK)
+                {
+                    _CurrentPage--;
                     return;
+                }
 
                 var Datas = Response.Data;
 
@@ -100,6 +103,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception ex)
             {
+                _CurrentPage--;
                 Logs.LogOfExceptionAsync(ex, false);
                 await ShowErrorMessage(ex);
             }

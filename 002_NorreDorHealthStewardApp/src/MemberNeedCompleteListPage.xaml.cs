@@ -134,8 +134,9 @@ namespace NorreDor.HealthStewardApp
             {
                 this._ByModel.PageIndex = this._CurrentPage;
                 var Response = await MemberServices.GetMemberNeedCompleteData(this._ByModel);
-                if (!await this.CheckAuthorization(Response, true))
+                if (!await this.CheckAuthorization(Response, true) || Response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
+                    this._CurrentPage -= 1;
                     return;
                 }
 
@@ -154,6 +155,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch(Exception ex)
             {
+                this._CurrentPage -= 1;
                 HealthSteward.Logs.LogOfExceptionAsync(ex, false);
                 await base.ShowErrorMessage(ex);
             }

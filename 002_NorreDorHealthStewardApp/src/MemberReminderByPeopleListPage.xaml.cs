@@ -147,8 +147,11 @@ namespace NorreDor.HealthStewardApp
 				});
 				// Returning here still runs the finally block, so _Loading and the loading UI are
 				// always reset.
-				if (!await this.CheckAuthorization(Response, showAlert: true))
+				if (!await this.CheckAuthorization(Response, showAlert: true) || Response.StatusCode != System.Net.HttpStatusCode.OK)
+				{
+					_CurrentPage--;
 					return;
+				}
 
 				var Data = Response.Data;
 				if (Data != null)
@@ -163,6 +166,7 @@ namespace NorreDor.HealthStewardApp
 			}
 			catch (Exception ex)
 			{
+				_CurrentPage--;
 				Logs.LogOfExceptionAsync(ex);
 				await ShowErrorMessage(ex);
 			}

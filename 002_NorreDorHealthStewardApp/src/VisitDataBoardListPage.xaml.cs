@@ -97,15 +97,15 @@ namespace NorreDor.HealthStewardApp
             if (_Loading) return;
 
             _Loading = true;
-            // The page number moves forward before the request is sent. Each scroll-triggered call
-            // asks for the next page after the last one requested.
+            // The page number moves forward before the request is sent and back if it fails, so
+            // each scroll-triggered call asks for the page after the last one loaded.
             _CurrentPage++;
             ShowLoadingUI = true;
             try
             {
                 _VisitRequestViewModel.PageIndex = _CurrentPage;
                 DataResponse<List<VisitListViewModel>> Response = await VisitServices.GetVisitDataList(_VisitRequestViewModel);
-                if (!await CheckAuthorization(Response, true)) return;
+                if (!await CheckAuthorization(Response, true) || Response.StatusCode != System.Net.HttpStatusCode.OK) { _CurrentPage--; return; }
 
                 if (Response.Data != null)
                 {
@@ -114,6 +114,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception ex)
             {
+                _CurrentPage--;
                 Logs.LogOfExceptionAsync(ex, false);
                 await ShowErrorMessage(ex);
             }

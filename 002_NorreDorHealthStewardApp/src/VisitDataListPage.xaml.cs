@@ -121,9 +121,8 @@ namespace NorreDor.HealthStewardApp
             }
 
             _Loading = true;
-            // The page number is advanced before the request and is not rolled back if the request
-            // fails or authorization is refused. The next load-more call then asks for the page
-            // after it.
+            // The page number is advanced before the request and is rolled back if the request
+            // fails or authorization is refused, so the next load-more call asks for it again.
             _CurrentPage++;
             
             this.ShowLoadingUI = true;
@@ -151,8 +150,9 @@ namespace NorreDor.HealthStewardApp
                 #endregion
 
                 var Response = await NorreDor.HealthStewardApp.Services.VisitServices.GetVisitDataList(_VisitRequestViewModel);
-                if (!await this.CheckAuthorization(Response))
+                if (!await this.CheckAuthorization(Response) || Response.StatusCode != System.Net.HttpStatusCode.OK)
                 {
+                    _CurrentPage--;
                     return;
                 }
 
@@ -173,6 +173,7 @@ namespace NorreDor.HealthStewardApp
             }
             catch (Exception Ex)
             {
+                _CurrentPage--;
                 Web.Logs.LogOfExceptionAsync(Ex);
                 await ShowErrorMessage(Ex);
             }
