@@ -38,6 +38,8 @@ namespace DralaTix.Meter.Fora
 
         private void Initialize()
         {
+            // With the single-frame constructor there is no second frame, and the fields stay 0.
+            if (Frame2 == null) return;
             _Value = BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0);
             // The strip code is 10 bits: the low byte is Data2 and the high 2 bits are the low 2
             // bits of Data3.

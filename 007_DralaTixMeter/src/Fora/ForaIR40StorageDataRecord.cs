@@ -34,6 +34,8 @@ namespace DralaTix.Meter.Fora
 
         private void Initialize()
         {
+            // With the single-frame constructor there is no second frame, and the fields stay 0.
+            if (Frame2 == null) return;
             // Values are signed little-endian tenths. Example: bytes 0x6C 0x01 are 364, giving
             // 36.4.
             _ObjectTemperature = Math.Round(BitConverter.ToInt16(new byte[] { Frame2.Data0, Frame2.Data1 }, 0) / 10.0, 2);

@@ -40,6 +40,8 @@ namespace DralaTix.Meter.Fora
             _IHB = (byte)((byte)(Frame1.Data2 >> 5) & 0x03);
             _Avg = (byte)((Frame1.Data2 >> 7));
 
+            // With the single-frame constructor there is no second frame, and these fields stay 0.
+            if (Frame2 == null) return;
             // Each pressure value is one unsigned byte, 0..255, with no unit scaling applied.
             _Systolic = Frame2.Data0;
             _MeanPressure = Frame2.Data1;
