@@ -56,15 +56,26 @@ namespace NorreDor.HealthStewardApp
         /// </summary>
         private async void Initialize()
         {
-            ShowLoadingUI = true;
-            ShowFilterButton = false;
-            ShowAddButton = true;
-            await GetData();
-            SetData();
-            // BindingContext is set only after the first fetch, so bindings on the view model see
-            // loaded data rather than an empty list.
-            BindingContext = _ViewModel;
-            ShowLoadingUI = false;
+            try
+            {
+                ShowLoadingUI = true;
+                ShowFilterButton = false;
+                ShowAddButton = true;
+                await GetData();
+                SetData();
+                // BindingContext is set only after the first fetch, so bindings on the view model see
+                // loaded data rather than an empty list.
+                BindingContext = _ViewModel;
+            }
+            catch (Exception ex)
+            {
+                HealthSteward.Logs.LogOfExceptionAsync(ex);
+                await ShowErrorMessage(ex);
+            }
+            finally
+            {
+                ShowLoadingUI = false;
+            }
         }
 
         private async Task GetData()
