@@ -19,7 +19,7 @@ using static HealthSteward.Tests.App.AppCollection.Phone;
 namespace HealthSteward.Tests.App
 {
     /// <summary>
-    /// J2–J14: signing in (account and passcode, social buttons, the citizen card), registering,
+    /// Signing in (account and passcode, social buttons, the citizen card), registering,
     /// the forgotten passcode, the first-time setup, the SMS identity check, the account's data,
     /// bindings, basic data and goals, roles, logout, the authentication QR code and the dashboard.
     /// Each test signs in with an account of its own, added to the server's store.

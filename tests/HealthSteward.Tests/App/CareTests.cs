@@ -15,7 +15,7 @@ using static HealthSteward.Tests.App.AppCollection.Phone;
 namespace HealthSteward.Tests.App
 {
     /// <summary>
-    /// J34–J44: the care circle (relatives' alerts and readings, its settings, applying to be a
+    /// The care circle (relatives' alerts and readings, its settings, applying to be a
     /// care member) and the staff's jobs (dashboard, members, care groups, per-member settings,
     /// applications, data completion, home visits, the LTC dashboard). Tests that change seeded
     /// records work on copies of their own, so that they don't depend on one another's order.
@@ -177,7 +177,7 @@ namespace HealthSteward.Tests.App
         {
             string Account = Guid.NewGuid().ToString();
             var Applicant = Copy("CareMemberApplications", "RowId", "12900000-0000-0000-0000-000000000001", x => { x["Name"] = "收案測試者"; x["AccountRowId"] = Account; });
-            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "J41-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
+            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "Join-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 新申請");
             _Phone.WaitFor<CareMemberListPage>();
@@ -204,7 +204,7 @@ namespace HealthSteward.Tests.App
             Assert.NotNull(Record("CareMemberApplications", "RowId", (string)Applicant["RowId"])["Signature"]);
             _Phone.Do("tap QR Code 認證");
             _Phone.WaitFor<CareMemberScreenPage>();
-            Scan("J41-" + Account);
+            Scan("Join-" + Account);
             _Phone.WaitFor<CareMemberDetailPage>();
             PlatformStandIn.RunUntilIdle();
             _Phone.Do("back");                                    // the three checks alone do not enrol
@@ -276,7 +276,7 @@ namespace HealthSteward.Tests.App
         {
             string Account = Guid.NewGuid().ToString();
             var Member = Copy("Members", "RowId", "12000000-0000-0000-0000-000000000002", x => { x["MemberName"] = "訪視測試者"; x["IdNo"] = "B223456781"; x["Address"] = "無此路1號"; x["AccountRowId"] = Account; });
-            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "J43-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
+            _Phone.Server.Store.Add("AccountQRCodes", new JObject { ["AccountRowId"] = Account, ["Code"] = "Visit-" + Account, ["ExpiredDateTime"] = DateTime.Now.AddMinutes(5) });
             _Phone.SignedInHome("carer", "carer123");
             _Phone.Do("tap 會員");
             _Phone.WaitFor<HospitalMemberListPage>();
@@ -307,12 +307,12 @@ namespace HealthSteward.Tests.App
             _Phone.Do("tap 訪視備忘錄");
             _Phone.Do("answer 是");
             _Phone.WaitFor<SignScreenPage>();
-            Scan("J43-過期");
+            Scan("Visit-expired");
             var Deadline = DateTime.UtcNow.AddSeconds(10);                       // the camera keeps the phone busy
             PlatformStandIn.RunUntil(() => PlatformStandIn.Dialogs.Count > 0 || DateTime.UtcNow > Deadline);
             Assert.Equal("條碼過期或無效，請重新產生條碼後再試一次。", PlatformStandIn.Dialogs.Single().Message);
             _Phone.Do("answer 我知道了");
-            Scan("J43-" + Account);
+            Scan("Visit-" + Account);
             _Phone.WaitFor<VisitDetailPage>();
             Assert.Equal("QrCode", (string)Record("Visits", "ScheduleRowId", (string)Schedule["RowId"])["BeginCheckIn"]);
             APicture();                                           // the code leaves the camera

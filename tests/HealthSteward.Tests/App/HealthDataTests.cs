@@ -12,7 +12,7 @@ using static HealthSteward.Tests.App.AppCollection.Phone;
 namespace HealthSteward.Tests.App
 {
     /// <summary>
-    /// J15–J23: blood pressure, blood glucose, BMI, the history, meters, medicines and their
+    /// Blood pressure, blood glucose, BMI, the history, meters, medicines and their
     /// alarms, diet and walking, through the dashboard's blocks.
     /// </summary>
     [Collection(AppCollection.Name)]

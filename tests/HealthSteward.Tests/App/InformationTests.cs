@@ -12,7 +12,7 @@ using static HealthSteward.Tests.App.AppCollection.Phone;
 namespace HealthSteward.Tests.App
 {
     /// <summary>
-    /// J24–J33: the calendar, news, notices, weather, health stations, resources, clinic
+    /// The calendar, news, notices, weather, health stations, resources, clinic
     /// appointments, consultations, problem reports and the app's versions, through the home page.
     /// </summary>
     [Collection(AppCollection.Name)]

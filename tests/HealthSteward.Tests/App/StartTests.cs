@@ -8,7 +8,7 @@ using Xunit;
 namespace HealthSteward.Tests.App
 {
     /// <summary>
-    /// J1: the app's start, from App through MainPage's checks, and the app links it receives.
+    /// The app's start, from App through MainPage's checks, and the app links it receives.
     /// </summary>
     [Collection(AppCollection.Name)]
     public class StartTests
