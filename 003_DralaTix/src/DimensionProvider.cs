@@ -1,330 +1,230 @@
+using System.ComponentModel.Design;
+using System.Resources;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Runtime;
+using System.Security;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using DralaTix;
+
 namespace DralaTix
 {
     /// <summary>
-    /// 量測維度提供者型別
+    /// 作者已經內建一些標準比率的尺寸供使用者參考，亦提供擴充比率設定的屬性，供使用者自行定義其他比率的尺寸。
     /// </summary>
-    /// <typeparam name="TSize">量測維度型別</typeparam>
-    public abstract class DimensionProvider<TSize> : DimensionProvider, IDimensionQualifier<TSize>
+    public abstract class DimensionProvider
     {
-        /// <summary>
-        /// 一般量測值
-        /// </summary>
-        private TSize _Normal;
 
-        /// <summary>
-        /// 量測單位
-        /// </summary>
-        private DimensionMetricsUnit _Unit;
-
-        /// <summary>
-        /// 將源量測維度轉換為目的量測維度
-        /// </summary>
-        /// <param name="BySourceSize">源量測維度</param>
-        /// <param name="ByDestinationSizeQualifier">目的量測維度</param>
-        /// <returns>轉換的目的量測維度</returns>
-        protected abstract TSize ConvertSize(TSize BySourceSize, SizeQualifier ByDestinationSizeQualifier);
-
-        /// <summary>
-        /// 起始化 DimensionProvider 類別型別
-        /// </summary>
-        public DimensionProvider(TSize ByNormal, DimensionMetricsUnit ByUnit)
+        public DimensionProvider()
         {
-            // Only the normal size is stored. Every other size is derived from it on demand.
-            this._Normal = ByNormal;
-            this._Unit = ByUnit;
+            // Defaults are set here in the base constructor, so they are already in place when a
+            // derived constructor body runs and can overwrite them through the protected
+            // properties.
             this.Initialize();
         }
 
-        /// <summary>
-        /// 起始化 DimensionProvider 類別型別
-        /// </summary>
         private void Initialize()
         {
+            this._MicroRatio = 0.5;
+            this._TinyRatio = 0.65;
+            this._MiniRatio = 0.8;
+            this._SmallRatio = 0.9;
+            // Normal is the unscaled baseline: levels below it shrink and those above it enlarge.
+            // For a base of 20, Large gives 20 × 1.2 = 24 and Micro gives 20 × 0.5 = 10.
+            this._NormalRatio = 1;
+            this._MediumRatio = 1.1;
+            this._LargeRatio = 1.2;
+            this._XLargeRatio = 1.35;
+            this._XxLargeRatio = 1.5;
+            this._XxxLargeRatio = 1.75;
+            this._HugeRatio = 2.0;
         }
 
-        /// <summary>
-        /// 依照指定的尺寸取得尺寸定義值。
-        /// </summary>
-        /// <param name="BySizeQualifier">指定的尺寸。</param>
-        /// <returns>讀取的尺寸定義值。</returns>
-        protected TSize GetSize(SizeQualifier BySizeQualifier)
-        {
+        private double _MicroRatio;
+        private double _TinyRatio;
+        private double _MiniRatio;
+        private double _SmallRatio;
+        private double _NormalRatio;
+        private double _MediumRatio;
+        private double _LargeRatio;
+        private double _XLargeRatio;
+        private double _XxLargeRatio;
+        private double _XxxLargeRatio;
+        private double _HugeRatio;
 
-            // Unlisted qualifiers fall back to the normal size instead of throwing.
+        /// <summary>
+        /// Returns the current ratio for each level, so a value changed through a setter is
+        /// returned from then on.
+        /// </summary>
+        protected double GetRatio(SizeQualifier BySizeQualifier)
+        {
             switch (BySizeQualifier)
             {
                 case SizeQualifier.Micro:
-                    return this.MicroValue;
+                    return this._MicroRatio;
                 case SizeQualifier.Tiny:
-                    return this.TinyValue;
+                    return this._TinyRatio;
                 case SizeQualifier.Mini:
-                    return this.MiniValue;
+                    return this._MiniRatio;
                 case SizeQualifier.Small:
-                    return this.SmallValue;
+                    return this._SmallRatio;
                 case SizeQualifier.Normal:
-                    return this.NormalValue;
+                    return this._NormalRatio;
                 case SizeQualifier.Medium:
-                    return this.MediumValue;
+                    return this._MediumRatio;
                 case SizeQualifier.Large:
-                    return this.LargeValue;
+                    return this._LargeRatio;
                 case SizeQualifier.XLarge:
-                    return this.XLargeValue;
+                    return this._XLargeRatio;
                 case SizeQualifier.XxLarge:
-                    return this.XxLargeValue;
+                    return this._XxLargeRatio;
                 case SizeQualifier.XxxLarge:
-                    return this.XxxLargeValue;
+                    return this._XxxLargeRatio;
                 case SizeQualifier.Huge:
-                    return this.HugeValue;
+                    return this._HugeRatio;
+                // A value that names no level, such as an integer cast to SizeQualifier, falls
+                // back to whatever the Normal ratio currently is.
                 default:
-                    return this.NormalValue;
-            }
-        }
-
-        #region IDimensionQualifier 量測維度屬性差異化的成員
-        /// <summary>
-        /// 最微小量測維度
-        /// </summary>
-        protected TSize MicroValue
-        {
-            get
-            {
-                // ConvertSize runs on every read and the result is not cached, so derived sizes
-                // always follow the current _Normal.
-                return this.ConvertSize(this._Normal, SizeQualifier.Micro);
+                    return this._NormalRatio;
             }
         }
 
         /// <summary>
-        /// 最小量測維度
+        /// The setters take any double. Nothing keeps the ratios ascending from Micro to Huge, so a
+        /// derived class that reorders them changes what the levels mean.
         /// </summary>
-        protected TSize TinyValue
+        protected double MicroRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.Tiny);
-            }
-        }
-
-        /// <summary>
-        /// 較小量測維度
-        /// </summary>
-        protected TSize MiniValue
-        {
-            get
-            {
-                return this.ConvertSize(this._Normal, SizeQualifier.Mini);
-            }
-        }
-
-        /// <summary>
-        /// 小量測維度
-        /// </summary>
-        protected TSize SmallValue
-        {
-            get
-            {
-                return this.ConvertSize(this._Normal, SizeQualifier.Small);
-            }
-        }
-
-        /// <summary>
-        /// 一般量測維度
-        /// </summary>
-        public TSize Normal
-        {
-            get
-            {
-                // Normal never goes through ConvertSize; it is the stored base value itself.
-                return this.NormalValue;
-            }
-        }
-
-        /// <summary>
-        /// 一般量測維度
-        /// </summary>
-        protected TSize NormalValue
-        {
-            get
-            {
-                return this._Normal;
+                return this._MicroRatio;
             }
             set
             {
-                // Changing the base value changes every derived size from the next read on.
-                this._Normal = value;
+                this._MicroRatio = value;
             }
         }
 
-        /// <summary>
-        /// 較大量測維度
-        /// </summary>
-        protected TSize MediumValue
+        protected double TinyRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.Medium);
+                return this._TinyRatio;
+            }
+            set
+            {
+                this._TinyRatio = value;
             }
         }
 
-        /// <summary>
-        /// 大量測維度
-        /// </summary>
-        protected TSize LargeValue
+        protected double MiniRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.Large);
+                return this._MiniRatio;
+            }
+            set
+            {
+                this._MiniRatio = value;
             }
         }
 
-        /// <summary>
-        /// 極大量測維度
-        /// </summary>
-        protected TSize XLargeValue
+        protected double SmallRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.XLarge);
+                return this._SmallRatio;
+            }
+            set
+            {
+                this._SmallRatio = value;
             }
         }
 
-        /// <summary>
-        /// 超大量測維度
-        /// </summary>
-        protected TSize XxLargeValue
+        protected double NormalRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.XxLarge);
+                return this._NormalRatio;
+            }
+            set
+            {
+                this._NormalRatio = value;
             }
         }
 
-        /// <summary>
-        /// 超傑大量測維度
-        /// </summary>
-        protected TSize XxxLargeValue
+        protected double MediumRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.XxxLarge);
+                return this._MediumRatio;
+            }
+            set
+            {
+                this._MediumRatio = value;
             }
         }
 
-        /// <summary>
-        /// 最不可思議大量測維度
-        /// </summary>
-        protected TSize HugeValue
+        protected double LargeRatio
         {
             get
             {
-                return this.ConvertSize(this._Normal, SizeQualifier.Huge);
+                return this._LargeRatio;
+            }
+            set
+            {
+                this._LargeRatio = value;
             }
         }
 
-        /// <summary>
-        /// 量測維度的度量單位
-        /// </summary>
-        public DimensionMetricsUnit Unit
+        protected double XLargeRatio
         {
             get
             {
-                return this._Unit;
+                return this._XLargeRatio;
             }
-        }
-        #endregion
-
-        #region IDimensionQualifier 量測維度屬性明確定義的成員
-        /// <summary>
-        /// The explicit interface members route to the same protected getters, so the interface and
-        /// GetSize always agree.
-        /// </summary>
-        TSize IDimensionQualifier<TSize>.Micro
-        {
-            get
+            set
             {
-                return this.MicroValue;
+                this._XLargeRatio = value;
             }
         }
 
-        TSize IDimensionQualifier<TSize>.Tiny
+        protected double XxLargeRatio
         {
             get
             {
-                return this.TinyValue;
+                return this._XxLargeRatio;
+            }
+            set
+            {
+                this._XxLargeRatio = value;
             }
         }
 
-        TSize IDimensionQualifier<TSize>.Mini
+        protected double XxxLargeRatio
         {
             get
             {
-                return this.MiniValue;
+                return this._XxxLargeRatio;
+            }
+            set
+            {
+                this._XxxLargeRatio = value;
             }
         }
 
-        TSize IDimensionQualifier<TSize>.Small
+        protected double HugeRatio
         {
             get
             {
-                return this.SmallValue;
+                return this._HugeRatio;
+            }
+            set
+            {
+                this._HugeRatio = value;
             }
         }
 
-        TSize IDimensionQualifier<TSize>.Normal
-        {
-            get
-            {
-                return this.NormalValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.Medium
-        {
-            get
-            {
-                return this.MediumValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.Large
-        {
-            get
-            {
-                return this.LargeValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.XLarge
-        {
-            get
-            {
-                return this.XLargeValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.XxLarge
-        {
-            get
-            {
-                return this.XxLargeValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.XxxLarge
-        {
-            get
-            {
-                return this.XxxLargeValue;
-            }
-        }
-
-        TSize IDimensionQualifier<TSize>.Huge
-        {
-            get
-            {
-                return this.HugeValue;
-            }
-        }
-        #endregion
     }
 }
