@@ -215,7 +215,7 @@ namespace HealthSteward.Server
                 });
                 return Reply.Ok(Request.RowId);
             }
-            bool Completing = ((Request.CheckFlag ?? 0) & 15) == 15;
+            bool Completing = ((Request.CheckFlag ?? 0) & (int)CareMemberCheckFlag.all) == (int)CareMemberCheckFlag.all;
             var Now = DateTime.Now;
             ByCall.Store.Update(Applications, x => (string)x["RowId"] == Request.RowId, x =>
             {
