@@ -202,15 +202,15 @@ namespace DralaTix
             {
                 // The parsed year is shifted down by 1900, for example 2013 becomes 113. A parsed
                 // year below 1900 is kept as it is.
-                int TroubleshootingYear = Value.Year - 1900;
-                if (TroubleshootingYear < 0)
+                int ShiftedYear = Value.Year - 1900;
+                if (ShiftedYear < 0)
                 {
-                    TroubleshootingYear = Value.Year;
+                    ShiftedYear = Value.Year;
                 }
 
                 int Month = Value.Month;
                 int Day = Value.Day;
-                if (Day > DateTime.DaysInMonth(TroubleshootingYear, Month))
+                if (Day > DateTime.DaysInMonth(ShiftedYear, Month))
                 {
                     ByValue = DateTime.MinValue;
                     return false;
@@ -218,7 +218,7 @@ namespace DralaTix
 
                 // The shifted year is stored in the year field of an ordinary Gregorian DateTime.
                 // Weekday and leap-year rules on the result follow that number, not the real date.
-                ByValue = new DateTime(TroubleshootingYear, Month, Day);
+                ByValue = new DateTime(ShiftedYear, Month, Day);
                 return true;
             }
             else
