@@ -38,16 +38,16 @@ namespace NorreDor.HealthStewardApp
             base.OnShown();
 
             //呼叫檢查版本部分移到這
-            System.Threading.Tasks.Task Thread = new Task(() => DoWork2());
-            // DoWork2 is async void, so this Task finishes at its first await and never carries
-            // its exceptions; errors are caught and shown inside DoWork2 instead.
+            System.Threading.Tasks.Task Thread = new Task(() => RunStartChecks());
+            // RunStartChecks is async void, so this Task finishes at its first await and never carries
+            // its exceptions; errors are caught and shown inside RunStartChecks instead.
             Thread.Start();
 
             return;
         }
         //---------------------------------------------------------
         //背景檢查版本
-        private async void DoWork2()
+        private async void RunStartChecks()
         {
             _ = Xamarin.Forms.Application.Current;
             //=====================================================
