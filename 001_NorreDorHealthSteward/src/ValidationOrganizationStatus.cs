@@ -1,8 +1,5 @@
 namespace NorreDor.HealthSteward
 {
-	/// <summary>
-	/// UNKnownError and UNTargetUser share 4, so callers cannot tell them apart by value.
-	/// </summary>
 	public enum ValidationOrganizationStatus
 	{
 		None = 0,
@@ -29,6 +26,6 @@ namespace NorreDor.HealthSteward
 		/// <summary>
         /// 目標身分錯誤(非此體系的照護會員)
         /// </summary>
-		UNTargetUser = 4
+		UNTargetUser = 5
 	}
 }
