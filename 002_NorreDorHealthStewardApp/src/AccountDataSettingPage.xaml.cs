@@ -264,9 +264,8 @@ namespace NorreDor.HealthStewardApp
             ShowLoadingUI = true;
             try
             {
-                // This removes _ViewModel.BindingType, which is the type recorded by the last
-                // successful bind on this page. It is not the button that was tapped before
-                // registering.
+                // This removes _ViewModel.BindingType, the type whose unbind sent the user to
+                // register.
                 var BindResponse = await AccountServices.Binding(new HealthSteward.ViewModels.AccountBindingRequestViewModel
                 {
                     Type = _ViewModel.BindingType,
@@ -332,6 +331,7 @@ namespace NorreDor.HealthStewardApp
                     if (!_ViewModel.HasEmail)
                     {
                         await ShowMessage("請先建立一個帳號才能解除綁定");
+                        _ViewModel.BindingType = ButtonType;
                         SettingRegisterPage Page = new SettingRegisterPage();
                         Page.Completed += SettingRegisterPage_Completed;
                         await Navigation.PushAsync(Page);
@@ -388,7 +388,6 @@ namespace NorreDor.HealthStewardApp
                             {
                                 case AccountBindingStatus.Success:
                                     // This records the newest bound type.
-                                    // SettingRegisterPage_Completed later removes this same type.
                                     _ViewModel.BindingType = ButtonType;
                                     ChangeBindingLabelDisplay(ViewModel.Type, false);
                                     break;
@@ -693,6 +692,7 @@ namespace NorreDor.HealthStewardApp
                 if (!_ViewModel.HasEmail)
                 {
                     await ShowMessage("請先建立一個帳號才能解除綁定");
+                    _ViewModel.BindingType = AccountBindingType.Apple;
                     SettingRegisterPage Page = new SettingRegisterPage();
                     Page.Completed += SettingRegisterPage_Completed;
                     await Navigation.PushAsync(Page);
@@ -791,6 +791,7 @@ namespace NorreDor.HealthStewardApp
                 if (!_ViewModel.HasEmail)
                 {
                     await ShowMessage("請先建立一個帳號才能解除綁定");
+                    _ViewModel.BindingType = AccountBindingType.EvrivexMember;
                     SettingRegisterPage Page = new SettingRegisterPage();
                     Page.Completed += SettingRegisterPage_Completed;
                     await Navigation.PushAsync(Page);

@@ -254,6 +254,7 @@ namespace HealthSteward.Tests.App
             var Account = AddAccount(false, "Personal");
             _Phone.Server.Store.Update("Accounts", x => (string)x["AccountRowId"] == (string)Account["AccountRowId"], x => x["Passcode"] = "");
             _Phone.Server.Store.Add("AccountBindings", new JObject { ["AccountRowId"] = Account["AccountRowId"], ["Type"] = (int)AccountBindingType.EvrivexCard, ["Id"] = "J123456789" });
+            _Phone.Server.Store.Add("AccountBindings", new JObject { ["AccountRowId"] = Account["AccountRowId"], ["Type"] = (int)AccountBindingType.Line, ["Id"] = "line-J123456789" });
             ShowLoginPage();
             _Phone.Do("tap 使用市民卡登入");
             ReturnFromTheCardSite("EvrivexCardbyButtonLogin", LoginPage.EvrivexCardRequestCode, "J123456789");
@@ -274,7 +275,7 @@ namespace HealthSteward.Tests.App
 
             _Phone.WaitFor<LoginPage>();
             Assert.Equal(Account["Account"] + "@example.com", (string)AccountRecord(Account)["Account"]);
-            Assert.Empty(Bindings(Account));
+            Assert.Equal((int)AccountBindingType.Line, (int)Bindings(Account).Single()["Type"]);   // the card's binding, not the last one, is removed
         }
 
         [Fact]
