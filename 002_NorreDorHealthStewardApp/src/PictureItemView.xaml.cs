@@ -27,7 +27,7 @@ namespace NorreDor.HealthStewardApp
                 propertyChanged: (sender, oldValue, newValue) => (sender as PictureItemView).OnLabelPropertyChanged());
 
         public static readonly BindableProperty FontSizeProperty =
-            BindableProperty.Create("FontSize", typeof(Double), typeof(PictureItemView), 0.0,
+            BindableProperty.Create("FontSize", typeof(Double), typeof(PictureItemView), 14.0,
                 propertyChanged: (sender, oldValue, newValue) => (sender as PictureItemView).OnLabelPropertyChanged());
 
         public static readonly BindableProperty SvgImageSourceProperty =
@@ -136,8 +136,7 @@ namespace NorreDor.HealthStewardApp
 
         /// <summary>
         /// Each of Text, TextColor and FontSize pushes all three, so setting only Text also writes
-        /// TextColor Black and FontSize 0.0 over the XAML 14. Set FontSize as well if the caption
-        /// size matters.
+        /// TextColor Black and the default FontSize, the XAML 14.
         /// </summary>
         void OnLabelPropertyChanged()
         {

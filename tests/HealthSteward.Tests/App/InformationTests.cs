@@ -213,6 +213,8 @@ namespace HealthSteward.Tests.App
         {
             _Phone.SignedInHome("personal", "personal123");
             OpenMenu("問題回報");
+            var Tile = Descendants(PlatformStandIn.CurrentPage).OfType<PictureItemView>().Single();
+            Assert.Equal(14d, Descendants(Tile).OfType<Label>().Single().FontSize);   // the upload tile's caption
             _Phone.Do("pick 4 操作問題");
             _Phone.Do("type 6 找不到設定");
             _Phone.Do("type 7 設定頁在哪裡？");
