@@ -258,8 +258,12 @@ namespace NorreDor.HealthStewardApp
         {
             int Version = ++_LoadVersion;
             HomePage.ShowLoadingUI = true;
-            // Every full load starts again from page 1. Load-more increments from here.
+            // Every full load starts again from page 1 with empty lists. Load-more increments from
+            // here.
             _CurrentPage = 1;
+            _LatestNewsList = new List<NewsItemViewModel>();
+            _AllNewsList = new List<NewsItemViewModel>();
+            _FavoriteNewsList = new List<NewsItemViewModel>();
 
             // The list is emptied first, so the previous tab's or keyword's rows are not shown
             // while page 1 loads.

@@ -67,6 +67,10 @@ namespace HealthSteward.Tests.App
             string Filtered = _Phone.Do("tap 運動");
             Assert.Contains("居家運動影片：椅子操", Filtered);
             Assert.DoesNotContain("量血壓的正確方法", Filtered);
+            _Phone.Do("tap 4");
+            _Phone.Do("tap 流感");
+            Assert.DoesNotContain("下一則", _Phone.Do("tap 冬季流感疫苗開打"));   // no item from before the filter
+            _Phone.Do("back");
             Assert.Contains(_Phone.Server.Store.Find("NewsFavorites"), x => (string)x["RowId"] == "30000000-0000-0000-0000-000000000002" && (bool)x["On"]);
 
             _Phone.Do("link https://steward.example/app/link/news/x/30000000-0000-0000-0000-000000000004");   // members only
