@@ -153,17 +153,21 @@ namespace NorreDor.HealthStewardApp
                     _TextTemplateResponseViewModel = await GetLatestContent();
                 }
 
-                var PrivacyPolicyInfoModel = new PrivacyPolicyInfo()
+                // With no policy to record, registration goes on without a consent record.
+                if (_TextTemplateResponseViewModel != null)
                 {
-                    RowId = _TextTemplateResponseViewModel.PrivacyPolicyRowId,
-                    Version = _TextTemplateResponseViewModel.PrivacyPolicyVersion,
-                    EffectDateBegin = _TextTemplateResponseViewModel.PrivacyPolicyEffectDateBegin,
-                    EffectDateEnd = _TextTemplateResponseViewModel.PrivacyPolicyEffectDateEnd,
-                    AgreeDateTime = DateTime.Now
-                };
-                // Stored for later steps. AgreeDateTime is the local time at which registration
-                // succeeded, not when the policy was viewed.
-                TempPropertyManager.Set<PrivacyPolicyInfo>("PrivacyPolicyInfo", PrivacyPolicyInfoModel);
+                    var PrivacyPolicyInfoModel = new PrivacyPolicyInfo()
+                    {
+                        RowId = _TextTemplateResponseViewModel.PrivacyPolicyRowId,
+                        Version = _TextTemplateResponseViewModel.PrivacyPolicyVersion,
+                        EffectDateBegin = _TextTemplateResponseViewModel.PrivacyPolicyEffectDateBegin,
+                        EffectDateEnd = _TextTemplateResponseViewModel.PrivacyPolicyEffectDateEnd,
+                        AgreeDateTime = DateTime.Now
+                    };
+                    // Stored for later steps. AgreeDateTime is the local time at which registration
+                    // succeeded, not when the policy was viewed.
+                    TempPropertyManager.Set<PrivacyPolicyInfo>("PrivacyPolicyInfo", PrivacyPolicyInfoModel);
+                }
 
 
                 // Unknown marks the e-mail/password path, which alone goes through e-mail
