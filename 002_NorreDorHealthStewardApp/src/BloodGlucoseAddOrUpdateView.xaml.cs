@@ -43,7 +43,7 @@ namespace NorreDor.HealthStewardApp
 		public static readonly BindableProperty MeasureDateProperty = BindableProperty.Create("MeasureDate"
 			, typeof(DateTime)
 			, typeof(BloodGlucoseAddOrUpdateView)
-			, propertyChanged: (sender, oldValue, newValue) => (sender as BloodGlucoseAddOrUpdateView).MeasureDate = Convert.ToDateTime(newValue)
+			, propertyChanged: (sender, oldValue, newValue) => (sender as BloodGlucoseAddOrUpdateView).DatePicker_Date.Date = Convert.ToDateTime(newValue)
 			, defaultValue: null
 			, defaultBindingMode: BindingMode.TwoWay
 		);
