@@ -375,9 +375,9 @@ namespace NorreDor.HealthStewardApp
 						foreach (var ByItem in ByViewModel.TrendList)
 						{
 							// Weeks start on Sunday and week 1 is the one holding January 1. The
-							// key is the week number alone, so the same week number in two
-							// different years is merged into one point.
-							int ByWeek = ByCalendar.GetWeekOfYear(ByItem.Date, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
+							// key is the year and week number, so the same week number in two
+							// different years is two points.
+							int ByWeek = ByItem.Date.Year * 100 + ByCalendar.GetWeekOfYear(ByItem.Date, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
 
 							if (!ByTrendData_ByWeek.ContainsKey(ByWeek))
 							{
@@ -443,17 +443,18 @@ namespace NorreDor.HealthStewardApp
 
 						foreach (var ByItem in ByViewModel.TrendList)
 						{
-							// The key is the month number alone, so the same month in two
-							// different years is summed into one point.
-							if (!ByTrendData_ByMonth.ContainsKey(ByItem.Date.Month))
+							// The key is the year and month, such as 202412, so the same month in
+							// two different years is two points.
+							int ByMonth = ByItem.Date.Year * 100 + ByItem.Date.Month;
+							if (!ByTrendData_ByMonth.ContainsKey(ByMonth))
 							{
-								ByTrendData_ByMonth[ByItem.Date.Month] = 0;
+								ByTrendData_ByMonth[ByMonth] = 0;
 							}
 
-							int CurrentValue = ByTrendData_ByMonth[ByItem.Date.Month];
+							int CurrentValue = ByTrendData_ByMonth[ByMonth];
 							CurrentValue += ByItem.Total;
 
-							ByTrendData_ByMonth[ByItem.Date.Month] = CurrentValue;
+							ByTrendData_ByMonth[ByMonth] = CurrentValue;
 						}
 
 						//趨勢資料(當天步數)
@@ -475,7 +476,7 @@ namespace NorreDor.HealthStewardApp
 						foreach (var ByItem in ByTrendData_ByMonth)
 						{
 							ByLineSeries_ByMonth.Points.Add(new DataPoint(ByIndex_ByMonth, ByItem.Value));
-							ByHorizontalAxis_ByMonth.Labels.Add($"{ByItem.Key}月");
+							ByHorizontalAxis_ByMonth.Labels.Add($"{ByItem.Key % 100}月");
 
 							ByIndex_ByMonth++;
 						}

@@ -381,6 +381,13 @@ namespace HealthSteward.Tests.App
                 Assert.Contains("| 3456 | 6000 | 不足", _Phone.Do("tap 趨勢"));
                 Assert.Contains(_Phone.Server.Store.Find("WalkRecords"), x => (int)x["Step"] == 3456 && ((DateTime)x["WriteDate"]).Date == DateTime.Today
                     && (string)x["AccountRowId"] == "00000000-0000-0000-0000-000000000001");
+
+                var YearAgo = DateTime.Today.AddYears(-1);
+                _Phone.Server.Store.Add("WalkRecords", new JObject { ["AccountRowId"] = "00000000-0000-0000-0000-000000000001", ["WriteDate"] = YearAgo, ["WriteDateTime"] = YearAgo.AddHours(20), ["Step"] = 5000 });
+                _Phone.Do("type 10 " + YearAgo.ToString("yyyy-MM-dd"));
+                _Phone.Do("pick 9 每月");
+                var Trend = Descendants(PlatformStandIn.CurrentPage).OfType<OxyPlot.Xamarin.Forms.PlotView>().Last().Model;
+                Assert.Equal(new[] { 5000d, 3456d }, ((OxyPlot.Series.LineSeries)Trend.Series.Single()).Points.Select(x => x.Y));   // the same month a year apart
             }
             finally
             {
