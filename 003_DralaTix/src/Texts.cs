@@ -3438,10 +3438,10 @@ namespace DralaTix
                     int StartKey = 0;
                     while (true) {
                         L = ByExpression.IndexOf(ByPreserveLeft, StartKey);
-                        if (L != 0) {
+                        if (L != -1) {
                             L += ByPreserveLeft.Length;
                             R = ByExpression.IndexOf(ByPreserveRight, L);
-                            if (R != 0) {
+                            if (R != -1) {
                                 ReserveStart.Add(L);
                                 ReserveEnd.Add(R);
                             } else {
@@ -3460,7 +3460,7 @@ namespace DralaTix
                     while (true) {
                         HW = true;
                         K = ByExpression.IndexOf(S,P);
-                        if (K != 0) {
+                        if (K != -1) {
                             Maximum = ReserveStart.Count - 1;
                             for (int I = 0; I <= Maximum; I++) {
                                 if (Numerics.Between(K, ReserveStart[I], ReserveEnd[I]))
@@ -3485,17 +3485,19 @@ namespace DralaTix
                         }
                     }
                 }
+                if (RemoteKey.Count == 0)
+                    return new string[1] {ByExpression};
                 System.Collections.Generic.List<string> R1 = new System.Collections.Generic.List<string>();
                 int M1 = 0;
                 try {
                     M1 = RemoteKey.Count;
                     for (int R2 = 0; R2 <= M1; R2++) {
                         if (R2 == 0)
-                            R1.Add(ByExpression.Substring(0,RemoteKey.Keys[R2] - 1));
+                            R1.Add(ByExpression.Substring(0,RemoteKey.Keys[R2]));
                         else if (R2 == M1)
-                            R1.Add(ByExpression.Substring(RemoteKey.Values[R2 - 1]));
+                            R1.Add(ByExpression.Substring(RemoteKey.Values[R2 - 1] + 1));
                         else
-                            R1.Add(ByExpression.Substring(RemoteKey.Values[R2 - 1],RemoteKey.Keys[R2] - RemoteKey.Values[R2 - 1] - 1));
+                            R1.Add(ByExpression.Substring(RemoteKey.Values[R2 - 1] + 1,RemoteKey.Keys[R2] - RemoteKey.Values[R2 - 1] - 1));
                     }
                 } catch (System.Exception ex) {
                     string S = null;
@@ -3574,7 +3576,7 @@ namespace DralaTix
                     P = 0;
                     while (true) {
                         K = ByExpression.IndexOf(S,P);
-                        if (K != 0) {
+                        if (K != -1) {
                             try {
                                 RemoteKey.Add(K,K + S.Length - 1);
                             } catch (System.Exception ex) {
@@ -3594,17 +3596,17 @@ namespace DralaTix
                 }
                 System.Collections.Generic.List<string> R = new System.Collections.Generic.List<string>();
                 int M = RemoteKey.Count;
-                if (M == -1)
+                if (M == 0)
                     return new string[1] {ByExpression};
                 else {
                     try {
                         for (int I = 0; I <= M; I++) {
                             if (I == 0)
-                                R.Add(ByExpression.Substring(0,RemoteKey.Keys[I] - 1));
+                                R.Add(ByExpression.Substring(0,RemoteKey.Keys[I]));
                             else if (I == M)
-                                R.Add(ByExpression.Substring(RemoteKey.Values[I - 1]));
+                                R.Add(ByExpression.Substring(RemoteKey.Values[I - 1] + 1));
                             else
-                                R.Add(ByExpression.Substring(RemoteKey.Values[I - 1],RemoteKey.Keys[I] - RemoteKey.Values[I - 1] - 1));
+                                R.Add(ByExpression.Substring(RemoteKey.Values[I - 1] + 1,RemoteKey.Keys[I] - RemoteKey.Values[I - 1] - 1));
                         }
                     } catch (System.Exception ex) {
                         string S = null;
