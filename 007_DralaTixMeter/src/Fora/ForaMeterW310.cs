@@ -56,8 +56,8 @@ namespace DralaTix.Meter.Fora
 
             switch(ByCommand)
             {
-                // The reply may come in several notifications; it stays incomplete until an 0xA5
-                // byte and the byte after it have arrived.
+                // The reply may come in several notifications; it stays incomplete until the
+                // frame's closing 0xA5 byte and the byte after it have arrived.
                 case 0x71:
                     {
                         bool Contains = ByData.Any(x => x == 0xa5);
@@ -84,22 +84,22 @@ namespace DralaTix.Meter.Fora
                                 List.Add(Byte);
                             }
 
-                            // 0xA5 ends the frame and the single byte that follows it is kept as
-                            // well.
-                            if(Byte == 0xa5)
+                            // The 0xA5 after the length byte's count of data bytes ends the frame,
+                            // and the single byte that follows it is kept as well. An 0xA5 among
+                            // the data bytes does not.
+                            if(Byte == 0xa5 && List.Count > 2 && List.Count == List[2] + 4)
                             {
                                 if (i + 1 >= ByData.Length)
                                 {
                                     return new ResolveDataResult(false, null);
                                 }
                                 List.Add(ByData[i + 1]);
-                                break;
+                                return new ResolveDataResult(true, List.ToArray());
                             }
                         }
 
-                        // If 0x71 never appears before 0xA5, the result holds only the byte after
-                        // 0xA5 and is still reported as complete.
-                        return new ResolveDataResult(true, List.ToArray());
+                        // The frame's end has not arrived yet.
+                        return new ResolveDataResult(false, null);
                     }
                 default:
                     {

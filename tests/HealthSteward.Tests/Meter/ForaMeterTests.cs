@@ -81,7 +81,7 @@ namespace HealthSteward.Tests.Meters
             Assert.Equal((23.7, 1649, 22.5, 30.1, 2.9, 55.0), (First.BMI, First.BMR, First.Bf, First.Bm, First.Bn, First.Bw));
             var Second = (ForaW310StorageDataRecord)await Meter.GetStorageDataRecordAsync(1, 1);
             Assert.Equal(new DateTime(2024, 3, 11, 7, 25, 0), Second.DateTime);
-            Assert.Equal(68.1, Second.WeightKg);
+            Assert.Equal((68.1, 165), (Second.WeightKg, Second.HeightCm));
         }
     }
 }

@@ -55,14 +55,14 @@ namespace HealthSteward.Tests.Meters
             Records = { new MeterRecord { Time = new DateTime(2024, 1, 15, 21, 45, 0), Temperature = 36.6, AmbientTemperature = 24.5 } }
         };
 
-        // BMR 1649 is 0x0671: a payload byte of 0x71.
+        // BMR 1649 is 0x0671: a payload byte of 0x71. Height 165 is a payload byte of 0xA5.
         public static readonly ForaDevice W310 = new ForaDevice
         {
             Name = "FORA W310", Address = "C0:26:DA:00:03:10", Model = "1310", Serial = "00000000000a0b0c",
             Records =
             {
                 new MeterRecord { Time = new DateTime(2024, 3, 10, 7, 20, 0), Weight = 68.5, Height = 170, Age = 40, Gender = 1, Bmr = 1649, BodyFat = 22.5, Muscle = 30.1, Bone = 2.9, Water = 55.0 },
-                new MeterRecord { Time = new DateTime(2024, 3, 11, 7, 25, 0), Weight = 68.1, Height = 170, Age = 40, Gender = 1, Bmr = 1640, BodyFat = 22.3, Muscle = 30.2, Bone = 2.9, Water = 55.1 }
+                new MeterRecord { Time = new DateTime(2024, 3, 11, 7, 25, 0), Weight = 68.1, Height = 165, Age = 40, Gender = 1, Bmr = 1640, BodyFat = 22.3, Muscle = 30.2, Bone = 2.9, Water = 55.1 }
             }
         };
 
