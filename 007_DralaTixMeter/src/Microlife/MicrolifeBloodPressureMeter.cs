@@ -558,6 +558,8 @@ namespace DralaTix.Meter.Microlife
             }
             catch
             {
+                // A reply that cannot be read ends the command with no result.
+                ByTaskCompletionSource.TrySetResult(null);
             }
         }
 
@@ -629,8 +631,8 @@ namespace DralaTix.Meter.Microlife
 
                 default:
                     {
-                        // Unknown command codes throw, and the catch in ResloveResponse swallows
-                        // the exception.
+                        // Unknown command codes throw, and the catch in ResloveResponse ends the
+                        // command with no result.
                         throw new NotSupportedException();
                     }
             }

@@ -43,6 +43,15 @@ namespace HealthSteward.Tests.Meters
             User = (await Meter.ReadUserAndVersionDataAsync()).Item1;
             Assert.Equal(("A123456789", 45), (User.Id, User.Age));
 
+            // A reply that cannot be read (user 100 comes as A0, not two decimal digits) ends the
+            // read with no result instead of leaving it waiting.
+            StandInMeters.A6.UserNo = 100;
+            Meter.Timeout = System.Threading.Timeout.InfiniteTimeSpan;
+            var Read = Meter.ReadUserAndVersionDataAsync();
+            Assert.Same(Read, await Task.WhenAny(Read, Task.Delay(TimeSpan.FromSeconds(10))));
+            Assert.Null(await Read);
+            StandInMeters.A6.UserNo = 1;
+
             Assert.True(await Meter.ClearHistoryAsync());
             Assert.Equal(0, (await Meter.ReadHistorysOrCurrDataAndSyncTiming()).HistoryMeasuremeCount);
             Assert.True(await Meter.TurnOffDeviceAsync());
