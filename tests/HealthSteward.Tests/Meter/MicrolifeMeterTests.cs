@@ -51,6 +51,7 @@ namespace HealthSteward.Tests.Meters
             Assert.Same(Read, await Task.WhenAny(Read, Task.Delay(TimeSpan.FromSeconds(10))));
             Assert.Null(await Read);
             StandInMeters.A6.UserNo = 1;
+            Meter.Timeout = TimeSpan.FromSeconds(5);
 
             Assert.True(await Meter.ClearHistoryAsync());
             Assert.Equal(0, (await Meter.ReadHistorysOrCurrDataAndSyncTiming()).HistoryMeasuremeCount);
