@@ -753,11 +753,11 @@ namespace DralaTix
                 P = 0;
                 KeyWordStart = 0;
                 for (I = 0; I <= Maximum; I++) {
-                    // Each line search starts at index 1, and only a hit at an index above 0 is
-                    // accepted (P > 0).
+                    // Each line search starts at position 1. Positions are one-based, as
+                    // WordLocation reads them, so a hit is P > 0.
                     KeyWordStart = 1;
                     if (L1 == null) {
-                        P = ByPassages[I].IndexOf(ByKeyWord1,KeyWordStart);
+                        P = ByPassages[I].IndexOf(ByKeyWord1,KeyWordStart - 1) + 1;
                         if (P > 0) {
                             L1 = new WordLocation(ByKeyWord1,I + 1,P);
                             L1.Include = IsIncludeKeyWord1;
@@ -767,13 +767,13 @@ namespace DralaTix
                             if (L1.Include)
                                 KeyWordStart = P + 1;
                             else {
-                                I += L1.LastLineOf;
-                                KeyWordStart = P + L1.MaxCharacterWidthOf;
+                                I = L1.LastLineOf - 1;
+                                KeyWordStart = L1.MaxCharacterWidthOf + 1;
                             }
                         }
                     }
                     if (L1 != null) {
-                        P = ByPassages[I].IndexOf(ByKeyWord2,KeyWordStart);
+                        P = ByPassages[I].IndexOf(ByKeyWord2,KeyWordStart - 1) + 1;
                         if (P > 0) {
                             L2 = new WordLocation(ByKeyWord2,I + 1,P);
                             L2.Include = IsIncludeKeyWord2;
@@ -1821,8 +1821,8 @@ namespace DralaTix
                                     case 12:
                                     case 13:
                                     case 14: {
-                                            DateTemp = WorkString.Substring(0,6);
-                                            TimeTemp = WorkString.Substring(6);
+                                            DateTemp = WorkString.Substring(0,4);
+                                            TimeTemp = WorkString.Substring(4);
                                             break;
                                         }
                                 }
@@ -1852,8 +1852,8 @@ namespace DralaTix
                                     case 12:
                                     case 13:
                                     case 14: {
-                                            DateTemp = WorkString.Substring(0,6);
-                                            TimeTemp = WorkString.Substring(6);
+                                            DateTemp = WorkString.Substring(0,4);
+                                            TimeTemp = WorkString.Substring(4);
                                             break;
                                         }
                                 }
@@ -3765,7 +3765,7 @@ namespace DralaTix
                     if (Array.IndexOf(ByKeyWord, S1) != -1)
                         return true;
                     else
-                        return false;
+                        continue;
                 }
                 return Result;
             }
@@ -3924,7 +3924,7 @@ namespace DralaTix
                 bool Result = false;
                 foreach (string S1 in ByExpression) {
                     foreach (string S2 in ByKeyWord) {
-                        if (S1.IndexOf(S2) != -1)
+                        if (S1.IndexOf(S2) == -1)
                             Result = true;
                     }
                 }
@@ -3963,6 +3963,8 @@ namespace DralaTix
                 if (C % 2 == 1)
                     B = true;
                 Position = Array.IndexOf(ByMatch, ByString);
+                while (Position != -1 && (Position % 2 == 1 || Position == C - 1))
+                    Position = Array.IndexOf(ByMatch, ByString, Position + 1);
                 if (Position != -1)
                     return ByMatch[Position + 1];
                 else if (B)
@@ -4138,7 +4140,7 @@ namespace DralaTix
             return string.Empty;
         }
         public static string[] AbstractAll(string ByExpression, string ByLeftFind, string ByRightFind) {
-            return AbstractAll(1, ByExpression, ByLeftFind, ByRightFind);
+            return AbstractAll(0, ByExpression, ByLeftFind, ByRightFind);
         }
         /// <summary>
         /// Collects each piece of text between a left marker and the next right marker, then
@@ -4201,18 +4203,18 @@ namespace DralaTix
         }
         /// <summary>
         /// Returns the zero-based index of the ByTimes-th match. Matches may overlap because the
-        /// search resumes one char later. When there is no such match the result is 0.
+        /// search resumes one char later. When there is no such match the result is -1.
         /// </summary>
         public static int Find(int StartKey, string ByExpression, string ByFind, int ByTimes) {
             int DR = 0;
             int SK = 0;
             int L = 0;
             if (ByExpression == null || ByExpression.Length == 0 || ByFind == null || ByFind.Length == 0)
-                return 0;
+                return -1;
             else if (ByTimes <= 0)
-                return 0;
+                return -1;
             else if (StartKey > ByExpression.Length)
-                return 0;
+                return -1;
             else {
                 SK = StartKey;
                 while (true) {
@@ -4223,7 +4225,7 @@ namespace DralaTix
                             return DR;
                         SK = DR + 1;
                     } else
-                        return 0;
+                        return -1;
                 }
             }
         }
@@ -4238,13 +4240,13 @@ namespace DralaTix
             int T = 0;
             int Start = 0;
             if (ByExpression == null || ByExpression.Length == 0 || ByFind == null || ByFind.Length == 0)
-                return 0;
+                return -1;
             else if (ByTimes <= 0)
-                return 0;
+                return -1;
             else {
                 T = Times(ByExpression, ByFind);
                 if (T == 0 || ByTimes > T)
-                    return 0;
+                    return -1;
                 else {
                     Start = T - ByTimes + 1;
                     return Find(ByExpression, ByFind, Start);
@@ -4259,7 +4261,7 @@ namespace DralaTix
                 string R = null;
                 int I = ByExpression.IndexOf(BySeparator);
                 if (I != -1) {
-                    R = ByExpression.Substring(0,I - 1);
+                    R = ByExpression.Substring(0,I);
                     return R;
                 } else
                     return null;
@@ -4275,7 +4277,7 @@ namespace DralaTix
                 string R = null;
                 int I = Find(ByExpression, BySeparator, ByTimes);
                 if (I != -1) {
-                    R = ByExpression.Substring(0,I - 1);
+                    R = ByExpression.Substring(0,I);
                     return R;
                 } else
                     return null;
@@ -4331,8 +4333,8 @@ namespace DralaTix
             else {
                 string R = null;
                 int I = FindLast(ByExpression, BySeparator,ByTimes);
-                if (I != 0) {
-                    R = ByExpression.Substring(0,I - 1);
+                if (I != -1) {
+                    R = ByExpression.Substring(0,I);
                     return R;
                 } else
                     return null;
@@ -4347,8 +4349,8 @@ namespace DralaTix
             else {
                 string R = null;
                 int I = FindLast(ByExpression, BySeparator, ByTimes);
-                if (I != 0) {
-                    R = ByExpression.Substring(I + BySeparator.Length - 1);
+                if (I != -1) {
+                    R = ByExpression.Substring(I + BySeparator.Length);
                     return R;
                 } else
                     return null;
