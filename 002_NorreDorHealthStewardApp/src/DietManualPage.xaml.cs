@@ -83,7 +83,12 @@ namespace NorreDor.HealthStewardApp
                     InputModel.Amount.Add(new Tuple<string, int>(Item.ViewMode.RowId, Amount));
                 }
 
-                await DietServices.AddDiet(InputModel);
+                var Response = await DietServices.AddDiet(InputModel);
+                if (Response.StatusCode != System.Net.HttpStatusCode.OK)
+                {
+                    await ShowMessage(Response.Message);
+                    return;
+                }
 
                 // Listeners are told only after AddDiet succeeds and before the page is popped; a
                 // failed save skips both and shows the error instead.
