@@ -32,7 +32,7 @@ namespace NorreDor.HealthStewardApp
 		{
 			base.OnAppearing();
 			// Runs on every appearance, so returning to this page builds a new view model, reloads
-			// the data and adds another tap recognizer to the delete image.
+			// the data and replaces the delete image's tap recognizer.
 			Initialize();
 		}
 
@@ -41,6 +41,7 @@ namespace NorreDor.HealthStewardApp
 			ShowLoadingUI = true;
 			_ViewModel = new ViewModels.DietManualUpdateVewModel();
 			await QueryDate();
+			FontImageView_Delete.GestureRecognizers.Clear();
 			TapGestureRecognizer LDeleteTap_GestureRecognizer = new TapGestureRecognizer();
 			LDeleteTap_GestureRecognizer.Tapped += DeleteTap_Tapped;
 			FontImageView_Delete.GestureRecognizers.Add(LDeleteTap_GestureRecognizer);

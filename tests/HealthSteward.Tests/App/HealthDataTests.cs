@@ -340,6 +340,30 @@ namespace HealthSteward.Tests.App
             Assert.Contains("白飯 (1碗) | 2份 | 560", _Phone.Do("show"));
             Assert.Contains(_Phone.Server.Store.Find("DietRecords"), x => (string)x["SubCategoryRowId"] == "food0000000000000000000000001" && (int)x["Amount"] == 2
                 && ((DateTime)x["CreateDate"]).Date == DateTime.Today && (int)x["MealTime"] != 0);
+
+            // Back from the app's sleep, the record's delete icon sends one delete.
+            _Phone.Do("tap 白飯 (1碗) | 2份 | 560");
+            _Phone.WaitFor<UpdateManualDietPage>();
+            _Phone.Do("sleep");
+            _Phone.Do("resume");
+            _Phone.Do("tap 11");
+            _Phone.WaitFor<DietDatePage>();
+            PlatformStandIn.RunUntilIdle();
+            Assert.Empty(PlatformStandIn.Dialogs);
+            Assert.DoesNotContain(_Phone.Server.Store.Find("DietRecords"), x => (string)x["SubCategoryRowId"] == "food0000000000000000000000001");
+
+            // A food the server no longer has: the save is refused, and the page stays with the reason.
+            _Phone.Do("back");
+            _Phone.Do("tap 手動記錄");
+            _Phone.Do("tap 3");
+            _Phone.Do("tap 全穀雜糧類");
+            _Phone.Do("tap 白飯 (1碗)");
+            _Phone.Do("tap 確定");
+            _Phone.Server.Store.Remove("DietFoods", x => (string)x["RowId"] == "food0000000000000000000000001");
+            _Phone.Do("tap 存檔");
+            Assert.Equal("找不到飲食的資料", PlatformStandIn.Dialogs.Single().Message);
+            _Phone.Do("answer 我知道了");
+            Assert.IsType<DietManualPage>(PlatformStandIn.CurrentPage);
         }
 
         [Fact]
