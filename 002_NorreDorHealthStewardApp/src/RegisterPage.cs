@@ -584,7 +584,7 @@ namespace NorreDor.HealthStewardApp
 
             Exception Error = null;
             Account Account = null;
-            // The loading indicator is turned on here. Nothing in this method turns it off.
+            // The loading indicator is on while the Apple sign-in runs.
             await this.SetLoadingVisibleAsync(true);
             try
             {
@@ -595,6 +595,7 @@ namespace NorreDor.HealthStewardApp
             {
                 Error = ex;
             }
+            await this.SetLoadingVisibleAsync(false);
 
             var Type = AccountBindingType.Apple;
             var Status = LoginStatus.Unknown;
